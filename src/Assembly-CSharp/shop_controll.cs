@@ -1,0 +1,904 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Purchasing;
+using UnityEngine.Advertisements;
+
+public class shop_controll : MonoBehaviour {
+
+    public static int vocalT_lv;
+    public static int danceT_lv;
+    public static int enterT_lv;
+    public static int actingT_lv;
+    public static int lyrT_lv;
+    public static int comT_lv;
+    public static int venT_lv;
+
+    public long[] job_offer_money;
+    public Text[] job_offer_text_label;
+    public static int officeS_lv;
+    public static int vocalS_lv;
+    public static int danceS_lv;
+    public static int enterS_lv;
+    public static int actingS_lv;
+    public static int lyrS_lv;
+    public static int comS_lv;
+    private office_controll _office_controll;
+    private set_teacher _set_teacher;
+
+
+
+    public long[] concept_price;
+    public Text[] concept_price_T;
+
+    //이 아래는 가구 가격 저장.
+    public static long[] furni_price = new long[9];
+    public Text[] furni_price_Text;
+
+    public GameObject _child;
+    public GameObject _child2;
+    public void HouseUpgade()
+    {
+        _office_controll.DestoryTrophyBtn();
+
+        _office_controll.SetOffice();
+
+        foreach (Transform parent in GameObject.Find("backgroundImg").transform)
+        {
+       
+
+
+            {
+                string[] DT0 = parent.name.Split('_');
+                if(DT0[0] == "Off")
+                {
+                    if(parent.name != "Off_" + office_controll.Office_N + "_" + office_controll.Off_N + "(Clone)")
+                    {
+                        GameObject.Destroy(parent.gameObject);
+                    }
+                }
+       
+            }
+      
+            
+
+        }
+
+        _office_controll.SetPrac();
+        if (Train_Btn.Prac_Btn_b == true)
+        {
+            training_controll.Prac_Idol = GameObject.Find("Me_Class_AI_Prac/" + training_controll.prac_Idol_N);
+
+            training_controll.Prac_Idol.transform.SetParent(GameObject.Find("Prac_" + office_controll.Office_N +
+                "_" + office_controll.Prac_N + "(Clone)/me_prac_parent").transform);
+            training_controll.Prac_Idol.GetComponent<TrainMeImage>().SetParent();
+        }
+
+
+        foreach (Transform parent1 in GameObject.Find("backgroundImg").transform)
+        {
+            {
+
+                string[] DT1 = parent1.name.Split('_');
+                if(DT1[0] == "Prac")
+                {
+                    if (parent1.name != "Prac_" + office_controll.Office_N + "_" +
+         office_controll.Prac_N + "(Clone)")
+                    {
+                        GameObject.Destroy(parent1.gameObject);
+                    }
+                }
+            
+
+            }
+           
+            
+
+
+
+        }
+        _set_teacher.Instan_Prac_teacher();
+
+        _office_controll.SetReco();
+        if (Train_Btn.Reco_Btn_b == true)
+        {
+            training_controll.Reco_Idol = GameObject.Find("Me_Class_AI_Reco/" + training_controll.reco_Idol_N);
+
+            training_controll.Reco_Idol.transform.SetParent(GameObject.Find("Reco_" + office_controll.Office_N +
+                "_" + office_controll.Reco_N + "(Clone)/me_reco_parent").transform);
+            training_controll.Reco_Idol.GetComponent<TrainMeImage>().SetParent();
+        }
+        foreach (Transform parent2 in GameObject.Find("backgroundImg").transform)
+        {
+         
+            {
+                string[] DT2 = parent2.name.Split('_');
+                if(DT2[0] == "Reco")
+                {
+                    if (parent2.name != "Reco_" + office_controll.Office_N + "_" +
+               office_controll.Reco_N + "(Clone)")
+                    {
+                        GameObject.Destroy(parent2.gameObject);
+                    }
+                }
+                      
+            }
+           
+           
+        }
+
+        _set_teacher.Instan_Reco_teacher();
+
+        if (office_controll.Office_N >= 1)
+        {
+            _office_controll.SetVera();
+
+            if (Train_Btn.Vera_Btn_b == true)
+            {
+                training_controll.Vera_Idol = GameObject.Find("Me_Class_AI_Vera/" + training_controll.vera_Idol_N);
+
+                training_controll.Vera_Idol.transform.SetParent(GameObject.Find("Vera_" + office_controll.Office_N +
+                    "_" + office_controll.Vera_N + "(Clone)/me_vera_parent").transform);
+                training_controll.Vera_Idol.GetComponent<TrainMeImage>().SetParent();
+            }
+
+         
+            foreach (Transform parent4 in GameObject.Find("backgroundImg").transform)
+            {
+                {
+                    string[] DT4 = parent4.name.Split('_');
+                    if(DT4[0] == "Vera")
+                    {
+                        if (parent4.name != "Vera_" + office_controll.Office_N +
+                        "_" + office_controll.Vera_N + "(Clone)")
+                        {
+                            GameObject.Destroy(parent4.gameObject);
+                        }
+                    }
+                         
+
+                }
+                       
+                
+               
+
+            }
+            _set_teacher.Instan_Vera_teacher();
+        }
+
+      
+
+        if (office_controll.Office_N >= 2)
+        {
+
+            _office_controll.SetAct();
+
+            if (Train_Btn.Act_Btn_b == true)
+            {
+                training_controll.Act_Idol = GameObject.Find("Me_Class_AI_Act/" + training_controll.act_Idol_N);
+
+                training_controll.Act_Idol.transform.SetParent(GameObject.Find("act_" + office_controll.Office_N +
+                    "_" + office_controll.Act_N + "(Clone)/me_act_parent").transform); ;
+                training_controll.Act_Idol.GetComponent<TrainMeImage>().SetParent();
+            }
+
+            foreach (Transform parent5 in GameObject.Find("backgroundImg").transform)
+            {
+                {
+                    string[] DT5 = parent5.name.Split('_');
+                    if(DT5[0] == "act")
+                    {
+                        if (parent5.name != "act_" + office_controll.Office_N +
+                      "_" + office_controll.Act_N + "(Clone)")
+                        {
+                            GameObject.Destroy(parent5.gameObject);
+                        }
+                    }
+                       
+
+                }
+                      
+
+            }
+
+            _set_teacher.Instan_Act_teacher();
+        }
+        if (office_controll.Office_N >= 3)
+        {
+            _office_controll.SetWrite();
+
+            if (Train_Btn.Write_Btn_b == true)
+            {
+                training_controll.Write_Idol = GameObject.Find("Me_Class_AI_Write/" + training_controll.write_Idol_N);
+
+                training_controll.Write_Idol.transform.SetParent(GameObject.Find("Write_" + office_controll.Office_N +
+                    "_" + office_controll.Write_N + "(Clone)/me_write_parent").transform);
+                training_controll.Write_Idol.GetComponent<TrainMeImage>().SetParent();
+            }
+
+            foreach (Transform parent6 in GameObject.Find("backgroundImg").transform)
+            {
+                {
+                    string[] DT6 = parent6.name.Split('_');
+                    if(DT6[0] == "Write")
+                    {
+                        if (parent6.name != "Write_" + office_controll.Office_N +
+                        "_" + office_controll.Write_N + "(Clone)")
+                        {
+                            GameObject.Destroy(parent6.gameObject);
+                        }
+                    }
+                        
+                }
+                      
+
+
+            }
+
+            _set_teacher.Instan_Write_teacher();
+
+        }
+        if (office_controll.Office_N >= 4)
+        {
+            _office_controll.SetComp();
+
+            if (Train_Btn.Comp_Btn_b == true)
+            {
+                training_controll.Comp_Idol = GameObject.Find("Me_Class_AI_Comp/" + training_controll.comp_Idol_N);
+
+                training_controll.Comp_Idol.transform.SetParent(GameObject.Find("Comp_" + office_controll.Office_N +
+                    "_" + office_controll.Comp_N + "(Clone)/me_comp_parent").transform);
+                training_controll.Comp_Idol.GetComponent<TrainMeImage>().SetParent();
+            }
+            foreach (Transform parent7 in GameObject.Find("backgroundImg").transform)
+            {
+                {
+                    string[] DT7 = parent7.name.Split('_');
+                    if(DT7[0] == "Comp")
+                    {
+                        if (parent7.name != "Comp_" + office_controll.Office_N +
+                       "_" + office_controll.Comp_N + "(Clone)")
+                        {
+                            GameObject.Destroy(parent7.gameObject);
+                        }
+                    }
+                       
+
+                }
+                      
+
+            }
+
+            _set_teacher.Instan_Comp_teacher();
+
+        }
+
+        LvUpNotification();
+    }
+
+    public static void LvUpNotification()
+    {
+        notification_controll.notifi_N = 23;
+        Main_controll._child2 = (GameObject)Resources.Load("Prefab/NOTIFICATION");
+        Main_controll._child = GameObject.Instantiate(Resources.Load("Prefab/NOTIFICATION")) as GameObject;
+        Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform);
+        Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;
+        Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
+    }
+    public void money_text()
+    {
+
+        for (int i = 0; i < job_offer_money.Length; i++)
+        {
+            for (int j = 0; j < job_offer_text_label.Length; j++)
+            {
+                if(setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
+                {
+                    long _temp999 = job_offer_money[i] % 1000000000000;
+                    long _temp888 = job_offer_money[i] % 100000000;
+                    long _temp777 = job_offer_money[i] % 10000;
+                    long _temp666 = job_offer_money[i] % 1;
+
+                    if (job_offer_money[i] >= 1000000000000)
+                    {
+
+
+
+                      
+
+                        if (_temp777 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
+                                job_offer_money[i] / 1000000000000, Money_controll.jo_s,
+                           _temp999 / 100000000, Money_controll.eok_s,
+                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                job_offer_money[i] / 1000000000000, Money_controll.jo_s,
+                             _temp999 / 100000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp999 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000000000000, Money_controll.jo_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
+                                job_offer_money[i] / 1000000000000, Money_controll.jo_s,
+                                _temp999 / 100000000, Money_controll.eok_s,
+                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+                      
+
+                    }
+
+
+                      if ((job_offer_money[i] < 1000000000000) & (job_offer_money[i] >= 100000000))
+                    {
+                        
+                        if (_temp777 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                job_offer_money[i] / 100000000, Money_controll.eok_s,
+                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 100000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
+                                job_offer_money[i] / 100000000, Money_controll.eok_s,
+                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+                       
+                    }
+
+                    if ((job_offer_money[i] < 100000000) & (job_offer_money[i] >= 10000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        else
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}", job_offer_money[i] / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+                      
+                    }
+
+                    if (job_offer_money[i] >= 0 & (job_offer_money[i] < 10000))
+                    {
+                        job_offer_text_label[i].text = string.Format("{0:n0}{1}", job_offer_money[i], text_controll.G_text);
+                    }
+                }
+                else
+                {
+                    long _temp999 = job_offer_money[i] % 1000000000;
+                    long _temp888 = job_offer_money[i] % 1000000;
+                    long _temp777 = job_offer_money[i] % 1000;
+                    long _temp666 = job_offer_money[i] % 1;
+
+                    if (job_offer_money[i] >= 1000000000)
+                    {
+
+
+
+
+                        if (_temp777 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
+                                job_offer_money[i] / 1000000000, Money_controll.jo_s,
+                           _temp999 / 1000000, Money_controll.eok_s,
+                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                job_offer_money[i] / 1000000000, Money_controll.jo_s,
+                           _temp999 / 1000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp999 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000000000, Money_controll.jo_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
+                                job_offer_money[i] / 1000000000, Money_controll.jo_s,
+                                _temp999 / 1000000, Money_controll.eok_s,
+                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+
+                    }
+
+
+                    if ((job_offer_money[i] < 1000000000) & (job_offer_money[i] >= 1000000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                job_offer_money[i] / 1000000, Money_controll.eok_s,
+                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
+                                job_offer_money[i] / 1000000, Money_controll.eok_s,
+                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if ((job_offer_money[i] < 1000000) & (job_offer_money[i] >= 1000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        else
+                        {
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}", job_offer_money[i] / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if (job_offer_money[i] >= 0 & (job_offer_money[i] < 1000))
+                    {
+                        job_offer_text_label[i].text = string.Format("{0:n0}{1}", job_offer_money[i], text_controll.G_text);
+                    }
+                }
+            
+         
+
+
+            }
+
+        }
+
+        if (venT_lv >= 101)
+        {
+            job_offer_text_label[6].text = string.Format("MAX");
+        }
+
+       
+
+        if (vocalT_lv >= 101)
+        {
+            job_offer_text_label[0].text = string.Format("MAX");
+        }
+        if (danceT_lv >= 101)
+        {
+            job_offer_text_label[1].text = string.Format("MAX");
+        }
+        if (enterT_lv >= 101)
+        {
+            job_offer_text_label[2].text = string.Format("MAX");
+        }
+        if (actingT_lv >= 101)
+        {
+            job_offer_text_label[3].text = string.Format("MAX");
+        }
+        if (lyrT_lv >= 101)
+        {
+            job_offer_text_label[4].text = string.Format("MAX");
+        }
+        if (comT_lv >= 101)
+        {
+            job_offer_text_label[5].text = string.Format("MAX");
+        }
+
+        if (officeS_lv >= 50)
+        {
+            job_offer_text_label[7].text = string.Format("MAX");
+        }
+        if (vocalS_lv >= 50)
+        {
+            job_offer_text_label[8].text = string.Format("MAX");
+        }
+        if (danceS_lv >= 50)
+        {
+            job_offer_text_label[9].text = string.Format("MAX");
+        }
+        if (enterS_lv >= 40)
+        {
+            job_offer_text_label[10].text = string.Format("MAX");
+        }
+        if (actingS_lv >= 30)
+        {
+            job_offer_text_label[11].text = string.Format("MAX");
+        }
+        if (lyrS_lv >= 20)
+        {
+            job_offer_text_label[12].text = string.Format("MAX");
+        }
+        if (comS_lv >= 10)
+        {
+            job_offer_text_label[13].text = string.Format("MAX");
+        }
+    
+
+  
+
+    }
+    public void money_text_2()
+    {
+
+        for (int i = 0; i < concept_price.Length; i++)
+        {
+            for (int j = 0; j < concept_price_T.Length; j++)
+            {
+                if (setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
+                {
+                    long _temp999 = concept_price[i] % 1000000000000;
+                    long _temp888 = concept_price[i] % 100000000;
+                    long _temp777 = concept_price[i] % 10000;
+                    long _temp666 = concept_price[i] % 1;
+
+                    if (concept_price[i] >= 1000000000000)
+                    {
+
+
+
+
+                        if (_temp777 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
+                                concept_price[i] / 1000000000000, Money_controll.jo_s,
+                           _temp999 / 100000000, Money_controll.eok_s,
+                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                concept_price[i] / 1000000000000, Money_controll.jo_s,
+                           _temp999 / 100000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp999 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000000000000, Money_controll.jo_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
+                                concept_price[i] / 1000000000000, Money_controll.jo_s,
+                                _temp999 / 100000000, Money_controll.eok_s,
+                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+
+                    }
+
+
+                    if ((concept_price[i] < 1000000000000) & (concept_price[i] >= 100000000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                concept_price[i] / 100000000, Money_controll.eok_s,
+                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 100000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
+                                concept_price[i] / 100000000, Money_controll.eok_s,
+                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if ((concept_price[i] < 100000000) & (concept_price[i] >= 10000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        else
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}", concept_price[i] / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if (concept_price[i] >= 0 & (concept_price[i] < 10000))
+                    {
+                        concept_price_T[i].text = string.Format("{0:n0}{1}", concept_price[i], text_controll.G_text);
+                    }
+                }
+                else
+                {
+                    long _temp999 = concept_price[i] % 1000000000;
+                    long _temp888 = concept_price[i] % 1000000;
+                    long _temp777 = concept_price[i] % 1000;
+                    long _temp666 = concept_price[i] % 1;
+
+                    if (concept_price[i] >= 1000000000)
+                    {
+
+
+
+
+                        if (_temp777 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
+                                concept_price[i] / 1000000000, Money_controll.jo_s,
+                           _temp999 / 1000000, Money_controll.eok_s,
+                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                concept_price[i] / 1000000000, Money_controll.jo_s,
+                           _temp999 / 1000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp999 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000000000, Money_controll.jo_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
+                                concept_price[i] / 1000000000, Money_controll.jo_s,
+                                _temp999 / 1000000, Money_controll.eok_s,
+                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+
+                    }
+
+
+                    if ((concept_price[i] < 1000000000) & (concept_price[i] >= 1000000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                concept_price[i] / 1000000, Money_controll.eok_s,
+                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
+                                concept_price[i] / 1000000, Money_controll.eok_s,
+                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if ((concept_price[i] < 1000000) & (concept_price[i] >= 1000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        else
+                        {
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}", concept_price[i] / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if (concept_price[i] >= 0 & (concept_price[i] < 1000))
+                    {
+                        concept_price_T[i].text = string.Format("{0:n0}{1}", concept_price[i], text_controll.G_text);
+                    }
+                }
+
+
+
+
+
+            }
+
+
+        }
+    }
+
+    public void money_text_furni()
+    {
+
+        for (int i = 0; i < furni_price.Length; i++)
+        {
+            for (int j = 0; j < furni_price_Text.Length; j++)
+            {
+                if (setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
+                {
+                    long _temp999 = furni_price[i] % 1000000000000;
+                    long _temp888 = furni_price[i] % 100000000;
+                    long _temp777 = furni_price[i] % 10000;
+                    long _temp666 = furni_price[i] % 1;
+
+                    if (furni_price[i] >= 1000000000000)
+                    {
+
+
+
+
+                        if (_temp777 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
+                                furni_price[i] / 1000000000000, Money_controll.jo_s,
+                           _temp999 / 100000000, Money_controll.eok_s,
+                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                furni_price[i] / 1000000000000, Money_controll.jo_s,
+                           _temp999 / 100000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp999 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000000000000, Money_controll.jo_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
+                                furni_price[i] / 1000000000000, Money_controll.jo_s,
+                                _temp999 / 100000000, Money_controll.eok_s,
+                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+
+                    }
+
+
+                    if ((furni_price[i] < 1000000000000) & (furni_price[i] >= 100000000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                furni_price[i] / 100000000, Money_controll.eok_s,
+                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 100000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
+                                furni_price[i] / 100000000, Money_controll.eok_s,
+                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if ((furni_price[i] < 100000000) & (furni_price[i] >= 10000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 10000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        else
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}", furni_price[i] / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if (furni_price[i] >= 0 & (furni_price[i] < 10000))
+                    {
+                        furni_price_Text[i].text = string.Format("{0:n0}{1}", furni_price[i], text_controll.G_text);
+                    }
+                }
+                else
+                {
+                    long _temp999 = furni_price[i] % 1000000000;
+                    long _temp888 = furni_price[i] % 1000000;
+                    long _temp777 = furni_price[i] % 1000;
+                    long _temp666 = furni_price[i] % 1;
+
+                    if (furni_price[i] >= 1000000000)
+                    {
+
+
+
+
+                        if (_temp777 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
+                                furni_price[i] / 1000000000, Money_controll.jo_s,
+                           _temp999 / 1000000, Money_controll.eok_s,
+                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                furni_price[i] / 1000000000, Money_controll.jo_s,
+                           _temp999 / 1000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp999 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000000000, Money_controll.jo_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
+                                furni_price[i] / 1000000000, Money_controll.jo_s,
+                                _temp999 / 1000000, Money_controll.eok_s,
+                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+
+                    }
+
+
+                    if ((furni_price[i] < 1000000000) & (furni_price[i] >= 1000000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
+                                furni_price[i] / 1000000, Money_controll.eok_s,
+                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        if (_temp888 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000000, Money_controll.eok_s, text_controll.G_text);
+                        }
+                        if (_temp777 != 0 && _temp888 != 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
+                                furni_price[i] / 1000000, Money_controll.eok_s,
+                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if ((furni_price[i] < 1000000) & (furni_price[i] >= 1000))
+                    {
+
+                        if (_temp777 == 0)
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000, Money_controll.man_s, text_controll.G_text);
+                        }
+                        else
+                        {
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}", furni_price[i] / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                        }
+
+                    }
+
+                    if (furni_price[i] >= 0 & (furni_price[i] < 1000))
+                    {
+                        furni_price_Text[i].text = string.Format("{0:n0}{1}", furni_price[i], text_controll.G_text);
+                    }
+                }
+
+
+
+
+
+            }
+
+
+        }
+
+    }
+
+}
