@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityEngine.Purchasing;
 using UnityEngine.Advertisements;
 
-public class shop_controll : MonoBehaviour {
+public partial class shop_controll : MonoBehaviour {
 
     public static int vocalT_lv;
     public static int danceT_lv;
@@ -211,7 +211,7 @@ public class shop_controll : MonoBehaviour {
             {
                 training_controll.Write_Idol = GameObject.Find("Me_Class_AI_Write/" + training_controll.write_Idol_N);
 
-                training_controll.Write_Idol.transform.SetParent(GameObject.Find("Write_" + office_controll.Office_N +
+                training_controll.Write_Idol.transform.SetParent(GameObject.Find("write_" + office_controll.Office_N +
                     "_" + office_controll.Write_N + "(Clone)/me_write_parent").transform);
                 training_controll.Write_Idol.GetComponent<TrainMeImage>().SetParent();
             }
@@ -220,9 +220,9 @@ public class shop_controll : MonoBehaviour {
             {
                 {
                     string[] DT6 = parent6.name.Split('_');
-                    if(DT6[0] == "Write")
+                    if(DT6[0] == "write")
                     {
-                        if (parent6.name != "Write_" + office_controll.Office_N +
+                        if (parent6.name != "write_" + office_controll.Office_N +
                         "_" + office_controll.Write_N + "(Clone)")
                         {
                             GameObject.Destroy(parent6.gameObject);
@@ -246,7 +246,7 @@ public class shop_controll : MonoBehaviour {
             {
                 training_controll.Comp_Idol = GameObject.Find("Me_Class_AI_Comp/" + training_controll.comp_Idol_N);
 
-                training_controll.Comp_Idol.transform.SetParent(GameObject.Find("Comp_" + office_controll.Office_N +
+                training_controll.Comp_Idol.transform.SetParent(GameObject.Find("comp_" + office_controll.Office_N +
                     "_" + office_controll.Comp_N + "(Clone)/me_comp_parent").transform);
                 training_controll.Comp_Idol.GetComponent<TrainMeImage>().SetParent();
             }
@@ -254,9 +254,9 @@ public class shop_controll : MonoBehaviour {
             {
                 {
                     string[] DT7 = parent7.name.Split('_');
-                    if(DT7[0] == "Comp")
+                    if(DT7[0] == "comp")
                     {
-                        if (parent7.name != "Comp_" + office_controll.Office_N +
+                        if (parent7.name != "comp_" + office_controll.Office_N +
                        "_" + office_controll.Comp_N + "(Clone)")
                         {
                             GameObject.Destroy(parent7.gameObject);

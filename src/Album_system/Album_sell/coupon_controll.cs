@@ -201,7 +201,7 @@ public class coupon_controll : MonoBehaviour
                Notifi_3();
             }
         }
-        if(Coupon_Number.text=="gem500xcva")
+        else if(Coupon_Number.text=="gem500xcva")
         {
             if(buff_ads_delet==0)
             {
@@ -1525,7 +1525,7 @@ public class coupon_controll : MonoBehaviour
             btn_exit();
             Notifi_5();
         }
-        if(Coupon_Number.text=="EXPULSIONGROUP2")
+        else if(Coupon_Number.text=="EXPULSIONGROUP2")
         {
             ExpulsionCouponN = 2;
             Expulsion();
@@ -1580,6 +1580,9 @@ public class coupon_controll : MonoBehaviour
         && Coupon_Number.text != "GSSsdfETcvbRSsS3"
         && Coupon_Number.text != "GSSasdEcvbTRSsS"
         && Coupon_Number.text != "GSSEcvbTRA"
+        && Coupon_Number.text != "GSSEcvbTRBA"
+        && Coupon_Number.text != "GSSETRSdcvbfgsSPP"
+        && Coupon_Number.text != "COMLVsdf9"
         && Coupon_Number.text != "TMAXA30"
         && Coupon_Number.text != "TMAXB50"
         && Coupon_Number.text != "TMAXC70"
@@ -2098,8 +2101,6 @@ public class coupon_controll : MonoBehaviour
         fan_f = float.Parse(result_fan);
         long HoldBCD_fan = (long)fan_f;
 
-        CalculRank();
-
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_sing", (HoldbCD_sing + MainPlayerprefs.BCD_sing[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_dance", (HoldbCD_dance + MainPlayerprefs.BCD_dance[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_variety", (HoldbCD_variety + MainPlayerprefs.BCD_variety[gacha_controll.Result_Numbers_i]).ToString());
@@ -2107,6 +2108,8 @@ public class coupon_controll : MonoBehaviour
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_write", (HoldbCD_write + MainPlayerprefs.BCD_write[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_comp", (HoldbCD_comp + MainPlayerprefs.BCD_comp[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_fan", (HoldBCD_fan + MainPlayerprefs.BCD_fan[gacha_controll.Result_Numbers_i]).ToString());
+        fan_f = HoldBCD_fan + MainPlayerprefs.BCD_fan[gacha_controll.Result_Numbers_i];
+        CalculRank();
     }
     public void CalculRank()
     {
@@ -2291,7 +2294,7 @@ public class coupon_controll : MonoBehaviour
 
         if (New_Casting == 0)
         {
-            GPGS_controll.GPGS_Achieve_1++;
+            GPGS_controll.GPGS_Achieve_1 = _Achieve_1 + 1;
             PlayerPrefs.SetInt("GPGS_Achieve_1", GPGS_controll.GPGS_Achieve_1);
             PlayerPrefs.SetInt("GPGS_Casting_N" + gacha_controll.Result_Numbers_i, 1);
             GPGS_controll.Achieve_casting();
@@ -2324,7 +2327,7 @@ public class coupon_controll : MonoBehaviour
         string CompanyHistoryData;
         string GName_;
         CompanyHistoryData =  PlayerPrefs.GetString("CompanyHistory_st", ".");
-        GName_ = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N); 
+        GName_ = PlayerPrefs.GetString("GroupName_" + ExpulsionCouponN); 
         PlayerPrefs.SetString("CompanyHistory_st",CompanyHistoryData+"\n"+manage_company.CompanyOperatingPeriod+":"+GName_+"=3" );
 
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");

@@ -1111,23 +1111,23 @@ public class IDOLHOME : MonoBehaviour
     public void SetRoomMateThumnails_2() // 방 미리보기 셋팅 첫 로드할때
     {
         if (a_ == 2) {
-            IDOL_N = Interior.Room0_RM_N[b_];
+            IDOL_N = Interior.Room0_RM_N[Interior.Room0_RM_N.Count - 1];
         }
         if (a_ == 3)
         {
-            IDOL_N = Interior.Room1_RM_N[b_];
+            IDOL_N = Interior.Room1_RM_N[Interior.Room1_RM_N.Count - 1];
         }
         if (a_ == 4)
         {
-            IDOL_N = Interior.Room2_RM_N[b_];
+            IDOL_N = Interior.Room2_RM_N[Interior.Room2_RM_N.Count - 1];
         }
         if (a_ == 5)
         {
-            IDOL_N = Interior.Room3_RM_N[b_];
+            IDOL_N = Interior.Room3_RM_N[Interior.Room3_RM_N.Count - 1];
         }
         if (a_ == 6)
         {
-            IDOL_N = Interior.Room4_RM_N[b_];
+            IDOL_N = Interior.Room4_RM_N[Interior.Room4_RM_N.Count - 1];
         }
 
         string Bcd_Basic_Hair = MainPlayerprefs.BCD_Basic_Hair[IDOL_N];

@@ -2001,7 +2001,7 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("Quest_Idol_N_20", int.Parse(item.SelectSingleNode("Quest_Idol_N_20").InnerText));   //목욕탕속성
             PlayerPrefs.SetInt("Quest_Idol_N_48", int.Parse(item.SelectSingleNode("Quest_Idol_N_48").InnerText));
 
-            PlayerPrefs.SetInt("Complete_6_ii", int.Parse(item.SelectSingleNode("Complete_6_i").InnerText));   //물속성
+            PlayerPrefs.SetInt("Complete_6_i", int.Parse(item.SelectSingleNode("Complete_6_i").InnerText));   //물속성
             PlayerPrefs.SetInt("Quest_Idol_N_28", int.Parse(item.SelectSingleNode("Quest_Idol_N_28").InnerText));  //물속성
             PlayerPrefs.SetInt("Quest_Idol_N_66", int.Parse(item.SelectSingleNode("Quest_Idol_N_66").InnerText));  //물속성
             PlayerPrefs.SetInt("Quest_Idol_N_81", int.Parse(item.SelectSingleNode("Quest_Idol_N_81").InnerText));
@@ -2193,7 +2193,7 @@ public class GPGS_controll : MonoBehaviour {
                 PlayerPrefs.SetInt("NewItemPackage", int.Parse(item.SelectSingleNode("NewItemPackage").InnerText));
                 PlayerPrefs.SetInt("PMLOUNSEY", int.Parse(item.SelectSingleNode("PMLOUNSEY").InnerText));
                 PlayerPrefs.SetInt("GSSETSIX", int.Parse(item.SelectSingleNode("GSSETSIX").InnerText));
-                PlayerPrefs.SetInt("LANVERA_7", int.Parse(item.SelectSingleNode("LANVERA_7").InnerText));
+                PlayerPrefs.SetInt("HOJUN_7", int.Parse(item.SelectSingleNode("HOJUN_7").InnerText));
                 PlayerPrefs.SetInt("GSSETRA", int.Parse(item.SelectSingleNode("GSSETRA").InnerText));
                 PlayerPrefs.SetInt("GSSETRBA", int.Parse(item.SelectSingleNode("GSSETRBA").InnerText));
                 PlayerPrefs.SetInt("GSSETRSsS", int.Parse(item.SelectSingleNode("GSSETRSsS").InnerText));

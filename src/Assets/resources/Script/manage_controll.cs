@@ -395,7 +395,7 @@ public class manage_controll : MonoBehaviour {
 		if (Manage_Change_N == 2) {
 			this.GetComponent<manage_company>().SetGroupNameT();
 			_manage_Group.SetGroupNameT ();
-			GameObject.Find("IdolGroup/"+IdolGroup.NowGroup_N).GetComponent<IdolGroup>().SetNameFromChangeName();
+			foreach (Transform tile in this.GetComponent<manage_company>().Group_parent) if (tile.name == "IdolGroup/"+IdolGroup.NowGroup_N) tile.GetComponent<IdolGroup>().SetNameFromChangeName();
 		}
 		if (Manage_Change_N == 3) {
 			this.GetComponent<manage_company> ().SetCompanyText ();

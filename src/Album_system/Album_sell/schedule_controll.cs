@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class schedule_controll : MonoBehaviour
+{
+    public static int what_week_int;
+}

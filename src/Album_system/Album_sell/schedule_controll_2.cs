@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class schedule_controll_2 : MonoBehaviour
+{
+    public static int award_check;
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+// The hired composition coach on the producing window; tapping it adds it to the album's team or takes it off.
+public class produce_CompT : MonoBehaviour
+{
+	public static bool Comp_T_select;
+
+	public Text info_text;
+	public GameObject check;
+
+	void Start()
+	{
+		check.SetActive(Comp_T_select);
+	}
+
+	public void Select()
+	{
+		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+		Comp_T_select = !Comp_T_select;
+		check.SetActive(Comp_T_select);
+		GameObject.Find("PRODUCING(Clone)").GetComponent<ProducingIdol_controll>().TeacherChanged();
+	}
+}

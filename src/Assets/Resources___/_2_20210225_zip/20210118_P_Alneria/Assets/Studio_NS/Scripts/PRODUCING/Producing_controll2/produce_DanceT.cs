@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+// The hired dance coach on the producing window; tapping it adds it to the album's team or takes it off.
+public class produce_DanceT : MonoBehaviour
+{
+	public static bool Dance_T_select;
+
+	public Text info_text;
+	public GameObject check;
+
+	void Start()
+	{
+		check.SetActive(Dance_T_select);
+	}
+
+	public void Select()
+	{
+		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+		Dance_T_select = !Dance_T_select;
+		check.SetActive(Dance_T_select);
+		GameObject.Find("PRODUCING(Clone)").GetComponent<ProducingIdol_controll>().TeacherChanged();
+	}
+}

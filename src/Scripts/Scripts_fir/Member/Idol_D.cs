@@ -1,0 +1,8 @@
+public enum Idol_D
+{
+    U,
+    D,
+    L,
+    R,
+    S
+}

@@ -1,0 +1,85 @@
+using UnityEngine;
+using Xunit;
+
+public class TutorialTests
+{
+    static void NewPlayer()
+    {
+        TUTORIAL.Tuto_Step_N = 0;
+        TestGame.Start(("lang_int", "2"));
+        Assert.Equal(0, Tutorial_controll.Tutorial_N);
+        Assert.NotNull(GameObject.Find("Money_panel/TUTORIAL(Clone)"));
+    }
+
+    static string Text(int row) { return (string)text_controll.data[row]["2"]; }
+
+    [Fact]
+    public void H1_NextAndBackMoveTheStepAndStepOneGrantsMoneyEachPass()
+    {
+        NewPlayer();
+        Assert.Equal(Text(1096), TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        Assert.Equal(1, TUTORIAL.Tuto_Step_N);
+        Assert.Equal(Text(1097), TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+        Assert.Equal(10000000L, Money_controll.living);
+        Assert.Equal("10000000", PlayerPrefs.GetString("living_text"));
+
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        Assert.Equal(2, TUTORIAL.Tuto_Step_N);
+        Assert.NotNull(GameObject.Find("TUTORIAL(Clone)/TUTO_MakeCompanyName"));
+        Assert.NotNull(GameObject.Find("Money_panel/Tuto_arrow(Clone)"));
+        Assert.Equal(Text(427), TestGame.TextOf("TUTORIAL(Clone)/Title_t"));
+
+        TestGame.Run("tap TUTORIAL(Clone) BackBtn");
+        Assert.Equal(1, TUTORIAL.Tuto_Step_N);
+        Assert.Equal(20000000L, Money_controll.living);
+    }
+
+    [Fact]
+    public void H2_CompanyNameWithForbiddenCharacterGivesNotification29()
+    {
+        NewPlayer();
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+
+        TestGame.Run("type TUTORIAL(Clone)/TextField_t Star_Ent");
+        TestGame.Run("tap TUTORIAL(Clone) MakeCompanyName_Btn");
+        Assert.Equal(29, notification_controll.notifi_N);
+        Assert.Equal(Text(1450 + 29), TestGame.TextOf("Money_panel/NOTIFICATION(Clone)/Content_t"));
+        Assert.False(PlayerPrefs.HasKey("CompanyName"));
+        Assert.Equal(2, TUTORIAL.Tuto_Step_N);
+    }
+
+    [Fact]
+    public void H2_GoodCompanyNameSavesNameStartTimeAndHistory()
+    {
+        NewPlayer();
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+
+        TestGame.Run("type TUTORIAL(Clone)/TextField_t Star Ent");
+        TestGame.Run("tap TUTORIAL(Clone) MakeCompanyName_Btn");
+        Assert.Equal(3, TUTORIAL.Tuto_Step_N);
+        Assert.Equal("Star Ent", PlayerPrefs.GetString("CompanyName"));
+        Assert.Equal(CallTime.local.Date.ToString(), manage_company.CompanyStartTime);
+        Assert.Equal(CallTime.local.Year + "," + CallTime.local.Month + ":Star Ent=0", PlayerPrefs.GetString("CompanyHistory_st"));
+        Assert.StartsWith("Star Ent..", TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+    }
+
+    [Fact]
+    public void H3_QuitSavesTutorialDoneAndOpensTheNotice()
+    {
+        NewPlayer();
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        TestGame.Run("tap TUTORIAL(Clone) TutorialQuitBtn");
+
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
+        Assert.Equal(1, Tutorial_controll.Tutorial_N);
+        Assert.Null(GameObject.Find("TUTORIAL(Clone)"));
+        Assert.NotNull(GameObject.Find("Money_panel/NOTICE(Clone)"));
+
+        TestGame.Restart();
+        Assert.Null(GameObject.Find("TUTORIAL(Clone)"));
+    }
+}
