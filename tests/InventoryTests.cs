@@ -69,6 +69,16 @@ public class InventoryTests
         p.Add(("Char_N_" + n + "_sexy", (10 + sexy).ToString()));
     }
 
+    static void Boot(List<(string, object)> p)
+    {
+        TestGame.Start(p.ToArray());
+        // DEV ONLY until xmlcont is on Main_panel
+        if (GameObject.Find("Main_panel").GetComponent<xmlcont>() == null)
+        {
+            GameObject.Find("Main_panel").AddComponent<xmlcont>().SaveResourceToFile();
+        }
+    }
+
     static string Stats(string n)
     {
         return string.Join(",", new[] { "cool", "cute", "pretty", "sexy" }.Select(s => PlayerPrefs.GetString("Char_N_" + n + "_" + s)));
@@ -103,7 +113,7 @@ public class InventoryTests
         var p = State();
         p.Add(("NewHair_Cute_f", 1));
         p.Add(("InvenNotice_f", 1));
-        TestGame.Start(p.ToArray());
+        Boot(p);
         Assert.True(GameObject.Find("Main_panel/InvenNotice").activeSelf);
 
         TestGame.Run("open Prefab/INVENTORY");
@@ -129,7 +139,7 @@ public class InventoryTests
         p.Add(("InvenNotice_f", 1));
         p.Add(("NewSpClo", 1));
         p.Add(("S_InvenNotice", 1));
-        TestGame.Start(p.ToArray());
+        Boot(p);
         TestGame.Run("open Prefab/INVENTORY");
 
         TestGame.Run("tap INVENTORY(Clone) CuteBtn");
@@ -156,7 +166,7 @@ public class InventoryTests
     [Fact]
     public void D3_EquipAddsTheItemsStatsAndRecordsItOnTheIdol()
     {
-        TestGame.Start(State().ToArray());
+        Boot(State());
         TestGame.Run("open Prefab/INVENTORY");
 
         Equip("MyHair/0/1", 0);
@@ -176,7 +186,7 @@ public class InventoryTests
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
         Wearing(p, "3", 2, "fh_co_1", 2, 2, 3, 4);
-        TestGame.Start(p.ToArray());
+        Boot(p);
         TestGame.Run("open Prefab/INVENTORY");
 
         Equip("MyHair/0/1", 0);
@@ -194,7 +204,7 @@ public class InventoryTests
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
-        TestGame.Start(p.ToArray());
+        Boot(p);
         TestGame.Run("open Prefab/INVENTORY");
 
         Equip("MyHair/0/1", 1);
@@ -209,7 +219,7 @@ public class InventoryTests
     [Fact]
     public void D3_SpecialOutfitMovesBetweenIdolsWithItsStats()
     {
-        TestGame.Start(State().ToArray());
+        Boot(State());
         TestGame.Run("open Prefab/INVENTORY");
         TestGame.Run("tap INVENTORY(Clone) SpecialBtn");
         TestGame.Run("tap INVENTORY(Clone) Special_Clo_Btn");
@@ -229,7 +239,7 @@ public class InventoryTests
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
-        TestGame.Start(p.ToArray());
+        Boot(p);
         TestGame.Run("open Prefab/INVENTORY");
 
         TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
@@ -242,7 +252,7 @@ public class InventoryTests
     [Fact]
     public void D4_EquipWhileProducingMovesTheScoresAndArrows()
     {
-        TestGame.Start(State().ToArray());
+        Boot(State());
         TestGame.Run("open Prefab/PRODUCING");
         TestGame.Run("tap PRODUCING(Clone)/proINVENTORY Instantmembers");
         Assert.Equal(30, Producing_controll.COOL_Sco);

@@ -120,13 +120,14 @@ public class ManageTests
         Assert.Equal("Nova", Tile(0).IdolGroupName_t.text);
         Assert.Equal("Moons", Tile(1).IdolGroupName_t.text);
 
-        Rename("ChangeCompanyName_Panel_3", "Bigstar");
-        Assert.Equal("Bigstar", PlayerPrefs.GetString("CompanyName"));
-        Assert.Equal("Bigstar", TestGame.TextOf("company_P/CompanyName_t"));
-
         Rename("ChangeFanClubName_Panel_3", "Novas");
         Assert.Equal("Novas", PlayerPrefs.GetString("FanClubName_0"));
         Assert.Equal("Novas", TestGame.TextOf("group_P/FanClubName_t"));
+
+        TestGame.Run("tap MANAGE(Clone) btn_company_P");
+        Rename("ChangeCompanyName_Panel_3", "Bigstar");
+        Assert.Equal("Bigstar", PlayerPrefs.GetString("CompanyName"));
+        Assert.Equal("Bigstar", TestGame.TextOf("company_P/CompanyName_t"));
     }
 
     [Theory]
@@ -236,6 +237,20 @@ public class ManageTests
     }
 
     [Fact]
+    public void C5_DuringAConcertSelectingGivesNotification21()
+    {
+        TwoGroups();
+        concert_notifi.concert_chcek_int = 1;
+        TestGame.Run("tap MANAGE(Clone) btn_group_P");
+        Tile(1).SelectGroup_Btn();
+        TestGame.Run("wait 0.1");
+        concert_notifi.concert_chcek_int = 0;
+        Assert.Equal(21, notification_controll.notifi_N);
+        Assert.Equal(0, PlayerPrefs.GetInt("NowGroup_N"));
+        Assert.Equal(3, Manage.GetComponent<manage_Group>().Member_parent.childCount);
+    }
+
+    [Fact]
     public void C6_PlusTileRaisesTheLimitAndBuyOpensTheDialog()
     {
         TwoGroups();
@@ -302,6 +317,8 @@ public class ManageTests
     public void C8_CoachUpgradesSaveLevelAndRate()
     {
         TwoGroups(("Reco_T_Lv", 2), ("Reco_T_pt", 1.1f));
+        TestGame.Run("wait 1");
+        Assert.Equal("LV.2", TestGame.TextOf("Reco_teacher/Lv_t"));
         Job_offer_controller.VocalTrainer();
         Job_offer_controller.DanceTrainer();
         Job_offer_controller.VarietyTrainer();
@@ -310,6 +327,8 @@ public class ManageTests
         Job_offer_controller.CompTrainer();
         Assert.Equal(3, PlayerPrefs.GetInt("Reco_T_Lv"));
         Assert.Equal(1.15f, PlayerPrefs.GetFloat("Reco_T_pt"), 3);
+        Assert.Equal("LV.3", TestGame.TextOf("Reco_teacher/Lv_t"));
+        Assert.Equal("LV.2", TestGame.TextOf("Prac_teacher/Lv_t"));
         foreach (string kind in new[] { "Prac", "Vera", "Act", "Write", "Comp" })
         {
             Assert.Equal(2, PlayerPrefs.GetInt(kind + "_T_Lv"));

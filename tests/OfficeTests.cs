@@ -92,6 +92,20 @@ public class OfficeTests
     }
 
     [Fact]
+    public void F2_SingleRoomUpgradeReplacesTheRoomAndItsCoach()
+    {
+        Start(("Reco_T_Lv", 4));
+        office_controll.Reco_N = 2;
+        shop_controll.OfficeUpgrade_vocal_b = true;
+        Main_controll.OFFICE_OBj.GetComponent<office_controll>().SetNewOfficeRooms();
+        shop_controll.OfficeUpgrade_vocal_b = false;
+        TestGame.Run("wait 1");
+
+        Assert.Equal(new[] { "Off_0_1(Clone)", "Prac_0_1(Clone)", "Reco_0_2(Clone)", "TeacherIconImg_0_Prac", "TeacherIconImg_0_Reco" }, Rooms());
+        Assert.Equal("LV.4", GameObject.Find("Reco_teacher").GetComponent<TeacherImage>().Lv_t.text);
+    }
+
+    [Fact]
     public void F2_OfficeCheckStopsTrainingFirst()
     {
         Start();
@@ -182,6 +196,19 @@ public class OfficeTests
         Assert.False(interior.room_btn[6].GetComponent<Button>().enabled);
         Assert.False(interior.wallpaper_btn_lock[1].activeSelf);
         Assert.True(interior.wallpaper_btn_lock[2].activeSelf);
+    }
+
+    [Fact]
+    public void F5_FifthRoomOpensAtHomeLevel100AsInTheDorm()
+    {
+        Start(("home_lv", 100));
+        TestGame.Run("open Prefab/IDOLHOME");
+        TestGame.Run("open Prefab/INTERIOR");
+        Interior interior = GameObject.Find("INTERIOR(Clone)").GetComponent<Interior>();
+
+        Assert.True(GameObject.Find("IDOLHOME(Clone)").GetComponent<IDOLHOME>().Room4_Img.gameObject.activeSelf);
+        Assert.True(interior.room_btn[6].GetComponent<Button>().enabled);
+        Assert.False(interior.wallpaper_btn_lock[4].activeSelf);
     }
 
     static void PickRoomMate(int idol)

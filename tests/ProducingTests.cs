@@ -264,4 +264,17 @@ public class ProducingTests
         Assert.Equal(0, Producing_controll.budget_total);
         Assert.False(ProducingIdol_controll.OpenProduce);
     }
+
+    [Fact]
+    public void E6_AdDiscountIsAppliedOnceWhenTheWindowRedraws()
+    {
+        StartGame();
+        Step1();
+        Tap("panel_step2/VocalT_Parent/VocalT");
+        TestGame.Run("tap " + P + " AD_MakeSaleBudget");
+        TestGame.Run("tap " + P + " btn_undo_controll");
+        TestGame.Run("tap " + P + " btn_concept_CUTE");   // redraws the window (Start again)
+        Assert.Equal(210000, Producing_controll.budget_total);
+        Assert.Equal("210000", PlayerPrefs.GetString("budget_total_string"));
+    }
 }

@@ -59,13 +59,14 @@ public class SaveTests
         Assert.Equal("90%", Notice().LoadingText.text);
         TestGame.Run("wait 0.1");
         Assert.Equal(35, notification_controll.notifi_N);
-        Assert.Single(GameObject.Find("SETTING(Clone)").transform.Cast<Transform>().Where(t => t.name == "NOTIFICATION(Clone)"));
+        Assert.Single(GameObject.Find("SETTING(Clone)").transform.Cast<Transform>(), t => t.name == "NOTIFICATION(Clone)");
 
-        string slot = Directory.GetFiles(Slots).Single(f => !f.EndsWith(".meta"));
-        string xml = File.ReadAllText(slot);
-        Assert.Contains("<CompanyName>새 회사</CompanyName>", xml);
-        Assert.Contains("<MemberN_0_1>140</MemberN_0_1>", xml);
-        Assert.Equal(xml, File.ReadAllText(Path.Combine(Application.persistentDataPath, "trainee.xml")));
+        System.Xml.XmlDocument slot = new System.Xml.XmlDocument(), file = new System.Xml.XmlDocument();
+        slot.Load(Directory.GetFiles(Slots).Single(f => !f.EndsWith(".meta")));
+        file.Load(Path.Combine(Application.persistentDataPath, "trainee.xml"));
+        Assert.Equal("새 회사", slot.SelectSingleNode("dataroot/GameDataControll/GameData/CompanyName").InnerText);
+        Assert.Equal("140", slot.SelectSingleNode("dataroot/GameDataControll/GameData/MemberN_0_1").InnerText);
+        Assert.Equal(file.OuterXml, slot.OuterXml);
     }
 
     [Fact]
@@ -125,7 +126,7 @@ public class SaveTests
         finally { Environment.SetEnvironmentVariable("IDOL_OFFLINE", null); }
 
         Assert.Equal("Other", PlayerPrefs.GetString("CompanyName"));
-        Assert.Single(Directory.GetFiles(Slots).Where(f => !f.EndsWith(".meta")));
+        Assert.Single(Directory.GetFiles(Slots), f => !f.EndsWith(".meta"));
         Assert.Equal(before, File.ReadAllText(Path.Combine(Application.persistentDataPath, "trainee.xml")));
         Assert.NotNull(GameObject.Find("SETTING(Clone)"));
     }
@@ -171,6 +172,7 @@ public class SaveTests
 
         GPGS_controll.Achieve_casting();
         GPGS_controll.Achieve_casting();
+        TestGame.Run("wait 0.1");
         TestGame.Restart();
         GPGS_controll.Achieve_casting();
 

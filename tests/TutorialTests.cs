@@ -72,12 +72,15 @@ public class TutorialTests
     {
         NewPlayer();
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        Assert.NotNull(GameObject.Find("Money_panel/Tuto_arrow(Clone)"));
         TestGame.Run("tap TUTORIAL(Clone) TutorialQuitBtn");
 
         Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
         Assert.Equal(1, Tutorial_controll.Tutorial_N);
         Assert.Null(GameObject.Find("TUTORIAL(Clone)"));
         Assert.NotNull(GameObject.Find("Money_panel/NOTICE(Clone)"));
+        Assert.Null(GameObject.Find("Tuto_arrow(Clone)"));
 
         TestGame.Restart();
         Assert.Null(GameObject.Find("TUTORIAL(Clone)"));

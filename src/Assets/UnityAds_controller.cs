@@ -9,11 +9,6 @@ public class UnityAds_controller : MonoBehaviour
     const string GameId = "0000000";
     const string Placement = "rewardedVideo";
 
-    void Start()
-    {
-        if (!Advertisement.isInitialized) Advertisement.Initialize(GameId, false);
-    }
-
     public static void ShowAds()
     {
         if (!Advertisement.isInitialized) Advertisement.Initialize(GameId, false);

@@ -144,6 +144,8 @@ public class Interior : MonoBehaviour {
             room_btn[4].GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             room_btn[5].GetComponent<Button>().enabled = true;
             room_btn[5].GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+            room_btn[6].GetComponent<Button>().enabled = true;
+            room_btn[6].GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             wallpaper_btn_lock[1].SetActive(false);
             wallpaper_btn[1].GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             wallpaper_btn_lock[2].SetActive(false);

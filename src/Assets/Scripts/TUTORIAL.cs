@@ -120,6 +120,7 @@ public class TUTORIAL : MonoBehaviour
                 Destroy(child.gameObject);
             }
         }
+        if (TutorialArrow != null) Destroy(TutorialArrow); // the arrow lives under Money_panel, not Canvas
 
         Destroy(gameObject);
     }

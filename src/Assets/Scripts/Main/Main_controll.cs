@@ -45,11 +45,8 @@ public class Main_controll : MonoBehaviour
         PlugInCONT.AddComponent<PlugIn_controller>();
         Money_panel.AddComponent<Money_controll>();
 
+        // the office (its backgroundImg holds the rooms) inside the office scroll list
         OFFICE_OBj = Instantiate(Resources.Load("Prefab/OFFICE"), Office_List.transform) as GameObject;
-        if (GameObject.Find("backgroundImg") == null)
-        {
-            new GameObject("backgroundImg").transform.SetParent(Office_List.transform);
-        }
     }
 
     void Start()

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 // the trainee panel of the management window: trainees who can join the chosen group
 public class manage_Trainee : MonoBehaviour
 {
-    public static bool Instanted;
+    public static bool Instanted;   // the boxes of the open window are built
     public static int NumofTrainees;
     public static int TraineeMaxint = 30;
     public Transform Trainee_parent;
@@ -12,8 +12,7 @@ public class manage_Trainee : MonoBehaviour
 
     void Start()
     {
-        if (!Instanted)
-            ReInstantBoxes();
+        ReInstantBoxes();
     }
 
     public void ReInstantBoxes()

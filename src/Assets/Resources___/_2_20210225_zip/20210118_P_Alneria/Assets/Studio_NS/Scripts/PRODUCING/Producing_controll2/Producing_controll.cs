@@ -125,6 +125,7 @@ using UnityEngine.SocialPlatforms;
 		}	
 
 
+			GetComponent<ProducingIdol_controll> ().SetScores ();
 			abilty_sco_Controll ();
 			if (vocal_Sco == 0) {
 				vocal_Sco_text.text = string.Format ("-");
