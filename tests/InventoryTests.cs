@@ -89,6 +89,16 @@ public class InventoryTests
         return GameObject.Find(window).GetComponent<Inventory>().Parent.transform.Cast<Transform>().Select(t => t.name).ToArray();
     }
 
+    static Inventory Window()
+    {
+        return GameObject.Find("INVENTORY(Clone)").GetComponent<Inventory>();
+    }
+
+    static bool Badge()
+    {
+        return GameObject.Find("Main_panel").GetComponent<Main_controll>().InvenNotice.activeSelf;
+    }
+
     static Inventory_member Card(int slot, string window = "INVENTORY(Clone)")
     {
         return GameObject.Find(window).GetComponent<Inventory>().SelectParent.transform.GetChild(slot).GetComponent<Inventory_member>();
@@ -114,17 +124,18 @@ public class InventoryTests
         p.Add(("NewHair_Cute_f", 1));
         p.Add(("InvenNotice_f", 1));
         Boot(p);
-        Assert.True(GameObject.Find("Main_panel/InvenNotice").activeSelf);
+        Assert.True(Badge());
 
         TestGame.Run("open Prefab/INVENTORY");
+        TestGame.Run("wait 0.1");
 
         Assert.Equal(new[] { "MyHair/0/1", "MyHair/1/2" }, Grid());
         Assert.Equal("2", TestGame.TextOf("INVENTORY(Clone)/NumofType[0]"));
         Assert.Equal("1", TestGame.TextOf("INVENTORY(Clone)/NumofType[1]"));
         Assert.Equal("3", TestGame.TextOf("INVENTORY(Clone)/Hair_Text"));
         Assert.Equal("2", TestGame.TextOf("INVENTORY(Clone)/Clo_Text"));
-        Assert.True(GameObject.Find("INVENTORY(Clone)/Cute_New").activeSelf);
-        Assert.True(GameObject.Find("INVENTORY(Clone)/Hair_New").activeSelf);
+        Assert.True(Window().Cute_New.activeSelf);
+        Assert.True(Window().Hair_New.activeSelf);
         Assert.Equal("Idol3", Card(0).Name_t.text);
         string screen = TestGame.Run("screen INVENTORY(Clone)");
         Assert.Contains("MyHair/0/1", screen);
@@ -146,7 +157,7 @@ public class InventoryTests
         Assert.Equal(new[] { "MyHair/0/3" }, Grid());
         Assert.Equal(0, PlayerPrefs.GetInt("NewHair_Cute_f"));
         Assert.Equal(0, PlayerPrefs.GetInt("InvenNotice_f"));
-        Assert.False(GameObject.Find("INVENTORY(Clone)/Cute_New").activeSelf);
+        Assert.False(Window().Cute_New.activeSelf);
 
         TestGame.Run("tap INVENTORY(Clone) CloBtn");
         Assert.Equal(new[] { "MyClo/0/1" }, Grid());
@@ -155,12 +166,13 @@ public class InventoryTests
 
         TestGame.Run("tap INVENTORY(Clone) SpecialBtn");
         Assert.Equal(new[] { "SpHair/0/0" }, Grid());
-        Assert.True(GameObject.Find("Main_panel/InvenNotice").activeSelf);
+        Assert.True(Window().Sp_NewClo.activeSelf);
         TestGame.Run("tap INVENTORY(Clone) Special_Clo_Btn");
         Assert.Equal(new[] { "SpClo/0/1" }, Grid());
         Assert.Equal(0, PlayerPrefs.GetInt("NewSpClo"));
+        Assert.False(Window().Sp_NewClo.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("S_InvenNotice"));
-        Assert.False(GameObject.Find("Main_panel/InvenNotice").activeSelf);
+        Assert.False(Badge());
     }
 
     [Fact]
@@ -175,7 +187,7 @@ public class InventoryTests
         Assert.Equal("fh_co_0", PlayerPrefs.GetString("IdolHair3"));
         Assert.Equal("1", PlayerPrefs.GetString("IdolHair_Number3"));
         Assert.Equal("10,10,10,10", Stats("5"));
-        Assert.False(GameObject.Find("INVENTORY(Clone)").GetComponent<Inventory>().Inven_SelectIdol_Panel.activeSelf);
+        Assert.False(Window().Inven_SelectIdol_Panel.activeSelf);
         Assert.True(GridItem("MyHair/0/1").GetComponent<MyHair>().Check.activeSelf);
         Assert.False(GridItem("MyHair/1/2").GetComponent<MyHair>().Check.activeSelf);
     }
@@ -252,9 +264,20 @@ public class InventoryTests
     [Fact]
     public void D4_EquipWhileProducingMovesTheScoresAndArrows()
     {
-        Boot(State());
+        var p = State();
+        p.Add(("living_text", "900000000"));
+        Boot(p);
         TestGame.Run("open Prefab/PRODUCING");
-        TestGame.Run("tap PRODUCING(Clone)/proINVENTORY Instantmembers");
+        foreach (string step in new[] { " btn_concept_COOL", " open_topic", "", " open_title", "", "", " btn_next1_controll",
+            "/panel_step2/VocalT_Parent/VocalT Select", "/panel_step2/DanceT_Parent/DanceT Select", " btn_next2_controll",
+            "/panel_step3/LyricT_Parent/LyricT Select", "/panel_step3/CompT_Parent/CompT Select", " btn_next3_controll" })
+        {
+            if (step.Length > 0) TestGame.Run("tap PRODUCING(Clone)" + step);
+            else if (GameObject.Find("topic_pick(Clone)") != null) TestGame.Run("tap topic_pick(Clone) btn_topic 0");
+            else if (GameObject.Find("album_title(Clone)/title_input") != null) TestGame.Run("type album_title(Clone)/title_input Hello");
+            else if (GameObject.Find("album_title(Clone)") != null) TestGame.Run("tap album_title(Clone) btn_ok");
+        }
+        TestGame.Run("tap PRODU_CONCEPT(Clone) btn_okey");
         Assert.Equal(30, Producing_controll.COOL_Sco);
 
         Equip("MyHair/0/1", 1, "proINVENTORY");

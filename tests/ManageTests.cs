@@ -8,7 +8,6 @@ public class ManageTests
     // two groups: 0 "Stars" (f, idols 3, 5, 7) and 1 "Moons" (m, idols 10, 12), two trainees, in English
     static void TwoGroups(params (string key, object value)[] more)
     {
-        manage_Trainee.Instanted = false;
         manage_company.CompanyStartTime = null;
         concert_notifi.concert_chcek_int = 0;
         Train_Btn.Prac_Btn_b = Train_Btn.Reco_Btn_b = Train_Btn.Vera_Btn_b = false;
@@ -29,12 +28,14 @@ public class ManageTests
             ("NumofTrainees", 2), ("Trainee_Numbers_0", "20"), ("Trainee_Sex_0", "f"),
             ("Trainee_Numbers_1", "21"), ("Trainee_Sex_1", "m"),
         };
-        TestGame.Start(prefs.Concat(more).ToArray());
+        var looks = new[] { "3", "5", "7", "10", "12" }.Select(n => ("IdolHair" + n, (object)MainPlayerprefs.BCD_Basic_Hair[int.Parse(n)]));
+        TestGame.Start(prefs.Concat(looks).Concat(more).ToArray());
         TestGame.Run("open Prefab/MANAGE");
     }
 
     static GameObject Manage { get { return GameObject.Find("MANAGE(Clone)"); } }
     static manage_controll Controll { get { return Manage.GetComponent<manage_controll>(); } }
+    static string Hair(int idol) { return "Character/Trains/Train_hair/" + MainPlayerprefs.BCD_Basic_Hair[idol] + "_b"; }
     static string D(int row) { return (string)text_controll.data[row]["2"]; }
 
     static IdolGroup Tile(int n)
@@ -194,8 +195,8 @@ public class ManageTests
         Assert.False(moons.YellowLine.activeSelf);
         Assert.False(stars.BackImg.GetComponent<Animator>().enabled);   // mean 1,333 fans: rank D
         Assert.True(moons.BackImg.GetComponent<Animator>().enabled);    // mean 25M fans: rank S
-        Assert.Equal(new[] { "5", "7", "3" }, new[] { stars._GroupThumnailImg_0.Idol_N, stars._GroupThumnailImg_1.Idol_N, stars._GroupThumnailImg_2.Idol_N });
-        Assert.Equal("10", moons._GroupThumnailImg_0.Idol_N);
+        Assert.Equal(new[] { Hair(5), Hair(7), Hair(3) }, new[] { stars._GroupThumnailImg_0, stars._GroupThumnailImg_1, stars._GroupThumnailImg_2 }.Select(t => t.Head.sprite.name));
+        Assert.Equal(Hair(10), moons._GroupThumnailImg_0.Head.sprite.name);
         Assert.False(moons._GroupThumnailImg_2.gameObject.activeSelf);
         Assert.Equal("5", manage_company.Idol_Numbers_List[0]);
         Assert.Equal("< - >", stars.IdolTitle_t.text);

@@ -70,7 +70,7 @@ public class OfficeTests
     public void F2_HouseUpgradeRebuildsRoomsMovesTraineesAndNotifies()
     {
         Start(("Office_N", 3));
-        Idol(0).GetComponent<Select_IdolInOffice>().SelectIdol();
+        TestGame.Run("tap Me_Idol_AI_/0/3 SelectIdol");
         TestGame.Run("tap Train_Btn Btn_Train Write");
         Assert.True(Train_Btn.Write_Btn_b);
         Assert.False(Idol(0).activeSelf);
@@ -109,7 +109,7 @@ public class OfficeTests
     public void F2_OfficeCheckStopsTrainingFirst()
     {
         Start();
-        Idol(1).GetComponent<Select_IdolInOffice>().SelectIdol();
+        TestGame.Run("tap Me_Idol_AI_/1/7 SelectIdol");
         TestGame.Run("tap Train_Btn Btn_Train Prac");
         Assert.True(Train_Btn.Prac_Btn_b);
 
@@ -157,7 +157,7 @@ public class OfficeTests
         Assert.Equal("Character/Trains/Train_hair/th_3_b", home.RM_0[0].sprite.name);
         Assert.Equal(new[] { 7 }, Interior.Room1_RM_N.ToArray());
 
-        Idol(0).GetComponent<Select_IdolInOffice>().SelectIdol();
+        TestGame.Run("tap Me_Idol_AI_/0/3 SelectIdol");
         Assert.True(Select_IdolInOffice.Me_Selected);
         Assert.True(Idol(0).GetComponent<Select_IdolInOffice>().Arrow.activeSelf);
         TestGame.Run("tap IDOLHOME(Clone) MemberResetBtn");
@@ -211,10 +211,9 @@ public class OfficeTests
         Assert.False(interior.wallpaper_btn_lock[4].activeSelf);
     }
 
-    static void PickRoomMate(int idol)
+    static void PickRoomMate(int slot, int idol)
     {
-        GameObject.Find("INTERIOR(Clone)").GetComponent<Interior>().SelectIdol_panel_parent.transform.Cast<Transform>()
-            .First(t => t.name.EndsWith("/" + idol)).GetComponent<RoomMate_member>().Btn_SelectRoomMate();
+        TestGame.Run("tap RoomMate/" + slot + "/" + idol + " Btn_SelectRoomMate");
     }
 
     [Fact]
@@ -225,7 +224,7 @@ public class OfficeTests
         TestGame.Run("open Prefab/INTERIOR");
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
         TestGame.Run("tap INTERIOR(Clone) Btn_OpenSelectIdol");
-        PickRoomMate(3);
+        PickRoomMate(0, 3);
         TestGame.Run("tap INTERIOR(Clone) btn_SelectIdol");
 
         Assert.Equal(3, Pref("RoomMate02_0"));
@@ -245,7 +244,7 @@ public class OfficeTests
         TestGame.Run("open Prefab/INTERIOR");
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
         TestGame.Run("tap INTERIOR(Clone) Btn_OpenSelectIdol");
-        PickRoomMate(3);
+        PickRoomMate(0, 3);
         TestGame.Run("tap INTERIOR(Clone) btn_SelectIdol");
 
         Assert.Equal(1000, Pref("RoomMate03_0"));
@@ -261,11 +260,11 @@ public class OfficeTests
         TestGame.Run("open Prefab/INTERIOR");
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
         TestGame.Run("tap INTERIOR(Clone) Btn_OpenSelectIdol");
-        PickRoomMate(3);
-        PickRoomMate(7);
-        PickRoomMate(8);
+        PickRoomMate(0, 3);
+        PickRoomMate(1, 7);
+        PickRoomMate(2, 8);
         Assert.Equal(new[] { 3, 7 }, Interior.Room0_RM_N.ToArray());
-        PickRoomMate(3);
+        PickRoomMate(0, 3);
         Assert.Equal(new[] { 7 }, Interior.Room0_RM_N.ToArray());
     }
 

@@ -277,4 +277,30 @@ public class ProducingTests
         Assert.Equal(210000, Producing_controll.budget_total);
         Assert.Equal("210000", PlayerPrefs.GetString("budget_total_string"));
     }
+
+    [Fact]
+    public void E3_IdolTeacherRaisesTheGradeWithAnUpArrowAndCostsNothing()
+    {
+        StartGame();
+        Step1();
+        Tap("panel_step2/VocalT_Parent/Idol_T");   // idol 7 sings 9000: (2000+9000)/2 = 5500
+        Assert.Equal("D", TestGame.TextOf(P + "/vocal_Sco_text"));
+        Assert.NotNull(GameObject.Find("Main_panel/arrow_0"));
+        Assert.Equal(0, Producing_controll.budget_total);
+
+        Tap("panel_step2/VocalT_Parent/Idol_T");   // taken off again
+        Assert.Equal("D-", TestGame.TextOf(P + "/vocal_Sco_text"));
+        Assert.NotNull(GameObject.Find("Main_panel/arrow_1"));
+        Assert.Equal(0, Producing_controll.NumofVocalT);
+    }
+
+    [Fact]
+    public void E2_GroupWithoutIdolsShowsDashesAndGivesNotification7()
+    {
+        StartGame(more: new (string, object)[] { ("NumofIdols_0", 0) });
+        Assert.Equal("-", TestGame.TextOf(P + "/vocal_Sco_text"));
+        Step1();
+        Assert.Equal(7, notification_controll.notifi_N);
+        Assert.Equal(1, Producing_controll.step_int);
+    }
 }

@@ -81,6 +81,9 @@ namespace UnityEngine
                         }
                         if (parts.Length > 2) foreach (var s in parts[2].Split(' ', StringSplitOptions.RemoveEmptyEntries)) adds.Add((g, s));
                         break;
+                    case "inactive":
+                        (root.transform.Find(parts[1]) ?? throw new FormatException(path + ".prefab: no child " + parts[1])).gameObject._active = false;
+                        break;
                     case "set":
                         int dot = parts[1].LastIndexOf('.');
                         sets.Add((parts[1].Substring(0, dot), parts[1].Substring(dot + 1), parts.Length > 2 ? parts[2] : ""));

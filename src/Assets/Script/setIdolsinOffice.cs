@@ -39,6 +39,8 @@ public class setIdolsinOffice : MonoBehaviour
         for (int i = 0; i < slots; i++)
         {
             string n = i < numofIdols ? Idol_Numbers[i] : SpecialIdol_Numbers;
+            if (n.Length == 0)
+                continue;
             GameObject idol = (GameObject)Instantiate(idol_r, floor);
             idol.name = "Me_Idol_AI_/" + i + "/" + n;
             idol.transform.localScale = idol_r.transform.localScale;

@@ -9,12 +9,11 @@ public class GroupThumnailImg : MonoBehaviour
     public Image Clo;
     public Image SpHair;
     public Image SpClo;
-    public string Idol_N;
 
     // draws the member Member_Numbers (front view); no member hides the thumbnail
     public void SetCharacterImages()
     {
-        Idol_N = Member_Numbers;
+        string Idol_N = Member_Numbers;
         if (string.IsNullOrEmpty(Idol_N))
         {
             gameObject.SetActive(false);

@@ -132,6 +132,12 @@ public class ProducingIdol_controll : MonoBehaviour
 		}
 	}
 
+	// the coach's picture number, by level as the office draws it
+	static int CoachPic(int major)
+	{
+		return Mathf.Min(CoachLv(major) / 20, 5);
+	}
+
 	public static long CoachScore(int major)
 	{
 		float pt = PlayerPrefs.GetFloat(T_key[major] + "_T_pt", 1f);
@@ -157,7 +163,7 @@ public class ProducingIdol_controll : MonoBehaviour
 			if (CoachSelected(k)) {
 				sco[k] += CoachScore(k);
 				budget += CoachFee(k);
-				portraits[k].Add(PlayerPrefs.GetInt(T_key[k] + "_N", 1));
+				portraits[k].Add(CoachPic(k));
 				num[k]++;
 			}
 			int idol_N;
@@ -197,8 +203,7 @@ public class ProducingIdol_controll : MonoBehaviour
 		t.transform.SetParent(T_Parent(major).transform);
 		t.transform.localPosition = Vector3.zero;
 		string prefix = new string[] { "reco", "prac", "write", "comp" }[major];
-		int n = PlayerPrefs.GetInt(T_key[major] + "_N", 1);
-		t.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Teachers/teachers_hair/" + prefix + "_th_" + n);
+		t.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Teachers/teachers_hair/" + prefix + "_th_" + CoachPic(major));
 		t.transform.Find("info_text").GetComponent<Text>().text = string.Format("Lv.{0}  +{1:n0}  {2:n0}{3}", CoachLv(major), CoachScore(major), CoachFee(major), text_controll.G_text);
 	}
 
