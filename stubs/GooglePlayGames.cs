@@ -56,14 +56,14 @@ namespace GooglePlayGames
 
         public void ShowLeaderboardUI()
         {
-            Console.WriteLine("[Play Games] leaderboards:");
+            Console.WriteLine("[Play Games] leaderboards (best score):" + (ReportedScores.Count == 0 ? " none" : ""));
             foreach (var g in ReportedScores.GroupBy(s => s.Key))
-                Console.WriteLine("  " + g.Key + " " + g.Last().Value);
+                Console.WriteLine("  " + g.Key + " " + g.Max(s => s.Value));
         }
 
         public void ShowAchievementsUI()
         {
-            Console.WriteLine("[Play Games] achievements:");
+            Console.WriteLine("[Play Games] achievements:" + (ReportedProgress.Count == 0 ? " none" : ""));
             foreach (var g in ReportedProgress.GroupBy(s => s.Key))
                 Console.WriteLine("  " + g.Key + " " + g.Max(p => p.Value) + "%");
         }

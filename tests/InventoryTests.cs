@@ -136,10 +136,10 @@ public class InventoryTests
         Assert.Equal("2", TestGame.TextOf("INVENTORY(Clone)/Clo_Text"));
         Assert.True(Window().Cute_New.activeSelf);
         Assert.True(Window().Hair_New.activeSelf);
-        Assert.Equal("Idol3", Card(0).Name_t.text);
-        string screen = TestGame.Run("screen INVENTORY(Clone)");
-        Assert.Contains("MyHair/0/1", screen);
-        Assert.Contains("[Character/Trains/Train_hair/th_3_b]", screen);
+        Assert.Equal(new[] { "Idol_obj/0/3", "Idol_obj/1/5", "Idol_obj/2/7" },
+            Window().SelectParent.transform.Cast<Transform>().Select(t => t.name).ToArray());
+        Assert.False(Window().Inven_SelectIdol_Panel.activeSelf);
+        Assert.Contains("MyHair/0/1", TestGame.Run("screen INVENTORY(Clone)"));
     }
 
     [Fact]
@@ -180,6 +180,10 @@ public class InventoryTests
     {
         Boot(State());
         TestGame.Run("open Prefab/INVENTORY");
+        TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
+        string picker = TestGame.Run("screen INVENTORY(Clone)/Inven_SelectIdol_Panel");
+        Assert.Contains("Name_t \"Idol3\"", picker);
+        Assert.Contains("[Character/Trains/Train_hair/th_3_b]", picker);
 
         Equip("MyHair/0/1", 0);
 
@@ -222,6 +226,7 @@ public class InventoryTests
         Equip("MyHair/0/1", 1);
 
         Assert.Equal((string)text_controll.data[806]["1"], TestGame.TextOf("INVENTORY(Clone)/Notice_t"));
+        Assert.True(Window().Inven_SelectIdol_Panel.activeSelf);
         Assert.Equal("11,12,13,14", Stats("5"));
         Assert.Equal("1", PlayerPrefs.GetString("IdolHair_Number5"));
         TestGame.Run("wait 1");
@@ -268,14 +273,14 @@ public class InventoryTests
         p.Add(("living_text", "900000000"));
         Boot(p);
         TestGame.Run("open Prefab/PRODUCING");
-        foreach (string step in new[] { " btn_concept_COOL", " open_topic", "", " open_title", "", "", " btn_next1_controll",
-            "/panel_step2/VocalT_Parent/VocalT Select", "/panel_step2/DanceT_Parent/DanceT Select", " btn_next2_controll",
-            "/panel_step3/LyricT_Parent/LyricT Select", "/panel_step3/CompT_Parent/CompT Select", " btn_next3_controll" })
+        foreach (string step in new[] { "PRODUCING(Clone) btn_concept_PRETTY", "PRODUCING(Clone) open_topic", "topic_pick(Clone) btn_topic 0",
+            "PRODUCING(Clone) open_title", "album_title(Clone) btn_ok", "PRODUCING(Clone) btn_next1_controll",
+            "PRODUCING(Clone)/panel_step2/VocalT_Parent/VocalT Select", "PRODUCING(Clone)/panel_step2/DanceT_Parent/DanceT Select",
+            "PRODUCING(Clone) btn_next2_controll", "PRODUCING(Clone)/panel_step3/LyricT_Parent/LyricT Select",
+            "PRODUCING(Clone)/panel_step3/CompT_Parent/CompT Select", "PRODUCING(Clone) btn_next3_controll" })
         {
-            if (step.Length > 0) TestGame.Run("tap PRODUCING(Clone)" + step);
-            else if (GameObject.Find("topic_pick(Clone)") != null) TestGame.Run("tap topic_pick(Clone) btn_topic 0");
-            else if (GameObject.Find("album_title(Clone)/title_input") != null) TestGame.Run("type album_title(Clone)/title_input Hello");
-            else if (GameObject.Find("album_title(Clone)") != null) TestGame.Run("tap album_title(Clone) btn_ok");
+            if (step.StartsWith("album_title")) TestGame.Run("type album_title(Clone)/title_input Hello");
+            TestGame.Run("tap " + step);
         }
         TestGame.Run("tap PRODU_CONCEPT(Clone) btn_okey");
         Assert.Equal(30, Producing_controll.COOL_Sco);
@@ -285,8 +290,9 @@ public class InventoryTests
         Assert.Equal("11,12,13,14", Stats("5"));
         Assert.Equal(31, Producing_controll.COOL_Sco);
         Assert.Equal(34, Producing_controll.SEXY_Sco);
-        Assert.Equal(31, Producing_controll.Now_cool);
-        Assert.NotNull(GameObject.Find("Main_panel/arrow_0"));
-        Assert.Null(GameObject.Find("Main_panel/arrow_1"));
+        Assert.Equal("31", TestGame.TextOf("PRODUCING(Clone)/COOL_Sco_text"));
+        var conceptArrows = GameObject.Find("Main_panel").transform.Cast<Transform>().Where(t => t.name.StartsWith("arrow_") && t.localPosition.y == 703f);
+        Assert.Equal(new[] { "arrow_0 -504", "arrow_0 -46", "arrow_0 413", "arrow_0 884" },
+            conceptArrows.Select(t => t.name + " " + t.localPosition.x).ToArray());
     }
 }

@@ -39,6 +39,9 @@ public class Main_controll : MonoBehaviour
         GameOBJ_name = string.Empty;
         NotificationOpened = false;
 
+        // the save file (persistentDataPath/trainee.xml) starts as the template
+        xmlcont save = gameObject.AddComponent<xmlcont>();
+        if (!System.IO.File.Exists(Application.persistentDataPath + "/trainee.xml")) save.SaveResourceToFile();
         BGM_cont.AddComponent<audio_controll>();
         Text_cont.AddComponent<text_controll>();
         INFO.AddComponent<Company_controll>();
