@@ -69,16 +69,6 @@ public class InventoryTests
         p.Add(("Char_N_" + n + "_sexy", (10 + sexy).ToString()));
     }
 
-    static void Boot(List<(string, object)> p)
-    {
-        TestGame.Start(p.ToArray());
-        // DEV ONLY until xmlcont is on Main_panel
-        if (GameObject.Find("Main_panel").GetComponent<xmlcont>() == null)
-        {
-            GameObject.Find("Main_panel").AddComponent<xmlcont>().SaveResourceToFile();
-        }
-    }
-
     static string Stats(string n)
     {
         return string.Join(",", new[] { "cool", "cute", "pretty", "sexy" }.Select(s => PlayerPrefs.GetString("Char_N_" + n + "_" + s)));
@@ -106,7 +96,7 @@ public class InventoryTests
 
     static GameObject GridItem(string name)
     {
-        return GameObject.Find("INVENTORY(Clone)").GetComponent<Inventory>().Parent.transform.Cast<Transform>().First(t => t.name == name).gameObject;
+        return Window().Parent.transform.Cast<Transform>().First(t => t.name == name).gameObject;
     }
 
     // choose an item in the grid, an idol card in the picker, OK
@@ -123,11 +113,10 @@ public class InventoryTests
         var p = State();
         p.Add(("NewHair_Cute_f", 1));
         p.Add(("InvenNotice_f", 1));
-        Boot(p);
+        TestGame.Start(p.ToArray());
         Assert.True(Badge());
 
         TestGame.Run("open Prefab/INVENTORY");
-        TestGame.Run("wait 0.1");
 
         Assert.Equal(new[] { "MyHair/0/1", "MyHair/1/2" }, Grid());
         Assert.Equal("2", TestGame.TextOf("INVENTORY(Clone)/NumofType[0]"));
@@ -150,7 +139,7 @@ public class InventoryTests
         p.Add(("InvenNotice_f", 1));
         p.Add(("NewSpClo", 1));
         p.Add(("S_InvenNotice", 1));
-        Boot(p);
+        TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/INVENTORY");
 
         TestGame.Run("tap INVENTORY(Clone) CuteBtn");
@@ -178,7 +167,7 @@ public class InventoryTests
     [Fact]
     public void D3_EquipAddsTheItemsStatsAndRecordsItOnTheIdol()
     {
-        Boot(State());
+        TestGame.Start(State().ToArray());
         TestGame.Run("open Prefab/INVENTORY");
         TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
         string picker = TestGame.Run("screen INVENTORY(Clone)/Inven_SelectIdol_Panel");
@@ -202,7 +191,7 @@ public class InventoryTests
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
         Wearing(p, "3", 2, "fh_co_1", 2, 2, 3, 4);
-        Boot(p);
+        TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/INVENTORY");
 
         Equip("MyHair/0/1", 0);
@@ -220,7 +209,7 @@ public class InventoryTests
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
-        Boot(p);
+        TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/INVENTORY");
 
         Equip("MyHair/0/1", 1);
@@ -236,7 +225,7 @@ public class InventoryTests
     [Fact]
     public void D3_SpecialOutfitMovesBetweenIdolsWithItsStats()
     {
-        Boot(State());
+        TestGame.Start(State().ToArray());
         TestGame.Run("open Prefab/INVENTORY");
         TestGame.Run("tap INVENTORY(Clone) SpecialBtn");
         TestGame.Run("tap INVENTORY(Clone) Special_Clo_Btn");
@@ -256,7 +245,7 @@ public class InventoryTests
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
-        Boot(p);
+        TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/INVENTORY");
 
         TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
@@ -271,7 +260,7 @@ public class InventoryTests
     {
         var p = State();
         p.Add(("living_text", "900000000"));
-        Boot(p);
+        TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/PRODUCING");
         foreach (string step in new[] { "PRODUCING(Clone) btn_concept_PRETTY", "PRODUCING(Clone) open_topic", "topic_pick(Clone) btn_topic 0",
             "PRODUCING(Clone) open_title", "album_title(Clone) btn_ok", "PRODUCING(Clone) btn_next1_controll",
