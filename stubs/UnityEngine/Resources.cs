@@ -118,7 +118,7 @@ namespace UnityEngine
 
         static void SetField(Component c, string name, string value)
         {
-            var f = c.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+            var f = c.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
                 ?? throw new FormatException("no field " + c.GetType().Name + "." + name);
             Type t = f.FieldType;
             if (t.IsArray && value.StartsWith("[") && value.EndsWith("]"))
