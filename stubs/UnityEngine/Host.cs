@@ -1,4 +1,4 @@
-// Stand-in for the Unity player loop: the frame clock, lifecycle calls, Invoke and coroutines, deferred
+// Stand-in for the Unity player loop: the frame clock, lifecycle calls, Invoke, deferred
 // Destroy, the inspector's filling of null references, and Instantiate's deep copy. The host (example/,
 // tests) drives it with Frame/Wait. Not Unity.
 using System;
@@ -16,7 +16,6 @@ namespace UnityEngine
         internal static readonly List<GameObject> scene = new List<GameObject>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
         internal static readonly List<Pending> invokes = new List<Pending>();
-        internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>The scene's root objects, in creation order.</summary>
@@ -24,11 +23,11 @@ namespace UnityEngine
 
         public static void SetDataPath(string dir) { Application.SetDataPath(dir); }
 
-        /// <summary>Clears every scene object, invoke and coroutine (statics of game classes are untouched).</summary>
+        /// <summary>Clears every scene object and invoke (statics of game classes are untouched).</summary>
         public static void Reset()
         {
             foreach (var g in scene) g.destroyed = true;
-            scene.Clear(); pendingDestroy.Clear(); invokes.Clear(); coroutines.Clear();
+            scene.Clear(); pendingDestroy.Clear(); invokes.Clear();
             SceneManagement.SceneManager.pending = null;
             SceneManagement.SceneManager.active = -1;
         }
@@ -49,7 +48,6 @@ namespace UnityEngine
                 if (p.action != null) p.action();
                 else if (p.target) Call(p.target, p.method);
             }
-            foreach (var c in coroutines.ToList()) if (c.resumeAt <= Time.time + 1e-5f) Step(c);
             EndFrame();
         }
 
@@ -77,32 +75,6 @@ namespace UnityEngine
             invokes.Add(new Pending { target = mb, method = method, at = Time.time + time, repeat = repeat });
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
-        {
-            var c = new Coroutine { owner = mb };
-            c.stack.Push(routine);
-            coroutines.Add(c);
-            Step(c);
-            return c;
-        }
-
-        static void Step(Coroutine c)
-        {
-            if (!c.owner || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); return; }
-            while (c.stack.Count > 0)
-            {
-                var e = c.stack.Peek();
-                if (!e.MoveNext()) { c.stack.Pop(); continue; }
-                object y = e.Current;
-                if (y is IEnumerator inner) { c.stack.Push(inner); continue; }
-                c.resumeAt = Time.time + (y is WaitForSeconds w ? w.seconds : 0f) + (y is WaitForSeconds ? 0f : 1e-4f);
-                if (y is Coroutine other && !other.done) c.resumeAt = Time.time + 1e-4f;
-                return;
-            }
-            c.done = true;
-            coroutines.Remove(c);
-        }
-
         static List<MonoBehaviour> LiveScripts()
         {
             return scene.Where(g => !g.destroyed && g.activeInHierarchy)
@@ -124,11 +96,7 @@ namespace UnityEngine
         {
             var m = Method(mb.GetType(), name);
             if (m == null) return;
-            try
-            {
-                var r = m.Invoke(mb, null);
-                if (r is IEnumerator e && name == "Start") StartCoroutine(mb, e);
-            }
+            try { m.Invoke(mb, null); }
             catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); }
         }
 
@@ -163,8 +131,7 @@ namespace UnityEngine
 
         static bool IsSerialized(FieldInfo f)
         {
-            return !f.IsStatic && !f.IsInitOnly && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null)
-                && f.GetCustomAttribute<NonSerializedAttribute>() == null;
+            return !f.IsStatic && !f.IsInitOnly && f.IsPublic;
         }
 
         internal static Component AddComponent(GameObject g, Type type, Action<Component> beforeFill)
@@ -266,7 +233,6 @@ namespace UnityEngine
             }
             else o.destroyed = true;
             invokes.RemoveAll(i => i.target != null && i.target.destroyed);
-            coroutines.RemoveAll(k => k.owner.destroyed);
         }
 
         /// <summary>Instantiate: a deep copy of an object, its children and its components' fields.</summary>
@@ -295,7 +261,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map)
         {
-            var g = new GameObject(src.name, true) { tag = src.tag, _active = src._active };
+            var g = new GameObject(src.name, true) { _active = src._active };
             map[src] = g;
             map[src.transform] = g.transform;
             var t = g.transform; var s = src.transform;
@@ -319,7 +285,6 @@ namespace UnityEngine
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out var n) ? n : o;
-            if (v != null && v.GetType().Namespace == "UnityEngine.Events" || v?.GetType().BaseType?.Namespace == "UnityEngine.Events") return Activator.CreateInstance(v.GetType());
             if (v is Array a && !(v is string))
             {
                 var copy = (Array)a.Clone();

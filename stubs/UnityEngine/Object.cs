@@ -34,25 +34,9 @@ namespace UnityEngine
             if (t > 0f) Host.Schedule(Time.time + t, () => Destroy(obj));
             else Host.pendingDestroy.Add(obj);
         }
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Host.DestroyNow(obj); }
 
-        public static T Instantiate<T>(T original) where T : Object { return Instantiate(original, null, false); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return Instantiate(original, parent, false); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            T t = Instantiate(original, null, false);
-            Transform tr = t is Component c ? c.transform : (t as GameObject)?.transform;
-            if (tr != null) tr.position = position;
-            return t;
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            T t = Instantiate(original, parent, false);
-            Transform tr = t is Component c ? c.transform : (t as GameObject)?.transform;
-            if (tr != null) tr.position = position;
-            return t;
-        }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
+        public static T Instantiate<T>(T original) where T : Object { return Instantiate(original, null); }
+        public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? ((Component)(Object)original).gameObject;
@@ -66,7 +50,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool _active = true;
-        public string tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
@@ -105,26 +88,8 @@ namespace UnityEngine
             return null;
         }
         public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
-        public T GetComponentInChildren<T>()
-        {
-            foreach (var g in Host.Subtree(this)) { var c = g.components.Where(x => !x.destroyed).OfType<T>().FirstOrDefault(); if (c != null) return c; }
-            return default(T);
-        }
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
-        {
-            return Host.Subtree(this).Where(g => includeInactive || g.activeInHierarchy)
-                .SelectMany(g => g.components.Where(x => !x.destroyed).OfType<T>()).ToArray();
-        }
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent) { var c = t.gameObject.components.OfType<T>().FirstOrDefault(); if (c != null) return c; }
-            return default(T);
-        }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type) { return Host.AddComponent(this, type, null); }
-        public bool CompareTag(string t) { return tag == t; }
-        public void SendMessage(string method) { foreach (var c in components.OfType<MonoBehaviour>().ToList()) Host.Call(c, method); }
 
         public static GameObject Find(string path) { return Host.Find(path); }
     }
@@ -135,22 +100,13 @@ namespace UnityEngine
         public GameObject gameObject { get { return _go; } internal set { _go = value; } }
         public Transform transform { get { return _go.transform; } }
         public override string name { get { return _go != null ? _go.name : base.name; } set { if (_go != null) _go.name = value; else base.name = value; } }
-        public string tag { get { return _go.tag; } set { _go.tag = value; } }
         public T GetComponent<T>() { return _go.GetComponent<T>(); }
         public Component GetComponent(Type t) { return _go.GetComponent(t); }
-        public T[] GetComponents<T>() { return _go.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return _go.GetComponentInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>() { return _go.GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return _go.GetComponentsInChildren<T>(includeInactive); }
-        public T GetComponentInParent<T>() { return _go.GetComponentInParent<T>(); }
-        public bool CompareTag(string t) { return _go.tag == t; }
-        public void SendMessage(string method) { _go.SendMessage(method); }
     }
 
     public class Behaviour : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -161,11 +117,6 @@ namespace UnityEngine
         public void CancelInvoke() { Host.invokes.RemoveAll(i => i.target == this); }
         public void CancelInvoke(string method) { Host.invokes.RemoveAll(i => i.target == this && i.method == method); }
         public bool IsInvoking(string method) { return Host.invokes.Any(i => i.target == this && i.method == method); }
-        public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-        public Coroutine StartCoroutine(string method) { return StartCoroutine((IEnumerator)Host.Method(GetType(), method).Invoke(this, null)); }
-        public void StopAllCoroutines() { Host.coroutines.RemoveAll(c => c.owner == this); }
-        public void StopCoroutine(Coroutine c) { Host.coroutines.Remove(c); }
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class Transform : Component, IEnumerable
@@ -177,16 +128,12 @@ namespace UnityEngine
         public Quaternion localRotation = Quaternion.identity;
 
         public Transform parent { get { return _parent; } set { SetParent(value); } }
-        public Transform root { get { Transform t = this; while (t._parent != null) t = t._parent; return t; } }
         public int childCount { get { return children.Count; } }
         public Vector3 position
         {
             get { return _parent == null ? localPosition : _parent.position + localPosition; }
             set { localPosition = _parent == null ? value : value - _parent.position; }
         }
-        public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-        public Vector3 eulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value.x, value.y, value.z); } }
-        public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
 
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
@@ -215,10 +162,8 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string path) { return Find(path); }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
-        public int GetSiblingIndex() { return _parent == null ? 0 : _parent.children.IndexOf(this); }
-        public void SetSiblingIndex(int i)
+        void SetSiblingIndex(int i)
         {
             if (_parent == null) return;
             _parent.children.Remove(this);
@@ -226,41 +171,13 @@ namespace UnityEngine
         }
         public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t._parent) if (t == p) return true; return false; }
-        public void DetachChildren() { foreach (var c in children.ToList()) c.SetParent(null); }
-        public void Translate(Vector3 v) { localPosition = localPosition + v; }
     }
 
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 anchoredPosition { get { return new Vector2(localPosition.x, localPosition.y); } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
-        public Vector2 anchorMin, anchorMax, pivot = new Vector2(0.5f, 0.5f), offsetMin, offsetMax;
     }
-
-    public class Coroutine
-    {
-        internal MonoBehaviour owner;
-        internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
-        internal float resumeAt;
-        internal bool done;
-    }
-
-    public class YieldInstruction { }
-    public class WaitForSeconds : YieldInstruction
-    {
-        internal float seconds;
-        public WaitForSeconds(float seconds) { this.seconds = seconds; }
-    }
-    public class WaitForEndOfFrame : YieldInstruction { }
 
     public class UnityException : Exception { public UnityException(string m) : base(m) { } }
 
-    [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float h) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
 }

@@ -18,8 +18,6 @@ namespace UnityEngine
     public class Sprite : Object { }
     public class RuntimeAnimatorController : Object { }
     public class AudioClip : Object { }
-    public class Material : Object { }
-    public class Font : Object { }
 
     public static class Resources
     {
