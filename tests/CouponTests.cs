@@ -178,13 +178,13 @@ public class CouponTests
         Start(("Me_Idol_stagename133", "Mina"), ("IdolHair133", "th_133"), ("IdolClo133", "tc_133"), ("Char_N_133_pretty", "20"));
         shop_controll.FoodType = 2;
         shop_controll.PRETTY_N = 5;
-        foodshopMember.FoodSelectedIdol_N = "133";
-        TestGame.Run("open Prefab/NOTIFICATION_foodshop");
+        TestGame.Run("open Prefab/FOODSHOP/foodshopMember");
+        TestGame.Run("tap Main_panel/foodshopMember(Clone) FeedBtn 133");
 
-        Assert.Equal("Mina" + T(726) + " 漂亮 " + T(727) + " : +5", TestGame.TextOf("Main_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
+        Assert.Equal("Mina" + T(726) + " 漂亮 " + T(727) + " : +5", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
         Assert.Equal("Character/Trains/Train_hair/th_133_b",
-            GameObject.Find("Main_panel/NOTIFICATION_foodshop(Clone)/Head").GetComponent<Image>().sprite.name);
-        TestGame.Run("tap Main_panel/NOTIFICATION_foodshop(Clone) Exitbtn");
+            GameObject.Find("Money_panel/NOTIFICATION_foodshop(Clone)/Head").GetComponent<Image>().sprite.name);
+        TestGame.Run("tap Money_panel/NOTIFICATION_foodshop(Clone) Exitbtn");
         Assert.Null(GameObject.Find("NOTIFICATION_foodshop(Clone)"));
     }
 
