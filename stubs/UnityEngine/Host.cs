@@ -40,7 +40,6 @@ namespace UnityEngine
             foreach (var mb in LiveScripts()) if (!mb.started && mb.awoken) { mb.started = true; Call(mb, "Start"); }
             foreach (var mb in LiveScripts()) if (mb.started) Call(mb, "FixedUpdate");
             foreach (var mb in LiveScripts()) if (mb.started) Call(mb, "Update");
-            foreach (var mb in LiveScripts()) if (mb.started) Call(mb, "LateUpdate");
             foreach (var p in invokes.Where(i => i.at <= Time.time + 1e-5f).OrderBy(i => i.at).ToList())
             {
                 if (!invokes.Contains(p)) continue;
@@ -216,18 +215,12 @@ namespace UnityEngine
             if (o is GameObject g)
             {
                 var nodes = Subtree(g).ToList();
-                foreach (var mb in nodes.SelectMany(x => x.components.OfType<MonoBehaviour>()).ToList())
-                {
-                    if (g.activeInHierarchy) Call(mb, "OnDisable");
-                    Call(mb, "OnDestroy");
-                }
                 if (g.transform.parent != null) g.transform.parent.children.Remove(g.transform);
                 g.transform._parent = null;
                 foreach (var x in nodes) { x.destroyed = true; foreach (var c in x.components) c.destroyed = true; scene.Remove(x); }
             }
             else if (o is Component c)
             {
-                if (c is MonoBehaviour mb) Call(mb, "OnDestroy");
                 c.destroyed = true;
                 c.gameObject.components.Remove(c);
             }

@@ -27,13 +27,7 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float t)
-        {
-            if (IsNull(obj)) return;
-            if (t > 0f) Host.Schedule(Time.time + t, () => Destroy(obj));
-            else Host.pendingDestroy.Add(obj);
-        }
+        public static void Destroy(Object obj) { if (!IsNull(obj)) Host.pendingDestroy.Add(obj); }
 
         public static T Instantiate<T>(T original) where T : Object { return Instantiate(original, null); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object
@@ -74,10 +68,8 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             if (_active == value) return;
-            var before = Host.ActiveScripts(this);
             _active = value;
             if (value) Host.Activate(this);
-            else foreach (var mb in before) Host.Call(mb, "OnDisable");
         }
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
@@ -114,7 +106,6 @@ namespace UnityEngine
         internal bool awoken, started;
         public void Invoke(string method, float time) { Host.AddInvoke(this, method, time, -1f); }
         public void InvokeRepeating(string method, float time, float repeatRate) { Host.AddInvoke(this, method, time, repeatRate); }
-        public void CancelInvoke() { Host.invokes.RemoveAll(i => i.target == this); }
         public void CancelInvoke(string method) { Host.invokes.RemoveAll(i => i.target == this && i.method == method); }
         public bool IsInvoking(string method) { return Host.invokes.Any(i => i.target == this && i.method == method); }
     }

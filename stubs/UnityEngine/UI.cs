@@ -12,7 +12,6 @@ namespace UnityEngine
         public bool loop;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
     }
     public class Collider : Component { public bool enabled = true; }
     public class BoxCollider : Collider { }
