@@ -26,8 +26,7 @@ public static class Game
         if (w.Length == 0 || w[0].StartsWith("#")) return "";
         try
         {
-            string result = Do(w);
-            return result;
+            return Do(w);
         }
         catch (Exception e)
         {
@@ -74,9 +73,7 @@ public static class Game
                     return string.Join("\n", PlayerPrefs.All.Where(p => p.Key.StartsWith(prefix, StringComparison.Ordinal))
                         .Select(p => p.Key + "=" + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
                 }
-            case "quit":
-                PlayerPrefs.Save();
-                return "bye";
+            case "quit": return "bye";
             default: return "error: unknown command " + w[0];
         }
     }

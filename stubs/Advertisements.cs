@@ -5,7 +5,7 @@ using System;
 
 namespace UnityEngine.Advertisements
 {
-    public enum ShowResult { Failed, Skipped, Finished }
+    public enum ShowResult { Finished }
 
     public class ShowOptions
     {
@@ -28,12 +28,8 @@ namespace UnityEngine.Advertisements
 
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            ShowResult result = IsReady(placementId) ? ShowResult.Finished : ShowResult.Failed;
-            Console.WriteLine("[ad] " + placementId + ": " + result);
-            if (showOptions != null && showOptions.resultCallback != null)
-            {
-                showOptions.resultCallback(result);
-            }
+            Console.WriteLine("[ad] " + placementId + ": " + ShowResult.Finished);
+            showOptions.resultCallback(ShowResult.Finished);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Google Play Games plugin for Unity (GooglePlayGames, .BasicApi, .BasicApi.SavedGame).
 // Sign-in always succeeds. Saved Games is a small working replacement of the cloud: each slot is a file in
-// <persistentDataPath>/SavedGames (metadata beside it in <slot>.meta); open, read and commit really read and write.
+// <persistentDataPath>/SavedGames; open, read and commit really read and write it (slot metadata is not kept).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,18 +15,12 @@ namespace GooglePlayGames
     public class PlayGamesPlatform : ISocialPlatform
     {
         static PlayGamesPlatform instance;
-        public static PlayGamesPlatform Instance => instance ??= new PlayGamesPlatform(new PlayGamesClientConfiguration());
+        public static PlayGamesPlatform Instance => instance ??= new PlayGamesPlatform();
         public static bool DebugLogEnabled { get; set; }
-
-        readonly PlayGamesLocalUser user = new PlayGamesLocalUser();
-        readonly SavedGameClient savedGame = new SavedGameClient();
-        public PlayGamesClientConfiguration Configuration { get; private set; }
-
-        PlayGamesPlatform(PlayGamesClientConfiguration config) { Configuration = config; }
 
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)
         {
-            Instance.Configuration = configuration;
+            instance = new PlayGamesPlatform();
         }
 
         public static PlayGamesPlatform Activate()
@@ -35,8 +29,8 @@ namespace GooglePlayGames
             return Instance;
         }
 
-        public ISavedGameClient SavedGame => savedGame;
-        public ILocalUser localUser => user;
+        public SavedGameClient SavedGame { get; } = new SavedGameClient();
+        public ILocalUser localUser { get; } = new PlayGamesLocalUser();
 
         // scores and achievement progress, in memory, in the order they were reported
         public readonly List<KeyValuePair<string, long>> ReportedScores = new List<KeyValuePair<string, long>>();
@@ -45,13 +39,13 @@ namespace GooglePlayGames
         public void ReportScore(long score, string board, Action<bool> callback)
         {
             ReportedScores.Add(new KeyValuePair<string, long>(board, score));
-            callback?.Invoke(true);
+            callback(true);
         }
 
         public void ReportProgress(string achievementID, double progress, Action<bool> callback)
         {
             ReportedProgress.Add(new KeyValuePair<string, double>(achievementID, progress));
-            callback?.Invoke(true);
+            callback(true);
         }
 
         public void ShowLeaderboardUI()
@@ -71,19 +65,14 @@ namespace GooglePlayGames
 
     public class PlayGamesLocalUser : ILocalUser
     {
-        public bool authenticated { get; private set; }
-        public string userName => authenticated ? "Player" : "";
-        public string id => authenticated ? "player-1" : "";
-
         public void Authenticate(Action<bool> callback)
         {
-            authenticated = true;
-            callback?.Invoke(true);
+            callback(true);
         }
     }
 
     // Like the plugin, each request answers on a later frame (the host's frame clock), not inside the call.
-    class SavedGameClient : ISavedGameClient
+    public class SavedGameClient
     {
         static void Later(Action answer) { Host.Schedule(Time.time, answer); }
 
@@ -97,32 +86,12 @@ namespace GooglePlayGames
             }
         }
 
-        static bool ValidName(string name) =>
-            !string.IsNullOrEmpty(name) && name.Length <= 100 &&
-            name.All(c => char.IsAsciiLetterOrDigit(c) || c == '-' || c == '.' || c == '_' || c == '~');
-
-        static Metadata Describe(string name, bool open)
-        {
-            string path = Path.Combine(Folder, name);
-            var m = new Metadata { Filename = name, IsOpen = open };
-            if (File.Exists(path)) m.LastModifiedTimestamp = File.GetLastWriteTimeUtc(path);
-            string meta = path + ".meta";
-            if (File.Exists(meta))
-            {
-                string[] lines = File.ReadAllLines(meta);
-                if (lines.Length > 0) m.Description = lines[0];
-                if (lines.Length > 1) m.TotalTimePlayed = TimeSpan.FromTicks(long.Parse(lines[1]));
-            }
-            return m;
-        }
-
         public void ShowSelectSavedGameUI(string uiTitle, uint maxDisplayedSavedGames, bool showCreateSaveUI,
             bool showDeleteSaveUI, Action<SelectUIStatus, ISavedGameMetadata> callback)
         {
-            string newest = Directory.GetFiles(Folder).Where(f => !f.EndsWith(".meta"))
-                .OrderByDescending(File.GetLastWriteTimeUtc).Select(Path.GetFileName).FirstOrDefault();
+            string newest = Directory.GetFiles(Folder).OrderByDescending(File.GetLastWriteTimeUtc).Select(Path.GetFileName).FirstOrDefault();
             Console.WriteLine("[Play Games] " + uiTitle + ": " + (newest ?? (showCreateSaveUI ? "(new slot)" : "(no slot)")));
-            if (newest != null) Later(() => callback(SelectUIStatus.SavedGameSelected, Describe(newest, false)));
+            if (newest != null) Later(() => callback(SelectUIStatus.SavedGameSelected, new Metadata { Filename = newest }));
             else if (showCreateSaveUI) Later(() => callback(SelectUIStatus.SavedGameSelected, new Metadata { Filename = "" }));
             else Later(() => callback(SelectUIStatus.UserClosedUI, null));
         }
@@ -130,124 +99,63 @@ namespace GooglePlayGames
         public void OpenWithAutomaticConflictResolution(string filename, DataSource source,
             ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
-            if (!ValidName(filename)) { Later(() => callback(SavedGameRequestStatus.BadInputError, null)); return; }
-            Metadata m = Describe(filename, true);
-            Later(() => callback(SavedGameRequestStatus.Success, m));
+            Later(() => callback(SavedGameRequestStatus.Success, new Metadata { Filename = filename }));
         }
 
         public void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback)
         {
-            if (metadata == null || !metadata.IsOpen) { Later(() => completedCallback(SavedGameRequestStatus.BadInputError, null)); return; }
-            string path = Path.Combine(Folder, metadata.Filename);
-            byte[] data = File.Exists(path) ? File.ReadAllBytes(path) : new byte[0];
+            byte[] data = File.ReadAllBytes(Path.Combine(Folder, metadata.Filename));
             Later(() => completedCallback(SavedGameRequestStatus.Success, data));
         }
 
         public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata,
             byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
-            if (metadata == null || !metadata.IsOpen || updatedBinaryData == null)
-            {
-                Later(() => callback(SavedGameRequestStatus.BadInputError, null));
-                return;
-            }
-            string path = Path.Combine(Folder, metadata.Filename);
-            File.WriteAllBytes(path, updatedBinaryData);
-            string description = updateForMetadata.IsDescriptionUpdated ? updateForMetadata.UpdatedDescription : metadata.Description;
-            TimeSpan played = updateForMetadata.IsPlayedTimeUpdated ? updateForMetadata.UpdatedPlayedTime.Value : metadata.TotalTimePlayed;
-            File.WriteAllLines(path + ".meta", new[] { (description ?? "").Replace('\n', ' '), played.Ticks.ToString() });
-            Metadata saved = Describe(metadata.Filename, false);
-            Later(() => callback(SavedGameRequestStatus.Success, saved));
+            File.WriteAllBytes(Path.Combine(Folder, metadata.Filename), updatedBinaryData);
+            Later(() => callback(SavedGameRequestStatus.Success, metadata));
         }
     }
 
     class Metadata : ISavedGameMetadata
     {
-        public bool IsOpen { get; set; }
         public string Filename { get; set; }
-        public string Description { get; set; }
-        public string CoverImageURL => null;
-        public TimeSpan TotalTimePlayed { get; set; }
-        public DateTime LastModifiedTimestamp { get; set; }
     }
 }
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+    public enum DataSource { ReadCacheOrNetwork }
 
+    // the only setting the game makes (Saved Games on) is what the stand-in always does
     public struct PlayGamesClientConfiguration
     {
-        public bool SavedGamesEnabled { get; private set; }
-
         public class Builder
         {
-            bool savedGames;
-            public Builder EnableSavedGames() { savedGames = true; return this; }
-            public PlayGamesClientConfiguration Build() => new PlayGamesClientConfiguration { SavedGamesEnabled = savedGames };
+            public Builder EnableSavedGames() { return this; }
+            public PlayGamesClientConfiguration Build() { return new PlayGamesClientConfiguration(); }
         }
     }
 }
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-    public enum SelectUIStatus { SavedGameSelected = 1, UserClosedUI = 2, InternalError = -1, TimeoutError = -2, AuthenticationError = -3, BadInputError = -4 }
-    public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
-    public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged, UseManual, UseLastKnownGood, UseMostRecentlySaved }
+    public enum SelectUIStatus { SavedGameSelected, UserClosedUI }
+    public enum SavedGameRequestStatus { Success }
+    public enum ConflictResolutionStrategy { UseLongestPlaytime }
 
     public interface ISavedGameMetadata
     {
-        bool IsOpen { get; }
         string Filename { get; }
-        string Description { get; }
-        string CoverImageURL { get; }
-        TimeSpan TotalTimePlayed { get; }
-        DateTime LastModifiedTimestamp { get; }
     }
 
-    public interface ISavedGameClient
-    {
-        void ShowSelectSavedGameUI(string uiTitle, uint maxDisplayedSavedGames, bool showCreateSaveUI, bool showDeleteSaveUI,
-            Action<SelectUIStatus, ISavedGameMetadata> callback);
-        void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy,
-            Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
-        void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback);
-        void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData,
-            Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
-    }
-
+    // the slot's description and played time: not kept, nothing reads them
     public struct SavedGameMetadataUpdate
     {
-        public bool IsDescriptionUpdated { get; private set; }
-        public string UpdatedDescription { get; private set; }
-        public bool IsPlayedTimeUpdated => UpdatedPlayedTime.HasValue;
-        public TimeSpan? UpdatedPlayedTime { get; private set; }
-
         public struct Builder
         {
-            bool descriptionUpdated;
-            string description;
-            TimeSpan? playedTime;
-
-            public Builder WithUpdatedDescription(string description)
-            {
-                this.description = description;
-                descriptionUpdated = true;
-                return this;
-            }
-
-            public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime)
-            {
-                playedTime = newPlayedTime;
-                return this;
-            }
-
-            public SavedGameMetadataUpdate Build() => new SavedGameMetadataUpdate
-            {
-                IsDescriptionUpdated = descriptionUpdated,
-                UpdatedDescription = description,
-                UpdatedPlayedTime = playedTime
-            };
+            public Builder WithUpdatedDescription(string description) { return this; }
+            public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime) { return this; }
+            public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate(); }
         }
     }
 }

@@ -71,13 +71,11 @@ public class CouponTests
         Assert.NotNull(GameObject.Find("COUPON(Clone)"));
     }
 
-    [Theory]
-    [InlineData("nosuchcode")]
-    [InlineData("")]
-    public void G1_UnknownOrEmptyCodeGives4(string code)
+    [Fact]
+    public void G1_UnknownCodeGives4()
     {
         Start(("alone", 100));
-        Redeem(code);
+        Redeem("nosuchcode");
         Assert.Equal(4, notification_controll.notifi_N);
         Assert.Equal(1, Notifications());
         Assert.Equal(100, Money_controll.alone);

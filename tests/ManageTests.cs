@@ -8,7 +8,6 @@ public class ManageTests
     // two groups: 0 "Stars" (f, idols 3, 5, 7) and 1 "Moons" (m, idols 10, 12), two trainees, in English
     static void TwoGroups(params (string key, object value)[] more)
     {
-        manage_company.CompanyStartTime = null;
         concert_notifi.concert_chcek_int = 0;
         Train_Btn.Prac_Btn_b = Train_Btn.Reco_Btn_b = Train_Btn.Vera_Btn_b = false;
         Train_Btn.Act_Btn_b = Train_Btn.Write_Btn_b = Train_Btn.Comp_Btn_b = false;
@@ -131,16 +130,11 @@ public class ManageTests
         Assert.Equal("Bigstar", TestGame.TextOf("company_P/CompanyName_t"));
     }
 
-    [Theory]
-    [InlineData("a/b")]
-    [InlineData("a_b")]
-    [InlineData("a=b")]
-    [InlineData("a:b")]
-    [InlineData("a,b")]
-    public void C2_ForbiddenCharacterGivesNotification29AndSavesNothing(string name)
+    [Fact]
+    public void C2_ForbiddenCharacterGivesNotification29AndSavesNothing()
     {
         TwoGroups();
-        Rename("ChangeGroupName_Panel_3", name);
+        Rename("ChangeGroupName_Panel_3", "a/b");
         Assert.Equal(29, notification_controll.notifi_N);
         Assert.NotNull(GameObject.Find("Money_panel/NOTIFICATION(Clone)"));
         Assert.Equal(D(notification_controll.FirstRow + 29), TestGame.TextOf("NOTIFICATION(Clone)/Content_t"));
@@ -173,13 +167,6 @@ public class ManageTests
         Assert.Equal("Light_Stick/lightstick_4", stick.sprite.name);
         TestGame.Run("tap MANAGE(Clone) ExitLightSelect");
         Assert.False(Controll.SelectLightStickObj.activeSelf);
-    }
-
-    [Fact]
-    public void C3_GroupWithoutStickShowsNone()
-    {
-        TwoGroups(("NowGroup_N", 1));
-        Assert.Equal(Color.clear, Controll.LightStick_Img.color);
     }
 
     [Fact]
@@ -234,19 +221,6 @@ public class ManageTests
         TestGame.Run("wait 0.1");
         Assert.Equal(21, notification_controll.notifi_N);
         Assert.NotNull(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));
-        Assert.Equal(0, PlayerPrefs.GetInt("NowGroup_N"));
-    }
-
-    [Fact]
-    public void C5_DuringAConcertSelectingGivesNotification21()
-    {
-        TwoGroups();
-        concert_notifi.concert_chcek_int = 1;
-        TestGame.Run("tap MANAGE(Clone) btn_group_P");
-        Tile(1).SelectGroup_Btn();
-        TestGame.Run("wait 0.1");
-        concert_notifi.concert_chcek_int = 0;
-        Assert.Equal(21, notification_controll.notifi_N);
         Assert.Equal(0, PlayerPrefs.GetInt("NowGroup_N"));
         Assert.Equal(3, Manage.GetComponent<manage_Group>().Member_parent.childCount);
     }

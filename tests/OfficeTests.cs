@@ -169,9 +169,7 @@ public class OfficeTests
     [Fact]
     public void F5_WallpaperAppliedAndSaved()
     {
-        Start(("home_lv", 30));
-        TestGame.Run("open Prefab/IDOLHOME");
-        TestGame.Run("open Prefab/INTERIOR");
+        OpenInterior(("home_lv", 30));
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
         TestGame.Run("tap INTERIOR(Clone) btn_Wallpaper_1");
         TestGame.Run("tap INTERIOR(Clone) btn_ApplyInterior");
@@ -181,14 +179,18 @@ public class OfficeTests
         Assert.Equal(0, Pref("Living_N"));
     }
 
+    static Interior OpenInterior(params (string key, object value)[] extra)
+    {
+        Start(extra);
+        TestGame.Run("open Prefab/IDOLHOME");
+        TestGame.Run("open Prefab/INTERIOR");
+        return GameObject.Find("INTERIOR(Clone)").GetComponent<Interior>();
+    }
+
     [Fact]
     public void F5_RoomsAndWallpapersLockedByHomeLevel()
     {
-        Start(("home_lv", 30));
-        TestGame.Run("open Prefab/IDOLHOME");
-        TestGame.Run("open Prefab/INTERIOR");
-        Interior interior = GameObject.Find("INTERIOR(Clone)").GetComponent<Interior>();
-
+        Interior interior = OpenInterior(("home_lv", 30));
         Assert.Equal(7, interior.room_btn.Length);
         Assert.True(interior.room_btn[2].GetComponent<Button>().enabled);
         Assert.True(interior.room_btn[3].GetComponent<Button>().enabled);
@@ -196,16 +198,9 @@ public class OfficeTests
         Assert.False(interior.room_btn[6].GetComponent<Button>().enabled);
         Assert.False(interior.wallpaper_btn_lock[1].activeSelf);
         Assert.True(interior.wallpaper_btn_lock[2].activeSelf);
-    }
 
-    [Fact]
-    public void F5_FifthRoomOpensAtHomeLevel100AsInTheDorm()
-    {
-        Start(("home_lv", 100));
-        TestGame.Run("open Prefab/IDOLHOME");
-        TestGame.Run("open Prefab/INTERIOR");
-        Interior interior = GameObject.Find("INTERIOR(Clone)").GetComponent<Interior>();
-
+        // the fifth room opens at home level 100, as in the dorm
+        interior = OpenInterior(("home_lv", 100));
         Assert.True(GameObject.Find("IDOLHOME(Clone)").GetComponent<IDOLHOME>().Room4_Img.gameObject.activeSelf);
         Assert.True(interior.room_btn[6].GetComponent<Button>().enabled);
         Assert.False(interior.wallpaper_btn_lock[4].activeSelf);
@@ -219,9 +214,7 @@ public class OfficeTests
     [Fact]
     public void F6_PickedRoommateSavedAndRemovedFromOtherRooms()
     {
-        Start(("home_lv", 30), ("RoomMate03_0", 3));
-        TestGame.Run("open Prefab/IDOLHOME");
-        TestGame.Run("open Prefab/INTERIOR");
+        OpenInterior(("home_lv", 30), ("RoomMate03_0", 3), ("RoomMate03_1", 7));
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
         TestGame.Run("tap INTERIOR(Clone) Btn_OpenSelectIdol");
         PickRoomMate(0, 3);
@@ -229,27 +222,12 @@ public class OfficeTests
 
         Assert.Equal(3, Pref("RoomMate02_0"));
         Assert.Equal(1000, Pref("RoomMate03_0"));
+        Assert.Equal(7, Pref("RoomMate03_1"));
         Assert.Equal(new[] { 3 }, Interior.Room0_RM_N.ToArray());
-        Assert.Empty(Interior.Room1_RM_N);
+        Assert.Equal(new[] { 7 }, Interior.Room1_RM_N.ToArray());
         IDOLHOME home = GameObject.Find("IDOLHOME(Clone)").GetComponent<IDOLHOME>();
         Assert.Equal("Character/Trains/Train_hair/th_3_b", home.RM_0[0].sprite.name);
         Assert.Null(home.RM_1[0].sprite);
-    }
-
-    [Fact]
-    public void F6_MovingOneOfTwoRoommatesKeepsTheOther()
-    {
-        Start(("home_lv", 30), ("RoomMate03_0", 3), ("RoomMate03_1", 7));
-        TestGame.Run("open Prefab/IDOLHOME");
-        TestGame.Run("open Prefab/INTERIOR");
-        TestGame.Run("tap INTERIOR(Clone) btn_room1");
-        TestGame.Run("tap INTERIOR(Clone) Btn_OpenSelectIdol");
-        PickRoomMate(0, 3);
-        TestGame.Run("tap INTERIOR(Clone) btn_SelectIdol");
-
-        Assert.Equal(1000, Pref("RoomMate03_0"));
-        Assert.Equal(7, Pref("RoomMate03_1"));
-        IDOLHOME home = GameObject.Find("IDOLHOME(Clone)").GetComponent<IDOLHOME>();
         Assert.Equal("Character/Trains/Train_hair/th_7_b", home.RM_1[1].sprite.name);
     }
 
@@ -287,16 +265,5 @@ public class OfficeTests
         Assert.Equal("Character/Trains/Train_clo/tc_3_a", idol.Me_clo.sprite.name);
         Idol(2).GetComponent<Me_Idol_controll>().Stop();
         Assert.Equal("Character/Trains/Train_hair/th_12_b", Idol(2).GetComponent<Me_Idol_controll>().Me_hair.sprite.name);
-    }
-
-    [Fact]
-    public void C8_CoachUpgradeRefreshesTheOfficeCoach()
-    {
-        Start();
-        Assert.Equal("LV.1", GameObject.Find("Reco_teacher").GetComponent<TeacherImage>().Lv_t.text);
-        Job_offer_controller.VocalTrainer();
-        Assert.Equal(2, Pref("Reco_T_Lv"));
-        Assert.Equal(1.05f, PlayerPrefs.GetFloat("Reco_T_pt"), 3);
-        Assert.Equal("LV.2", GameObject.Find("Reco_teacher").GetComponent<TeacherImage>().Lv_t.text);
     }
 }

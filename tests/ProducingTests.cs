@@ -40,7 +40,8 @@ public class ProducingTests
 
     static void Tap(string item, string method = "Select") { TestGame.Run("tap " + P + "/" + item + " " + method); }
 
-    static void ToStep4()
+    // up to the sub-concept popup
+    static void ToSubConcept()
     {
         Step1();
         Tap("panel_step2/VocalT_Parent/VocalT");
@@ -49,7 +50,6 @@ public class ProducingTests
         Tap("panel_step3/LyricT_Parent/LyricT");
         Tap("panel_step3/CompT_Parent/CompT");
         TestGame.Run("tap " + P + " btn_next3_controll");
-        TestGame.Run("tap PRODU_CONCEPT(Clone) btn_okey");
     }
 
     static bool Active(string path) { return GameObject.Find(path) != null; }
@@ -179,27 +179,8 @@ public class ProducingTests
     public void E4_SubConceptDiffersFromTheMainAndOkGoesToStep4()
     {
         StartGame();
-        ToStep4();
-        string sub = PlayerPrefs.GetString("sub_concept");
-        Assert.NotEqual("", sub);
-        Assert.NotEqual("漂亮", sub);
-        Assert.Null(GameObject.Find("PRODU_CONCEPT(Clone)"));
-        Assert.True(Active(P + "/panel_step4"));
-        Assert.Equal(sub, TestGame.TextOf(P + "/sub_concept_text"));
-    }
-
-    [Fact]
-    public void E4_SubConceptIsNeverTheMainConcept()
-    {
-        StartGame();
-        Step1();
-        Tap("panel_step2/VocalT_Parent/VocalT");
-        Tap("panel_step2/DanceT_Parent/DanceT");
-        TestGame.Run("tap " + P + " btn_next2_controll");
-        Tap("panel_step3/LyricT_Parent/LyricT");
-        Tap("panel_step3/CompT_Parent/CompT");
-        TestGame.Run("tap " + P + " btn_next3_controll");
-        foreach (string main in new[] { "酷", "可爱", "漂亮", "性感" })
+        ToSubConcept();
+        foreach (string main in new[] { "酷", "可爱", "性感", "漂亮" })
         {
             Producing_controll.concetp_string = main;
             for (int i = 0; i < 40; i++)
@@ -209,13 +190,21 @@ public class ProducingTests
                 Assert.Contains(produ_concept_cotroll.sub_concept, new[] { "酷", "可爱", "漂亮", "性感" });
             }
         }
+        TestGame.Run("tap PRODU_CONCEPT(Clone) btn_okey");
+        string sub = PlayerPrefs.GetString("sub_concept");
+        Assert.NotEqual("", sub);
+        Assert.NotEqual("漂亮", sub);
+        Assert.Null(GameObject.Find("PRODU_CONCEPT(Clone)"));
+        Assert.True(Active(P + "/panel_step4"));
+        Assert.Equal(sub, TestGame.TextOf(P + "/sub_concept_text"));
     }
 
     [Fact]
     public void E5_StartProductionSavesTheKeysAndTellsTheMainScreen()
     {
         StartGame();
-        ToStep4();
+        ToSubConcept();
+        TestGame.Run("tap PRODU_CONCEPT(Clone) btn_okey");
         TestGame.Run("tap " + P + " btn_next4_controll");
 
         Assert.Equal(1, PlayerPrefs.GetInt("ProducingNow"));
@@ -249,6 +238,9 @@ public class ProducingTests
         TestGame.Run("tap " + P + " btn_undo_controll");
         Assert.Equal(1, Producing_controll.step_int);
         Assert.True(Active(P + "/panel_step1"));
+        TestGame.Run("tap " + P + " btn_concept_CUTE");   // redraws the window (Start again): the discount is applied once
+        Assert.Equal(210000, Producing_controll.budget_total);
+        Assert.Equal("210000", PlayerPrefs.GetString("budget_total_string"));
 
         TestGame.Run("tap " + P + " InstantHelp");
         Assert.Equal("1 / 4", TestGame.TextOf("Money_panel/HELP(Clone)/page_text"));
@@ -263,19 +255,6 @@ public class ProducingTests
         Assert.Equal(0, PlayerPrefs.GetInt("topic_select_N"));
         Assert.Equal(0, Producing_controll.budget_total);
         Assert.False(ProducingIdol_controll.OpenProduce);
-    }
-
-    [Fact]
-    public void E6_AdDiscountIsAppliedOnceWhenTheWindowRedraws()
-    {
-        StartGame();
-        Step1();
-        Tap("panel_step2/VocalT_Parent/VocalT");
-        TestGame.Run("tap " + P + " AD_MakeSaleBudget");
-        TestGame.Run("tap " + P + " btn_undo_controll");
-        TestGame.Run("tap " + P + " btn_concept_CUTE");   // redraws the window (Start again)
-        Assert.Equal(210000, Producing_controll.budget_total);
-        Assert.Equal("210000", PlayerPrefs.GetString("budget_total_string"));
     }
 
     [Fact]

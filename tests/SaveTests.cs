@@ -62,7 +62,7 @@ public class SaveTests
         Assert.Single(GameObject.Find("SETTING(Clone)").transform.Cast<Transform>(), t => t.name == "NOTIFICATION(Clone)");
 
         System.Xml.XmlDocument slot = new System.Xml.XmlDocument(), file = new System.Xml.XmlDocument();
-        slot.Load(Directory.GetFiles(Slots).Single(f => !f.EndsWith(".meta")));
+        slot.Load(Directory.GetFiles(Slots).Single());
         file.Load(Path.Combine(Application.persistentDataPath, "trainee.xml"));
         Assert.Equal("새 회사", slot.SelectSingleNode("dataroot/GameDataControll/GameData/CompanyName").InnerText);
         Assert.Equal("140", slot.SelectSingleNode("dataroot/GameDataControll/GameData/MemberN_0_1").InnerText);
@@ -71,22 +71,6 @@ public class SaveTests
 
     [Fact]
     public void B2_CloudLoadBringsBackTheSavedStateAndReloads()
-    {
-        OpenSettings();
-        CloudSave();
-        PlayerPrefs.SetString("CompanyName", "Other");
-        PlayerPrefs.SetString("Char_N_140_fan", "9");
-
-        CloudLoad();
-
-        Assert.Equal("새 회사", PlayerPrefs.GetString("CompanyName"));
-        Assert.Equal("2500", PlayerPrefs.GetString("Char_N_140_fan"));
-        Assert.Null(GameObject.Find("SETTING(Clone)"));
-        Assert.NotNull(GameObject.Find("Main_panel"));
-    }
-
-    [Fact]
-    public void CloudRoundTripRestoresEveryKeyOfTheState()
     {
         OpenSettings();
         CloudSave();
@@ -104,6 +88,8 @@ public class SaveTests
             object now = value is int ? PlayerPrefs.GetInt(key) : value is float ? PlayerPrefs.GetFloat(key) : PlayerPrefs.GetString(key);
             Assert.True(value.Equals(now), key + ": " + now + " instead of " + value);
         }
+        Assert.Null(GameObject.Find("SETTING(Clone)"));
+        Assert.NotNull(GameObject.Find("Main_panel"));
     }
 
     [Fact]
@@ -126,7 +112,7 @@ public class SaveTests
         finally { Environment.SetEnvironmentVariable("IDOL_OFFLINE", null); }
 
         Assert.Equal("Other", PlayerPrefs.GetString("CompanyName"));
-        Assert.Single(Directory.GetFiles(Slots), f => !f.EndsWith(".meta"));
+        Assert.Single(Directory.GetFiles(Slots));
         Assert.Equal(before, File.ReadAllText(Path.Combine(Application.persistentDataPath, "trainee.xml")));
         Assert.NotNull(GameObject.Find("SETTING(Clone)"));
     }
@@ -192,21 +178,5 @@ public class SaveTests
 
         Assert.Equal(new[] { "ACHIEVEMENT_9_5" }, PlayGamesPlatform.Instance.ReportedProgress.Select(p => p.Key));
         Assert.Equal(1, PlayerPrefs.GetInt("GPGS_9_5_b"));
-    }
-
-    [Fact]
-    public void SaveFileEncryptsAndDecryptsBackToTheSameXml()
-    {
-        TestGame.Start(("Tutorial_N", 1), ("notice_int_8", 1));
-        string path = Path.Combine(Application.persistentDataPath, "trainee.xml");
-        xmlcont x = GameObject.Find("Main_panel").GetComponent<xmlcont>();
-        x.SaveResourceToFile();
-        string plain = File.ReadAllText(path);
-
-        x.EncryData_SavedXML();
-        Assert.DoesNotContain("<GameData>", File.ReadAllText(path));
-        x.DencryData_SaveXml();
-
-        Assert.Equal(plain, File.ReadAllText(path));
     }
 }

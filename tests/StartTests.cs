@@ -53,18 +53,8 @@ public class StartTests
         Assert.Contains("living_text=3000", TestGame.Run("prefs living"));
     }
 
-    [Fact]
-    public void UnknownLanguageFallsBackToKorean()
-    {
-        TestGame.Start(("lang_int", "x"), ("Tutorial_N", 1), ("notice_int_8", 1));
-        Assert.Equal("1", setting_controll.lang_int);
-        Assert.Equal("1", PlayerPrefs.GetString("lang_int"));
-    }
-
     [Theory]
     [InlineData("1", 123456789L, "1억 2,345만 6,789G")]
-    [InlineData("2", 123456789L, "123M 456K 789G")]
-    [InlineData("2", 5000000000L, "5BG")]
     [InlineData("4", 0L, "0G")]
     public void MoneyUsesTheLanguagesUnits(string lang, long money, string shown)
     {

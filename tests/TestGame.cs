@@ -26,7 +26,6 @@ public static class TestGame
             else if (value is float f) PlayerPrefs.SetFloat(key, f);
             else PlayerPrefs.SetString(key, Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
         }
-        PlayerPrefs.Save();
         Game.Boot();
     }
 

@@ -1,8 +1,5 @@
-using UnityEngine;
-using UnityEngine.UI;
-
-// One owned special hair in the inventory grid, named "SpHair/<slot>/<item number>". Clicking it selects it and opens the idol picker.
-public class SpMyHair : MonoBehaviour
+// An owned special hair in the inventory grid ("SpHair/<slot>/<item number>"). Clicking it selects it and opens the idol picker.
+public class SpMyHair : InvenItem
 {
 	public static string Hair_Numbers;
 
@@ -16,36 +13,20 @@ public class SpMyHair : MonoBehaviour
 
 	public static string WearingHairIdolN;
 
-	public GameObject Check;
-
-	public Text Stat_t;
-
-	private void Start()
+	public SpMyHair() : base("SHair_N_", "_HairID", "Character/Idols/Sp_Hair/{0}_b", "IdolSpHair_Number")
 	{
-		string number = gameObject.name.Split('/')[2];
-		GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + PlayerPrefs.GetString("SHair_N_" + number + "_HairID") + "_b");
-		Stat_t.text = MyHair.StatText("SHair_N_" + number);
-		SetCheck();
 	}
 
 	public void SelectItem()
 	{
-		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-		Inventory inventory = MyHair.FindInventory(transform);
-		Hair_Numbers = gameObject.name.Split('/')[2];
-		Inventory.SelectedSpHair_ID = PlayerPrefs.GetString("SHair_N_" + Hair_Numbers + "_HairID");
-		Hair_cool = PlayerPrefs.GetString("SHair_N_" + Hair_Numbers + "_cool");
-		Hair_cute = PlayerPrefs.GetString("SHair_N_" + Hair_Numbers + "_cute");
-		Hair_pretty = PlayerPrefs.GetString("SHair_N_" + Hair_Numbers + "_pretty");
-		Hair_sexy = PlayerPrefs.GetString("SHair_N_" + Hair_Numbers + "_sexy");
-		Inventory.SelectedIdol_SpHair_N_cancel = MyHair.FindWearer("IdolSpHair_Number", Hair_Numbers);
+		Hair_Numbers = Number;
+		Inventory.SelectedSpHair_ID = Id;
+		Hair_cool = Stat("cool");
+		Hair_cute = Stat("cute");
+		Hair_pretty = Stat("pretty");
+		Hair_sexy = Stat("sexy");
+		Inventory.SelectedIdol_SpHair_N_cancel = Wearer();
 		Inventory_member.AlreadyWearHair = Inventory.SelectedIdol_SpHair_N_cancel != null;
-		WearingHairIdolN = MyHair.PickerSlot(inventory, Inventory.SelectedIdol_SpHair_N_cancel);
-		MyHair.OpenPicker(inventory);
-	}
-
-	public void SetCheck()
-	{
-		Check.SetActive(MyHair.FindWearer("IdolSpHair_Number", gameObject.name.Split('/')[2]) != null);
+		WearingHairIdolN = OpenPicker(Inventory.SelectedIdol_SpHair_N_cancel);
 	}
 }

@@ -6,7 +6,7 @@ public class Event : MonoBehaviour
     // true when the reward is taken by watching an ad: the reward is doubled
     public static bool Calculate_AD;
 
-    public long Reward = 100000000;
+    public long Reward;
     public Text Result_t;
 
     public void event_Yes_Result()

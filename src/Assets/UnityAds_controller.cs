@@ -12,16 +12,12 @@ public class UnityAds_controller : MonoBehaviour
     public static void ShowAds()
     {
         if (!Advertisement.isInitialized) Advertisement.Initialize(GameId, false);
-        if (Advertisement.IsReady(Placement))
-        {
-            Advertisement.Show(Placement, new ShowOptions { resultCallback = HandleShowResult });
-        }
+        Advertisement.Show(Placement, new ShowOptions { resultCallback = HandleShowResult });
     }
 
     static void HandleShowResult(ShowResult result)
     {
-        if (result != ShowResult.Finished) return;
-        if (VideoADs_N == 10)
+        if (result == ShowResult.Finished && VideoADs_N == 10)
         {
             GameObject.Find("NOTIFICATION_AD(Clone)").GetComponent<NOTIFICATION_AD>().AdsResult_10();
         }

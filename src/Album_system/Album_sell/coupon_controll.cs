@@ -2100,6 +2100,9 @@ public class coupon_controll : MonoBehaviour
         long HoldbCD_comp = long.Parse(result_comp);
         fan_f = float.Parse(result_fan);
         long HoldBCD_fan = (long)fan_f;
+        fan_f = HoldBCD_fan + MainPlayerprefs.BCD_fan[gacha_controll.Result_Numbers_i];
+
+        CalculRank();
 
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_sing", (HoldbCD_sing + MainPlayerprefs.BCD_sing[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_dance", (HoldbCD_dance + MainPlayerprefs.BCD_dance[gacha_controll.Result_Numbers_i]).ToString());
@@ -2108,8 +2111,6 @@ public class coupon_controll : MonoBehaviour
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_write", (HoldbCD_write + MainPlayerprefs.BCD_write[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_comp", (HoldbCD_comp + MainPlayerprefs.BCD_comp[gacha_controll.Result_Numbers_i]).ToString());
         PlayerPrefs.SetString("Char_N_" + gacha_controll.Result_Numbers_i + "_fan", (HoldBCD_fan + MainPlayerprefs.BCD_fan[gacha_controll.Result_Numbers_i]).ToString());
-        fan_f = HoldBCD_fan + MainPlayerprefs.BCD_fan[gacha_controll.Result_Numbers_i];
-        CalculRank();
     }
     public void CalculRank()
     {

@@ -15,7 +15,6 @@ public class setIdolsinOffice : MonoBehaviour
 
     public void GetArray()
     {
-        IdolGroup.NowGroup_N = PlayerPrefs.GetInt("NowGroup_N", 0);
         int numofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         Idol_Numbers = new string[numofIdols];
         for (int i = 0; i < numofIdols; i++)
@@ -43,7 +42,6 @@ public class setIdolsinOffice : MonoBehaviour
                 continue;
             GameObject idol = (GameObject)Instantiate(idol_r, floor);
             idol.name = "Me_Idol_AI_/" + i + "/" + n;
-            idol.transform.localScale = idol_r.transform.localScale;
             idol.transform.localPosition = new Vector3(PlayerPrefs.GetFloat("IdolPos_x_" + n, -600f + 300f * i), PlayerPrefs.GetFloat("IdolPos_y_" + n, -900f), 0f);
             IdolsObjs[i] = idol;
         }

@@ -25,30 +25,16 @@ public class set_teacher : MonoBehaviour
         }
 
         GameObject room = GameObject.Find(training_controll.RoomName(kind));
-        GameObject parent_r = (GameObject)Resources.Load("Character/Teachers/TeacherImg_parent");
-        GameObject parent = (GameObject)Instantiate(parent_r, bg);
+        GameObject parent = (GameObject)Instantiate(Resources.Load("Character/Teachers/TeacherImg_parent"), bg);
         parent.name = "TeacherIconImg_" + office_controll.Office_N + "_" + prefix;
-        parent.transform.localPosition = room ? room.transform.localPosition : parent_r.transform.localPosition;
-        parent.transform.localScale = parent_r.transform.localScale;
+        if (room)
+            parent.transform.localPosition = room.transform.localPosition;
 
         GameObject teacher = new GameObject(kind + "_teacher");
         teacher.transform.SetParent(parent.transform);
         TeacherImage image = teacher.AddComponent<TeacherImage>();
-        image.SetImg(kind, training_controll.Level(kind));
-        image.Icon_obj.SetActive(Training(kind));
-    }
-
-    static bool Training(string kind)
-    {
-        switch (kind)
-        {
-            case "Prac": return Train_Btn.Prac_Btn_b;
-            case "Reco": return Train_Btn.Reco_Btn_b;
-            case "Vera": return Train_Btn.Vera_Btn_b;
-            case "Act": return Train_Btn.Act_Btn_b;
-            case "Write": return Train_Btn.Write_Btn_b;
-            default: return Train_Btn.Comp_Btn_b;
-        }
+        image.SetImg(training_controll.Level(kind));
+        image.Icon_obj.SetActive(training_controll.GetIdol(kind) != null);
     }
 
     public void Instan_Prac_teacher() { Instan_teacher("Prac"); }
@@ -75,7 +61,7 @@ public class set_teacher : MonoBehaviour
             {
                 TeacherImage image = teacher.GetComponent<TeacherImage>();
                 if (image != null)
-                    image.SetImg(teacher.name.Split('_')[0], training_controll.Level(teacher.name.Split('_')[0]));
+                    image.SetImg(training_controll.Level(teacher.name.Split('_')[0]));
             }
         }
     }

@@ -19,12 +19,6 @@ public class training_controll : MonoBehaviour
         Act_T_Lv = PlayerPrefs.GetInt("Act_T_Lv", 1);
         Write_T_Lv = PlayerPrefs.GetInt("Write_T_Lv", 1);
         Comp_T_Lv = PlayerPrefs.GetInt("Comp_T_Lv", 1);
-        Prac_T_pt = PlayerPrefs.GetFloat("Prac_T_pt", 1.0f);
-        Reco_T_pt = PlayerPrefs.GetFloat("Reco_T_pt", 1.0f);
-        Vera_T_pt = PlayerPrefs.GetFloat("Vera_T_pt", 1.0f);
-        Act_T_pt = PlayerPrefs.GetFloat("Act_T_pt", 1.0f);
-        Write_T_pt = PlayerPrefs.GetFloat("Write_T_pt", 1.0f);
-        Comp_T_pt = PlayerPrefs.GetFloat("Comp_T_pt", 1.0f);
     }
 
     public static int Level(string kind)
@@ -53,7 +47,7 @@ public class training_controll : MonoBehaviour
         return RoomPrefix(kind) + "_" + office_controll.Office_N + "_" + n + "(Clone)";
     }
 
-    static GameObject GetIdol(string kind)
+    public static GameObject GetIdol(string kind)
     {
         switch (kind)
         {
@@ -113,7 +107,7 @@ public class training_controll : MonoBehaviour
         if (idol != null)
         {
             ShowOfficeIdol(idol.name, true);
-            Destroy(idol.transform.parent != null && idol.transform.parent.name == "Me_Class_AI_" + kind ? idol.transform.parent.gameObject : idol);
+            Destroy(idol.transform.parent.gameObject);
         }
         SetIdol(kind, null, "");
     }

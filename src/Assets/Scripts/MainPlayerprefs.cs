@@ -1,4 +1,5 @@
 using UnityEngine;
+using System;
 using System.Xml;
 
 // Base data of every character (by character number) and of the special hair/clothes (by item number),
@@ -15,43 +16,43 @@ public class MainPlayerprefs : MonoBehaviour
         XmlDocument doc = new XmlDocument();
         doc.LoadXml(((TextAsset)Resources.Load("Xml/trainee")).text);
 
-        XmlNodeList chars = doc.SelectNodes("dataroot/CharacterInfo/trainee");
-        int n = 0;
-        foreach (XmlNode c in chars) n = System.Math.Max(n, int.Parse(c.SelectSingleNode("Number").InnerText) + 1);
-        BCD_sing = new int[n]; BCD_dance = new int[n]; BCD_variety = new int[n]; BCD_act = new int[n];
-        BCD_write = new int[n]; BCD_comp = new int[n]; BCD_fan = new int[n]; BCD_age = new int[n];
-        BCD_Basic_Hair = new string[n]; BCD_Basic_Clo = new string[n];
-        foreach (XmlNode c in chars)
-        {
-            int i = int.Parse(c.SelectSingleNode("Number").InnerText);
-            BCD_sing[i] = int.Parse(c.SelectSingleNode("SV_sing").InnerText);
-            BCD_dance[i] = int.Parse(c.SelectSingleNode("SV_dance").InnerText);
-            BCD_variety[i] = int.Parse(c.SelectSingleNode("SV_variety").InnerText);
-            BCD_act[i] = int.Parse(c.SelectSingleNode("SV_act").InnerText);
-            BCD_write[i] = int.Parse(c.SelectSingleNode("SV_write").InnerText);
-            BCD_comp[i] = int.Parse(c.SelectSingleNode("SV_comp").InnerText);
-            BCD_fan[i] = int.Parse(c.SelectSingleNode("SV_fan").InnerText);
-            BCD_age[i] = int.Parse(c.SelectSingleNode("age").InnerText);
-            BCD_Basic_Hair[i] = c.SelectSingleNode("NewHair").InnerText;
-            BCD_Basic_Clo[i] = c.SelectSingleNode("NewClo").InnerText;
-        }
+        XmlNodeList c = doc.SelectNodes("dataroot/CharacterInfo/trainee");
+        BCD_sing = Ints(c, "Number", "SV_sing");
+        BCD_dance = Ints(c, "Number", "SV_dance");
+        BCD_variety = Ints(c, "Number", "SV_variety");
+        BCD_act = Ints(c, "Number", "SV_act");
+        BCD_write = Ints(c, "Number", "SV_write");
+        BCD_comp = Ints(c, "Number", "SV_comp");
+        BCD_fan = Ints(c, "Number", "SV_fan");
+        BCD_age = Ints(c, "Number", "age");
+        BCD_Basic_Hair = Column(c, "Number", "NewHair");
+        BCD_Basic_Clo = Column(c, "Number", "NewClo");
 
-        ReadItems(doc.SelectNodes("dataroot/SpHairControll/SpecialHair"), "Shnumber", out BSHD_cool, out BSHD_cute, out BSHD_pretty, out BSHD_sexy);
-        ReadItems(doc.SelectNodes("dataroot/SpCloControll/SpecialClo"), "Scnumber", out BSAD_cool, out BSAD_cute, out BSAD_pretty, out BSAD_sexy);
+        XmlNodeList h = doc.SelectNodes("dataroot/SpHairControll/SpecialHair");
+        BSHD_cool = Ints(h, "Shnumber", "cool");
+        BSHD_cute = Ints(h, "Shnumber", "cute");
+        BSHD_pretty = Ints(h, "Shnumber", "pretty");
+        BSHD_sexy = Ints(h, "Shnumber", "sexy");
+
+        XmlNodeList a = doc.SelectNodes("dataroot/SpCloControll/SpecialClo");
+        BSAD_cool = Ints(a, "Scnumber", "cool");
+        BSAD_cute = Ints(a, "Scnumber", "cute");
+        BSAD_pretty = Ints(a, "Scnumber", "pretty");
+        BSAD_sexy = Ints(a, "Scnumber", "sexy");
     }
 
-    static void ReadItems(XmlNodeList items, string number, out int[] cool, out int[] cute, out int[] pretty, out int[] sexy)
+    // one field of each record, at the index its number field gives
+    static string[] Column(XmlNodeList records, string number, string field)
     {
         int n = 0;
-        foreach (XmlNode it in items) n = System.Math.Max(n, int.Parse(it.SelectSingleNode(number).InnerText) + 1);
-        cool = new int[n]; cute = new int[n]; pretty = new int[n]; sexy = new int[n];
-        foreach (XmlNode it in items)
-        {
-            int i = int.Parse(it.SelectSingleNode(number).InnerText);
-            cool[i] = int.Parse(it.SelectSingleNode("cool").InnerText);
-            cute[i] = int.Parse(it.SelectSingleNode("cute").InnerText);
-            pretty[i] = int.Parse(it.SelectSingleNode("pretty").InnerText);
-            sexy[i] = int.Parse(it.SelectSingleNode("sexy").InnerText);
-        }
+        foreach (XmlNode r in records) n = Math.Max(n, int.Parse(r.SelectSingleNode(number).InnerText) + 1);
+        string[] column = new string[n];
+        foreach (XmlNode r in records) column[int.Parse(r.SelectSingleNode(number).InnerText)] = r.SelectSingleNode(field).InnerText;
+        return column;
+    }
+
+    static int[] Ints(XmlNodeList records, string number, string field)
+    {
+        return Array.ConvertAll(Column(records, number, field), s => s == null ? 0 : int.Parse(s));
     }
 }

@@ -48,9 +48,6 @@ public class RoomMate_member : MonoBehaviour
             room.Remove(Idol_N);
         else if (room.Count < 2)
             room.Add(Idol_N);
-        else
-            return;
-        SelectedTimes++;
         Check.SetActive(room.Contains(Idol_N));
     }
 }

@@ -6,7 +6,7 @@ public class Main_controll : MonoBehaviour
     public static GameObject OFFICE_OBj;
     public static GameObject _child;
     public static GameObject _child2;
-    public static string GameOBJ_name = string.Empty;   // topmost open window (back guard)
+    public static string GameOBJ_name;   // topmost open window (back guard)
     public static bool NotificationOpened;
     public static int notice_int;                     // 1 = don't show the notice at start
 
@@ -33,11 +33,9 @@ public class Main_controll : MonoBehaviour
         text_controll.CustomProcess();
         Tutorial_controll.Tutorial_N = PlayerPrefs.GetInt("Tutorial_N");
         notice_int = PlayerPrefs.GetInt("notice_int_8");
-        Producing_controll.ProducingNow = PlayerPrefs.GetInt("ProducingNow");
         IdolGroup.NowGroup_N = PlayerPrefs.GetInt("NowGroup_N");
         date_controll.date_update();
         GameOBJ_name = string.Empty;
-        NotificationOpened = false;
 
         // the save file (persistentDataPath/trainee.xml) starts as the template
         xmlcont save = gameObject.AddComponent<xmlcont>();
@@ -69,14 +67,13 @@ public class Main_controll : MonoBehaviour
     }
 
     // instantiate a window prefab under a scene object, as the scripts do by hand
-    public static GameObject Open(string prefab, string parent)
+    static void Open(string prefab, string parent)
     {
         _child2 = Resources.Load(prefab) as GameObject;
-        _child = Instantiate(Resources.Load(prefab)) as GameObject;
+        _child = Instantiate(_child2);
         _child.transform.SetParent(GameObject.Find(parent).transform);
         _child.transform.localPosition = _child2.transform.localPosition;
         _child.transform.localScale = _child2.transform.localScale;
-        return _child;
     }
 
     public static void Notification(int n)

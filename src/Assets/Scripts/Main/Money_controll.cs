@@ -14,8 +14,8 @@ public class Money_controll : MonoBehaviour
 
     void Awake()
     {
-        alone = PlayerPrefs.GetInt("alone", 0);
-        long.TryParse(PlayerPrefs.GetString("living_text", "0"), out living);
+        alone = PlayerPrefs.GetInt("alone");
+        long.TryParse(PlayerPrefs.GetString("living_text"), out living);
         SetUnits();
         Draw();
     }
@@ -32,11 +32,10 @@ public class Money_controll : MonoBehaviour
         }
     }
 
-    // East Asian languages count in 10^4 steps (man/eok/jo), the others in 10^3 (K/M/B)
+    // man/eok/jo count in 10^4 steps, K/M/B in 10^3
     public static string MoneyString(long v)
     {
-        string l = setting_controll.lang_int;
-        long step = (l == "1" || l == "4" || l == "5" || l == "6") ? 10000 : 1000;
+        long step = man_s == "K" ? 1000 : 10000;
         long[] div = { step * step * step, step * step, step, 1 };
         string[] unit = { jo_s, eok_s, man_s, "" };
         string s = "";
@@ -54,11 +53,7 @@ public class Money_controll : MonoBehaviour
     {
         PlayerPrefs.SetInt("alone", alone);
         PlayerPrefs.SetString("living_text", living.ToString());
-        GameObject panel = GameObject.Find("Money_panel");
-        if (panel != null && panel.GetComponent<Money_controll>() != null)
-        {
-            panel.GetComponent<Money_controll>().Draw();
-        }
+        GameObject.Find("Money_panel").GetComponent<Money_controll>().Draw();
     }
 
     void Draw()

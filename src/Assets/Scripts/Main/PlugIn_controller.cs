@@ -6,15 +6,11 @@ public class PlugIn_controller : MonoBehaviour
 
     void Start()
     {
-        if (BannerAds != null) BannerAds.SetActive(PlayerPrefs.GetInt("BUFF_AD") == 0);
+        BannerAds.SetActive(PlayerPrefs.GetInt("BUFF_AD") == 0);
     }
 
     public void Destroy_BannerAds()
     {
-        if (BannerAds != null)
-        {
-            Destroy(BannerAds);
-            BannerAds = null;
-        }
+        Destroy(BannerAds);
     }
 }

@@ -2,12 +2,10 @@ using UnityEngine;
 
 public class canvas_controll : MonoBehaviour
 {
-    // after a result window closes: show the company info again with fresh values
+    // after a result window closes: the company info and money with fresh values
     public static void _info_check()
     {
-        GameObject info = GameObject.Find("Main_panel").GetComponent<Main_controll>().INFO;
-        info.SetActive(true);
-        info.GetComponent<Company_controll>().SetText();
+        GameObject.Find("INFO").GetComponent<Company_controll>().SetText();
         Money_controll.G_controll();
     }
 }

@@ -16,13 +16,10 @@ public class notification_controll : MonoBehaviour
 
     void Awake()
     {
-        text_controll.CustomProcess();
         Content_t.text = (string)text_controll.data[FirstRow + notifi_N][setting_controll.lang_int];
         bool loading = notifi_N == 30 || notifi_N == 31;
         LoadingBar.gameObject.SetActive(loading);
         LoadingText.gameObject.SetActive(loading);
-        LoadingBar.fillAmount = 0f;
-        LoadingText.text = "0%";
     }
 
     public void btn_exit()

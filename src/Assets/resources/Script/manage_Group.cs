@@ -82,7 +82,7 @@ public class manage_Group : MonoBehaviour
             Sing_t.text = Dance_t.text = Variety_t.text = Act_t.text = Write_t.text = Comp_t.text = string.Empty;
             return;
         }
-        StageName_t.text = Idol_Member.StageName(idol);
+        StageName_t.text = produce_member.StageName(idol);
         Age_t.text = PlayerPrefs.GetInt("Me_Idol_age_" + idol).ToString();
         Fan_t.text = Stat(idol, "fan");
         Sing_t.text = Stat(idol, "sing");
@@ -104,7 +104,7 @@ public class manage_Group : MonoBehaviour
     public void SetStageName()
     {
         string idol = Idol_Member.Idol_Numbers;
-        StageName_t.text = Idol_Member.StageName(idol);
+        StageName_t.text = produce_member.StageName(idol);
         Transform box = Member_parent.Find("Idol_Member_" + idol);
         if (box != null)
             box.GetComponent<Idol_Member>().Name_t.text = StageName_t.text;

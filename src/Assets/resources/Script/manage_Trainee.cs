@@ -4,7 +4,7 @@ using UnityEngine.UI;
 // the trainee panel of the management window: trainees who can join the chosen group
 public class manage_Trainee : MonoBehaviour
 {
-    public static bool Instanted;   // the boxes of the open window are built
+    public static bool Instanted;
     public static int NumofTrainees;
     public static int TraineeMaxint = 30;
     public Transform Trainee_parent;
@@ -30,9 +30,8 @@ public class manage_Trainee : MonoBehaviour
             string trainee = PlayerPrefs.GetString("Trainee_Numbers_" + i);
             GameObject box = (GameObject)Instantiate(Resources.Load("Prefab/MANAGE/Trainee_box"), Trainee_parent);
             box.name = "Trainee_" + trainee;
-            box.GetComponent<Text>().text = Idol_Member.StageName(trainee);
+            box.GetComponent<Text>().text = produce_member.StageName(trainee);
         }
         NumofTrainees_t.text = string.Format("{0}/{1}", NumofTrainees, TraineeMaxint);
-        Instanted = true;
     }
 }

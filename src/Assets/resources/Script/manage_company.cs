@@ -13,21 +13,12 @@ public class manage_company : MonoBehaviour
 
     public Transform Group_parent;
     public Text CompanyName_t;
-    public Text CompanyLv_t;
-    public Text CompanyStart_t;
     public Text Company_GroupName_t;
     public Text FanClubName_t;
-    public Text GroupInfo_t;
-
-    void Awake()
-    {
-        NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
-        Group_N_limit = PlayerPrefs.GetInt("Group_N_limit", 1);
-        IdolGroup.NowGroup_N = PlayerPrefs.GetInt("NowGroup_N");
-    }
 
     void Start()
     {
+        Group_N_limit = PlayerPrefs.GetInt("Group_N_limit", 1);
         SetGroupsThumnails();
         SetCompanyText();
         SetGroupNameT();
@@ -70,14 +61,6 @@ public class manage_company : MonoBehaviour
     public void SetCompanyText()
     {
         CompanyName_t.text = PlayerPrefs.GetString("CompanyName");
-        CompanyLv_t.text = string.Format("Lv.{0}", Company_controll.Company_Lv);
-        if (string.IsNullOrEmpty(CompanyStartTime))
-        {
-            string history = PlayerPrefs.GetString("CompanyHistory_st");
-            int colon = history.IndexOf(':');
-            CompanyStartTime = colon > 0 ? history.Substring(0, colon).Trim() : string.Empty;
-        }
-        CompanyStart_t.text = CompanyStartTime;
     }
 
     public void SetGroupNameT()
@@ -87,9 +70,6 @@ public class manage_company : MonoBehaviour
 
     public void SetGroupText()
     {
-        int g = IdolGroup.NowGroup_N;
-        FanClubName_t.text = PlayerPrefs.GetString("FanClubName_" + g);
-        GroupInfo_t.text = string.Format("{0} / {1} / {2}", PlayerPrefs.GetInt("NumofIdols_" + g),
-            PlayerPrefs.GetInt("album_N" + g), PlayerPrefs.GetInt("ConcertTimes_" + g));
+        FanClubName_t.text = PlayerPrefs.GetString("FanClubName_" + IdolGroup.NowGroup_N);
     }
 }

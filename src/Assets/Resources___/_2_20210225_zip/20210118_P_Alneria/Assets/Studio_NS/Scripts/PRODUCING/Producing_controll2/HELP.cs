@@ -15,7 +15,7 @@ public class HELP : MonoBehaviour
 		SetPage();
 	}
 
-	public void SetPage()
+	void SetPage()
 	{
 		help_img.sprite = Resources.Load<Sprite>("Help/help_" + Help_N);
 		page_text.text = string.Format("{0} / {1}", Help_N + 1, Pages);
@@ -26,15 +26,6 @@ public class HELP : MonoBehaviour
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		if (Help_N < Pages - 1) {
 			Help_N++;
-		}
-		SetPage();
-	}
-
-	public void btn_back()
-	{
-		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-		if (Help_N > 0) {
-			Help_N--;
 		}
 		SetPage();
 	}

@@ -12,7 +12,7 @@ public class ProducingIdol_controll : MonoBehaviour
 
 	public GameObject _Inventroy;
 	public GameObject Idol_Parent;
-	public string[] ProduceIdolNumbers = new string[0];
+	public string[] ProduceIdolNumbers;
 
 	public Text fan_text;
 	public long TotalFan;
@@ -22,25 +22,17 @@ public class ProducingIdol_controll : MonoBehaviour
 	static readonly string[] T_panel = { "panel_step2", "panel_step2", "panel_step3", "panel_step3" };
 	static readonly string[] T_key = { "Reco", "Prac", "Write", "Comp" };
 	static readonly string[] Stat_key = { "_sing", "_dance", "_write", "_comp" };
-	public const long CoachFeePerLv = 100000;
-	public const long CoachScorePerLv = 1000;
+	const long CoachFeePerLv = 100000;
+	const long CoachScorePerLv = 1000;
 
 	long[] member_sco = new long[4];
 
 	void Awake()
 	{
-		Transform inven = transform.Find("proINVENTORY");
-		if (inven != null) {
-			_Inventroy = inven.gameObject;
-		}
+		_Inventroy = transform.Find("proINVENTORY").gameObject;
 		OpenProduce = true;
 		Producing_controll.BudgetArrow = false;
-		Producing_controll.budget_total = 0;
 		Producing_controll.pro_buff = 0;
-		Producing_controll.NumofVocalT = 0;
-		Producing_controll.NumofDanceT = 0;
-		Producing_controll.NumofLyricT = 0;
-		Producing_controll.NumofCompT = 0;
 		produce_VocalT.Vocal_T_select = false;
 		produce_DanceT.Dance_T_select = false;
 		produce_LyricT.Lyric_T_select = false;
@@ -49,10 +41,6 @@ public class ProducingIdol_controll : MonoBehaviour
 		produce_Idol_T.Idol_dance_T_Select = false;
 		produce_Idol_T.Idol_lyric_T_Select = false;
 		produce_Idol_T.Idol_comp_T_Select = false;
-		produ_concept_cotroll.SelectedTeacher_vocal_N.Clear();
-		produ_concept_cotroll.SelectedTeacher_dance_N.Clear();
-		produ_concept_cotroll.SelectedTeacher_write_N.Clear();
-		produ_concept_cotroll.SelectedTeacher_comp_N.Clear();
 		topic_pick_controll.TopicSelected = false;
 		album_title_controll.title_N = 0;
 		produ_notifi_controll.reopen = 0;
@@ -69,30 +57,21 @@ public class ProducingIdol_controll : MonoBehaviour
 		return 0;
 	}
 
-	public void SetMembers()
+	void SetMembers()
 	{
 		int group = PlayerPrefs.GetInt("NowGroup_N");
 		NumofProduce = PlayerPrefs.GetInt("NumofIdols_" + group);
 		ProduceIdolNumbers = new string[NumofProduce];
+		Producing_controll.COOL_Sco = Producing_controll.CUTE_Sco = Producing_controll.PRETTY_Sco = Producing_controll.SEXY_Sco = 0;
 		for (int i = 0; i < NumofProduce; i++) {
-			ProduceIdolNumbers[i] = PlayerPrefs.GetString("Idol_Member_Numbers_" + group + "_" + i);
-		}
-		foreach (Transform child in Idol_Parent.transform) {
-			Destroy(child.gameObject);
-		}
-		for (int k = 0; k < 4; k++) {
-			member_sco[k] = 0;
-		}
-		int cool = 0, cute = 0, pretty = 0, sexy = 0;
-		for (int i = 0; i < NumofProduce; i++) {
-			string n = ProduceIdolNumbers[i];
+			string n = ProduceIdolNumbers[i] = PlayerPrefs.GetString("Idol_Member_Numbers_" + group + "_" + i);
 			for (int k = 0; k < 4; k++) {
 				member_sco[k] += GetStat(n, Stat_key[k]);
 			}
-			cool += (int)GetStat(n, "_cool");
-			cute += (int)GetStat(n, "_cute");
-			pretty += (int)GetStat(n, "_pretty");
-			sexy += (int)GetStat(n, "_sexy");
+			Producing_controll.COOL_Sco += (int)GetStat(n, "_cool");
+			Producing_controll.CUTE_Sco += (int)GetStat(n, "_cute");
+			Producing_controll.PRETTY_Sco += (int)GetStat(n, "_pretty");
+			Producing_controll.SEXY_Sco += (int)GetStat(n, "_sexy");
 
 			GameObject member = Instantiate(Resources.Load<GameObject>("Prefab/PRODUCING/produce_member"));
 			member.name = n;
@@ -100,10 +79,6 @@ public class ProducingIdol_controll : MonoBehaviour
 			member.transform.localPosition = new Vector3(-600 + 300 * i, 0, 0);
 			member.GetComponent<produce_member>().SetIdolImg();
 		}
-		Producing_controll.COOL_Sco = cool;
-		Producing_controll.CUTE_Sco = cute;
-		Producing_controll.PRETTY_Sco = pretty;
-		Producing_controll.SEXY_Sco = sexy;
 		SetScores();
 	}
 
@@ -138,13 +113,13 @@ public class ProducingIdol_controll : MonoBehaviour
 		return Mathf.Min(CoachLv(major) / 20, 5);
 	}
 
-	public static long CoachScore(int major)
+	static long CoachScore(int major)
 	{
 		float pt = PlayerPrefs.GetFloat(T_key[major] + "_T_pt", 1f);
 		return (long)(CoachLv(major) * CoachScorePerLv * pt);
 	}
 
-	public static long CoachFee(int major)
+	static long CoachFee(int major)
 	{
 		return CoachLv(major) * CoachFeePerLv;
 	}
@@ -202,8 +177,7 @@ public class ProducingIdol_controll : MonoBehaviour
 		t.name = T_name[major];
 		t.transform.SetParent(T_Parent(major).transform);
 		t.transform.localPosition = Vector3.zero;
-		string prefix = new string[] { "reco", "prac", "write", "comp" }[major];
-		t.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Teachers/teachers_hair/" + prefix + "_th_" + CoachPic(major));
+		t.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Teachers/teachers_hair/" + T_key[major].ToLower() + "_th_" + CoachPic(major));
 		t.transform.Find("info_text").GetComponent<Text>().text = string.Format("Lv.{0}  +{1:n0}  {2:n0}{3}", CoachLv(major), CoachScore(major), CoachFee(major), text_controll.G_text);
 	}
 
@@ -219,19 +193,11 @@ public class ProducingIdol_controll : MonoBehaviour
 		int major = Producing_controll.Idol_T_major_N;
 		string best = null;
 		long best_sco = -1;
-		int groups = PlayerPrefs.GetInt("NumOfGroups");
-		for (int g = 0; g < groups; g++) {
-			int num = PlayerPrefs.GetInt("NumofIdols_" + g);
-			for (int j = 0; j < num; j++) {
-				string n = PlayerPrefs.GetString("Idol_Member_Numbers_" + g + "_" + j);
-				if (n.Length == 0 || Array.IndexOf(ProduceIdolNumbers, n) >= 0) {
-					continue;
-				}
-				long s = GetStat(n, Stat_key[major]);
-				if (s > best_sco) {
-					best_sco = s;
-					best = n;
-				}
+		foreach (string n in produce_member.CompanyIdols()) {
+			long s = GetStat(n, Stat_key[major]);
+			if (s > best_sco && Array.IndexOf(ProduceIdolNumbers, n) < 0) {
+				best_sco = s;
+				best = n;
 			}
 		}
 		if (best == null) {
@@ -244,7 +210,7 @@ public class ProducingIdol_controll : MonoBehaviour
 		produce_Idol_T idol_t = t.GetComponent<produce_Idol_T>();
 		idol_t.major = major;
 		idol_t.Idol_N = int.Parse(best);
-		idol_t.info_text.text = string.Format("{0}  +{1:n0}", inven_idol_controll.StageName(best), best_sco);
+		idol_t.info_text.text = string.Format("{0}  +{1:n0}", produce_member.StageName(best), best_sco);
 	}
 
 	public void GetFan()

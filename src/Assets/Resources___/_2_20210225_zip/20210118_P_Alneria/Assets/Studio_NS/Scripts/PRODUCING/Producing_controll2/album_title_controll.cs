@@ -17,16 +17,7 @@ public class album_title_controll : MonoBehaviour
 		}
 		PlayerPrefs.SetString("title_text", title);
 		title_N = 1;
-		GameObject producing = GameObject.Find("PRODUCING(Clone)");
-		if (producing) {
-			producing.GetComponent<producing_text>().Start_1();
-		}
-		Destroy(gameObject);
-	}
-
-	public void btn_exit()
-	{
-		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+		GameObject.Find("PRODUCING(Clone)").GetComponent<producing_text>().Start_1();
 		Destroy(gameObject);
 	}
 }

@@ -9,8 +9,7 @@ public class producing_text : MonoBehaviour
 	public void Start()
 	{
 		Start_1();
-		string sub = PlayerPrefs.GetString("sub_concept");
-		sub_concept_text.text = produ_notifi_controll.reopen == 2 && sub.Length > 0 ? sub : "-";
+		sub_concept_text.text = produ_notifi_controll.reopen == 2 ? PlayerPrefs.GetString("sub_concept") : "-";
 	}
 
 	public void Start_1()

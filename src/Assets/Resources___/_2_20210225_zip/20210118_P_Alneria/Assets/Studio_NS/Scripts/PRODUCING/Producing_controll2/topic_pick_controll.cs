@@ -29,22 +29,10 @@ public class topic_pick_controll : MonoBehaviour
 	public void btn_topic(int n)
 	{
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-		if (n < 0 || n >= TopicNames.Length) {
-			return;
-		}
 		topic_select_N = n;
 		TopicSelected = true;
 		PlayerPrefs.SetInt("topic_select_N", n);
-		GameObject producing = GameObject.Find("PRODUCING(Clone)");
-		if (producing) {
-			producing.GetComponent<producing_text>().Start_1();
-		}
-		Destroy(gameObject);
-	}
-
-	public void btn_exit()
-	{
-		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+		GameObject.Find("PRODUCING(Clone)").GetComponent<producing_text>().Start_1();
 		Destroy(gameObject);
 	}
 }
