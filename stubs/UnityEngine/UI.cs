@@ -22,7 +22,7 @@ namespace UnityEngine.UI
     public abstract class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public void SetNativeSize() { }
+        public void SetNativeSize() { /* nothing is drawn: a placeholder sprite has no size to take */ }
     }
     public class Image : Graphic
     {
