@@ -18,9 +18,10 @@ namespace GooglePlayGames
         public static PlayGamesPlatform Instance => instance ??= new PlayGamesPlatform();
         public static bool DebugLogEnabled { get; set; }
 
+        // the service remembers reported scores and progress across starts of the game
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)
         {
-            instance = new PlayGamesPlatform();
+            instance ??= new PlayGamesPlatform();
         }
 
         public static PlayGamesPlatform Activate()

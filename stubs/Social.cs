@@ -26,12 +26,7 @@ namespace UnityEngine
 
     public static class Social
     {
-        static ISocialPlatform active;
-        public static ISocialPlatform Active
-        {
-            get => active ??= GooglePlayGames.PlayGamesPlatform.Instance;
-            set => active = value;
-        }
+        public static ISocialPlatform Active { get; set; }
         public static ILocalUser localUser => Active.localUser;
         public static void ReportScore(long score, string board, Action<bool> callback) => Active.ReportScore(score, board, callback);
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback) => Active.ReportProgress(achievementID, progress, callback);

@@ -36,6 +36,7 @@ public class Main_controll : MonoBehaviour
         IdolGroup.NowGroup_N = PlayerPrefs.GetInt("NowGroup_N");
         date_controll.date_update();
         GameOBJ_name = string.Empty;
+        GPGS_controll.GPGS_Initialization();
 
         // the save file (persistentDataPath/trainee.xml) starts as the template
         xmlcont save = gameObject.AddComponent<xmlcont>();
