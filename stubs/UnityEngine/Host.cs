@@ -170,7 +170,7 @@ namespace UnityEngine
 
         static Object Blank(GameObject owner, Type t, string name)
         {
-            if (t == typeof(Object) || (typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject)))
+            if (!typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
                 return t.IsAbstract ? null : Asset(t, name);
             GameObject child = Subtree(owner).Skip(1).FirstOrDefault(x => x.name == name);
             if (child == null)
@@ -258,7 +258,6 @@ namespace UnityEngine
             map[src] = g;
             map[src.transform] = g.transform;
             var t = g.transform; var s = src.transform;
-            t.localPosition = s.localPosition; t.localScale = s.localScale; t.localRotation = s.localRotation;
             foreach (var c in src.components.Skip(1).Where(c => !c.destroyed))
             {
                 var nc = (Component)Activator.CreateInstance(c.GetType());
@@ -278,7 +277,7 @@ namespace UnityEngine
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out var n) ? n : o;
-            if (v is Array a && !(v is string))
+            if (v is Array a)
             {
                 var copy = (Array)a.Clone();
                 for (int i = 0; i < copy.Length; i++) if (copy.GetValue(i) is Object e && map.TryGetValue(e, out var ne)) copy.SetValue(ne, i);
