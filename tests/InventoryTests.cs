@@ -262,6 +262,7 @@ public class InventoryTests
         p.Add(("living_text", "900000000"));
         TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/PRODUCING");
+        Assert.Null(GameObject.Find("proINVENTORY"));   // shown from step 4, where its idol picker is set up
         foreach (string step in new[] { "PRODUCING(Clone) btn_concept_PRETTY", "PRODUCING(Clone) open_topic", "topic_pick(Clone) btn_topic 0",
             "PRODUCING(Clone) open_title", "album_title(Clone) btn_ok", "PRODUCING(Clone) btn_next1_controll",
             "PRODUCING(Clone)/panel_step2/VocalT_Parent/VocalT Select", "PRODUCING(Clone)/panel_step2/DanceT_Parent/DanceT Select",

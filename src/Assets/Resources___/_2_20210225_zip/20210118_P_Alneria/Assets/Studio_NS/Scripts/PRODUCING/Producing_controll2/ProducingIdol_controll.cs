@@ -29,7 +29,7 @@ public class ProducingIdol_controll : MonoBehaviour
 
 	void Awake()
 	{
-		_Inventroy = transform.Find("proINVENTORY").gameObject;
+		_Inventroy = transform.Find("panel_step4/proINVENTORY").gameObject;
 		OpenProduce = true;
 		Producing_controll.BudgetArrow = false;
 		Producing_controll.pro_buff = 0;
