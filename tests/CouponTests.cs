@@ -173,17 +173,24 @@ public class CouponTests
     [Fact]
     public void G4_FoodPopupShowsTheFoodAndTheIdol()
     {
-        Start(("Me_Idol_stagename133", "Mina"), ("IdolHair133", "th_133"), ("IdolClo133", "tc_133"), ("Char_N_133_pretty", "20"));
-        shop_controll.FoodType = 2;
-        shop_controll.PRETTY_N = 5;
+        Start(("Me_Idol_stagename133", "Mina"), ("IdolHair133", "th_133"), ("IdolClo133", "tc_133"), ("Char_N_133_pretty", "20"),
+            ("Me_Idol_HPmax_133", 100f));
         TestGame.Run("open Prefab/FOODSHOP/foodshopMember");
+        TestGame.Run("tap Main_panel/foodshopMember(Clone) SelectFood 2");
         TestGame.Run("tap Main_panel/foodshopMember(Clone) FeedBtn 133");
 
+        Assert.Equal("25", PlayerPrefs.GetString("Char_N_133_pretty"));
         Assert.Equal("Mina" + T(726) + " 漂亮 " + T(727) + " : +5", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
         Assert.Equal("Character/Trains/Train_hair/th_133_b",
             GameObject.Find("Money_panel/NOTIFICATION_foodshop(Clone)/Head").GetComponent<Image>().sprite.name);
         TestGame.Run("tap Money_panel/NOTIFICATION_foodshop(Clone) Exitbtn");
         Assert.Null(GameObject.Find("NOTIFICATION_foodshop(Clone)"));
+
+        TestGame.Run("tap Main_panel/foodshopMember(Clone) SelectFood 4");   // HP MAX food
+        TestGame.Run("tap Main_panel/foodshopMember(Clone) FeedBtn 133");
+        Assert.Equal(110f, PlayerPrefs.GetFloat("Me_Idol_HPmax_133"));
+        Assert.Equal("25", PlayerPrefs.GetString("Char_N_133_pretty"));
+        Assert.EndsWith("HP MAX " + T(727) + " : +10", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
     }
 
     [Fact]
