@@ -25,7 +25,6 @@ public class InventoryTests
             string n = Idols[i];
             p.Add(("Idol_Member_Numbers_0_" + i, n));
             p.Add(("Char_N_" + n + "_fan", "1500"));
-            p.Add(("BCD_N_" + n + "_stagename_kr", "Idol" + n));
             foreach (string s in new[] { "cool", "cute", "pretty", "sexy" }) p.Add(("Char_N_" + n + "_" + s, "10"));
             p.Add(("IdolHair" + n, "th_" + n));
             p.Add(("IdolClo" + n, "tc_" + n));
@@ -171,7 +170,7 @@ public class InventoryTests
         TestGame.Run("open Prefab/INVENTORY");
         TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
         string picker = TestGame.Run("screen INVENTORY(Clone)/Inven_SelectIdol_Panel");
-        Assert.Contains("Name_t \"Idol3\"", picker);
+        Assert.Contains("Name_t \"T3\"", picker);   // the stage name from the template
         Assert.Contains("[Character/Trains/Train_hair/th_3_b]", picker);
 
         Equip("MyHair/0/1", 0);

@@ -19,7 +19,7 @@ public class ManageTests
             ("NumofIdols_0", 3), ("Memeber_N_limit_0", 5),
             ("Idol_Member_Numbers_0_0", "3"), ("Idol_Member_Numbers_0_1", "5"), ("Idol_Member_Numbers_0_2", "7"),
             ("Char_N_3_fan", "500"), ("Char_N_5_fan", "2000"), ("Char_N_7_fan", "1500"), ("Char_N_3_sing", "42.5"),
-            ("BCD_N_3_stagename_eng", "Ari"), ("BCD_N_5_stagename_eng", "Bea"), ("Me_Idol_stagename7", "Cleo"),
+            ("Me_Idol_stagename7", "Cleo"),
             ("GroupName_1", "Moons"), ("Group_Gender_1", "m"), ("NumofIdols_1", 2), ("Memeber_N_limit_1", 5),
             ("Idol_Member_Numbers_1_0", "10"), ("Idol_Member_Numbers_1_1", "12"),
             ("Char_N_10_fan", "30000000"), ("Char_N_12_fan", "20000000"),
@@ -67,7 +67,7 @@ public class ManageTests
         Assert.Equal("Stars", TestGame.TextOf("idol_P/GroupName_t"));
         Assert.Equal(new[] { "Idol_Member_3", "Idol_Member_5", "Idol_Member_7" },
             Manage.GetComponent<manage_Group>().Member_parent.Cast<Transform>().Select(t => t.name).ToArray());
-        Assert.Equal("Ari", TestGame.TextOf("idol_P/StageName_t"));
+        Assert.Equal("T3", TestGame.TextOf("idol_P/StageName_t"));
         Assert.Equal("42", TestGame.TextOf("idol_P/Sing_t"));
         Assert.Equal("3/5", TestGame.TextOf("idol_P/NumofMember_t"));
 
@@ -105,7 +105,7 @@ public class ManageTests
     {
         TwoGroups();
         TestGame.Run("tap MANAGE(Clone)/idol_P/Member_parent/Idol_Member_5 Select_Btn");
-        Assert.Equal("Bea", TestGame.TextOf("idol_P/StageName_t"));
+        Assert.Equal("T5", TestGame.TextOf("idol_P/StageName_t"));
         Rename("ChangeStageName_Panel_1", "Bella");
         Assert.Equal("Bella", PlayerPrefs.GetString("Me_Idol_stagename5"));
         Assert.Equal("Bella", TestGame.TextOf("idol_P/StageName_t"));

@@ -10,10 +10,12 @@ public class MainPlayerprefs : MonoBehaviour
     public static string[] BCD_Basic_Hair, BCD_Basic_Clo;
     public static int[] BSHD_cool, BSHD_cute, BSHD_pretty, BSHD_sexy;
     public static int[] BSAD_cool, BSAD_cute, BSAD_pretty, BSAD_sexy;
+    static readonly string[] Lang = { "kr", "eng", "port", "jp", "ch", "ch_b", "tl", "ind", "esp" };
+    static XmlDocument doc;
 
     static MainPlayerprefs()
     {
-        XmlDocument doc = new XmlDocument();
+        doc = new XmlDocument();
         doc.LoadXml(((TextAsset)Resources.Load("Xml/trainee")).text);
 
         XmlNodeList c = doc.SelectNodes("dataroot/CharacterInfo/trainee");
@@ -39,6 +41,18 @@ public class MainPlayerprefs : MonoBehaviour
         BSAD_cute = Ints(a, "Scnumber", "cute");
         BSAD_pretty = Ints(a, "Scnumber", "pretty");
         BSAD_sexy = Ints(a, "Scnumber", "sexy");
+    }
+
+    // at the start: the base stage names, which the cards read as BCD_N_<number>_stagename_<language>
+    void Awake()
+    {
+        foreach (XmlNode r in doc.SelectNodes("dataroot/CharacterInfo/trainee"))
+        {
+            foreach (string l in Lang)
+            {
+                PlayerPrefs.SetString("BCD_N_" + r.SelectSingleNode("Number").InnerText + "_stagename_" + l, r.SelectSingleNode("stagename_" + l).InnerText);
+            }
+        }
     }
 
     // one field of each record, at the index its number field gives

@@ -41,6 +41,7 @@ public class Main_controll : MonoBehaviour
         // the save file (persistentDataPath/trainee.xml) starts as the template
         xmlcont save = gameObject.AddComponent<xmlcont>();
         if (!System.IO.File.Exists(Application.persistentDataPath + "/trainee.xml")) save.SaveResourceToFile();
+        gameObject.AddComponent<MainPlayerprefs>();
         gameObject.AddComponent<week_event_controll>();
         BGM_cont.AddComponent<audio_controll>();
         Text_cont.AddComponent<text_controll>();
