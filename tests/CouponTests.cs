@@ -230,5 +230,13 @@ public class CouponTests
         Assert.Equal(3, PlayerPrefs.GetInt("NumOfClo"));
         Assert.Equal("6", PlayerPrefs.GetString("Clo_N_239_cool"));   // owned: base stats added again
         Assert.Equal(5, notification_controll.notifi_N);
+
+        Redeem("FIXITEM");   // the items' data: 244 and 245 are female sexy outfits, shown in the inventory's grid
+        PlayerPrefs.SetString("Group_Gender_0", "f");
+        TestGame.Run("open Prefab/INVENTORY");
+        TestGame.Run("tap INVENTORY(Clone) CloBtn");
+        TestGame.Run("tap INVENTORY(Clone) SexyBtn");
+        Assert.Equal(new[] { "244", "245" }, GameObject.Find("INVENTORY(Clone)").GetComponent<Inventory>().Parent.transform.Cast<Transform>()
+            .Select(t => t.name.Split('/').Last()).ToArray());
     }
 }
