@@ -209,6 +209,8 @@ public class ManageTests
         Assert.True(Tile(1).YellowLine.activeSelf);
         Assert.False(Tile(0).YellowLine.activeSelf);
         Assert.Equal("Moons", TestGame.TextOf("INFO/GroupName_t"));
+        Assert.Equal("Moons", Manage.GetComponent<manage_Group>().GroupName_t.text);
+        Assert.Equal("Moons", Manage.GetComponent<manage_company>().Company_GroupName_t.text);
         Assert.Equal(Color.clear, Controll.LightStick_Img.color);
     }
 

@@ -69,6 +69,7 @@ public class manage_Group : MonoBehaviour
                 break;
             }
         }
+        SetGroupNameT();
         SetData();
     }
 

@@ -70,6 +70,7 @@ public class manage_company : MonoBehaviour
 
     public void SetGroupText()
     {
+        SetGroupNameT();
         FanClubName_t.text = PlayerPrefs.GetString("FanClubName_" + IdolGroup.NowGroup_N);
     }
 }
