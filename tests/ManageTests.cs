@@ -172,7 +172,7 @@ public class ManageTests
     [Fact]
     public void C4_GroupTilesShowNameRankThumbnailsAndTitle()
     {
-        TwoGroups();
+        TwoGroups(("Char_N_12_fan", "2000000"));
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
         Assert.Equal(new[] { "IdolGroup/0", "IdolGroup/1", "IdolGroupPlus" }, TileNames());
 
@@ -180,8 +180,8 @@ public class ManageTests
         Assert.Equal("Stars", stars.IdolGroupName_t.text);
         Assert.True(stars.YellowLine.activeSelf);
         Assert.False(moons.YellowLine.activeSelf);
-        Assert.False(stars.BackImg.GetComponent<Animator>().enabled);   // mean 1,333 fans: rank D
-        Assert.True(moons.BackImg.GetComponent<Animator>().enabled);    // mean 25M fans: rank S
+        Assert.Equal("_76_d", stars.BackImg.sprite.name);   // mean 1,333 fans: rank D
+        Assert.Equal("_76_a", moons.BackImg.sprite.name);   // mean 16M fans: rank A
         Assert.Equal(new[] { Hair(5), Hair(7), Hair(3) }, new[] { stars._GroupThumnailImg_0, stars._GroupThumnailImg_1, stars._GroupThumnailImg_2 }.Select(t => t.Head.sprite.name));
         Assert.Equal(Hair(10), moons._GroupThumnailImg_0.Head.sprite.name);
         Assert.False(moons._GroupThumnailImg_2.gameObject.activeSelf);
