@@ -125,8 +125,11 @@ public class OfficeTests
     [Fact]
     public void F3_PriceLabelsInTheLanguagesUnitsAndMaxAtTheCap()
     {
-        Start(("Reco_T_Lv", 101), ("officeS_lv", 50));
+        Start(("Reco_T_Lv", 100), ("officeS_lv", 50));
         shop_controll shop = Main_controll.OFFICE_OBj.GetComponent<shop_controll>();
+        TestGame.Run("tap OFFICE(Clone) money_text");
+        Assert.Equal("500KG", shop.job_offer_text_label[0].text);
+        TestGame.Run("tap OFFICE(Clone) VocalTrainer");   // the vocal coach reaches the cap, 101
         TestGame.Run("tap OFFICE(Clone) money_text");
         TestGame.Run("tap OFFICE(Clone) money_text_2");
 

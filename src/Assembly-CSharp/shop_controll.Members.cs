@@ -21,13 +21,6 @@ public partial class shop_controll
         actingS_lv = PlayerPrefs.GetInt("actingS_lv", 1);
         lyrS_lv = PlayerPrefs.GetInt("lyrS_lv", 1);
         comS_lv = PlayerPrefs.GetInt("comS_lv", 1);
-        // the coaches' levels are the ones Job_offer_controller saves
-        vocalT_lv = PlayerPrefs.GetInt("Reco_T_Lv", 1);
-        danceT_lv = PlayerPrefs.GetInt("Prac_T_Lv", 1);
-        enterT_lv = PlayerPrefs.GetInt("Vera_T_Lv", 1);
-        actingT_lv = PlayerPrefs.GetInt("Act_T_Lv", 1);
-        lyrT_lv = PlayerPrefs.GetInt("Write_T_Lv", 1);
-        comT_lv = PlayerPrefs.GetInt("Comp_T_Lv", 1);
         venT_lv = PlayerPrefs.GetInt("venT_lv", 1);
 
         BUFF_AD = PlayerPrefs.GetInt("BUFF_AD");

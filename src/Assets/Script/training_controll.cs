@@ -6,7 +6,13 @@ public class training_controll : MonoBehaviour
 {
     public static GameObject Prac_Idol, Reco_Idol, Vera_Idol, Act_Idol, Write_Idol, Comp_Idol;
     public static string prac_Idol_N = "", reco_Idol_N = "", vera_Idol_N = "", act_Idol_N = "", write_Idol_N = "", comp_Idol_N = "";
-    public static int Prac_T_Lv, Reco_T_Lv, Vera_T_Lv, Act_T_Lv, Write_T_Lv, Comp_T_Lv;
+    // the coaches' levels are the ones shop_controll shows its prices and MAX by
+    public static int Prac_T_Lv { get { return shop_controll.danceT_lv; } set { shop_controll.danceT_lv = value; } }
+    public static int Reco_T_Lv { get { return shop_controll.vocalT_lv; } set { shop_controll.vocalT_lv = value; } }
+    public static int Vera_T_Lv { get { return shop_controll.enterT_lv; } set { shop_controll.enterT_lv = value; } }
+    public static int Act_T_Lv { get { return shop_controll.actingT_lv; } set { shop_controll.actingT_lv = value; } }
+    public static int Write_T_Lv { get { return shop_controll.lyrT_lv; } set { shop_controll.lyrT_lv = value; } }
+    public static int Comp_T_Lv { get { return shop_controll.comT_lv; } set { shop_controll.comT_lv = value; } }
     public static float Prac_T_pt, Reco_T_pt, Vera_T_pt, Act_T_pt, Write_T_pt, Comp_T_pt;
 
     public static readonly string[] Kinds = { "Prac", "Reco", "Vera", "Act", "Write", "Comp" };
