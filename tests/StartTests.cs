@@ -30,8 +30,8 @@ public class StartTests
         TestGame.Start();
 
         Assert.Equal("1", PlayerPrefs.GetString("lang_int"));
-        Assert.Equal((string)text_controll.data[1096]["1"], TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
-        Assert.StartsWith("안녕하세요", TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+        Assert.Equal((string)text_controll.data[1096]["1"], TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
+        Assert.StartsWith("안녕하세요", TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
     }
 
     [Fact]

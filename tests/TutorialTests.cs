@@ -17,11 +17,11 @@ public class TutorialTests
     public void H1_NextAndBackMoveTheStepAndStepOneGrantsMoneyEachPass()
     {
         NewPlayer();
-        Assert.Equal(Text(1096), TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+        Assert.Equal(Text(1096), TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
 
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
         Assert.Equal(1, TUTORIAL.Tuto_Step_N);
-        Assert.Equal(Text(1097), TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+        Assert.Equal(Text(1097), TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
         Assert.Equal(10000000L, Money_controll.living);
         Assert.Equal("10000000", PlayerPrefs.GetString("living_text"));
 
@@ -29,7 +29,8 @@ public class TutorialTests
         Assert.Equal(2, TUTORIAL.Tuto_Step_N);
         Assert.NotNull(GameObject.Find("TUTORIAL(Clone)/TUTO_MakeCompanyName"));
         Assert.NotNull(GameObject.Find("Money_panel/Tuto_arrow(Clone)"));
-        Assert.Equal(Text(427), TestGame.TextOf("TUTORIAL(Clone)/Title_t"));
+        Assert.Equal(Text(427), TestGame.TextOf("TUTORIAL(Clone)/TUTO_MakeCompanyName/Title_t"));
+        Assert.Null(GameObject.Find("Info_t"));   // hidden with TUTO_OBJ
 
         TestGame.Run("tap TUTORIAL(Clone) BackBtn");
         Assert.Equal(1, TUTORIAL.Tuto_Step_N);
@@ -43,7 +44,7 @@ public class TutorialTests
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
 
-        TestGame.Run("type TUTORIAL(Clone)/TextField_t Star_Ent");
+        TestGame.Run("type TUTORIAL(Clone)/TUTO_MakeCompanyName/TextField_t Star_Ent");
         TestGame.Run("tap TUTORIAL(Clone) MakeCompanyName_Btn");
         Assert.Equal(29, notification_controll.notifi_N);
         Assert.Equal(Text(1450 + 29), TestGame.TextOf("Money_panel/NOTIFICATION(Clone)/Content_t"));
@@ -58,13 +59,14 @@ public class TutorialTests
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
 
-        TestGame.Run("type TUTORIAL(Clone)/TextField_t Star Ent");
+        TestGame.Run("type TUTORIAL(Clone)/TUTO_MakeCompanyName/TextField_t Star Ent");
         TestGame.Run("tap TUTORIAL(Clone) MakeCompanyName_Btn");
         Assert.Equal(3, TUTORIAL.Tuto_Step_N);
         Assert.Equal("Star Ent", PlayerPrefs.GetString("CompanyName"));
         Assert.Equal(CallTime.local.Date.ToString(), manage_company.CompanyStartTime);
         Assert.Equal(CallTime.local.Year + "," + CallTime.local.Month + ":Star Ent=0", PlayerPrefs.GetString("CompanyHistory_st"));
-        Assert.StartsWith("Star Ent..", TestGame.TextOf("TUTORIAL(Clone)/Info_t"));
+        Assert.StartsWith("Star Ent..", TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
+        Assert.Null(GameObject.Find("Title_t"));   // closed with the name panel
     }
 
     [Fact]
