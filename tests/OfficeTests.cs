@@ -199,6 +199,7 @@ public class OfficeTests
         Assert.True(interior.room_btn[3].GetComponent<Button>().enabled);
         Assert.False(interior.room_btn[4].GetComponent<Button>().enabled);
         Assert.False(interior.room_btn[6].GetComponent<Button>().enabled);
+        Assert.False(interior.wallpaper_btn_lock[0].activeSelf);   // the first wallpaper is never locked
         Assert.False(interior.wallpaper_btn_lock[1].activeSelf);
         Assert.True(interior.wallpaper_btn_lock[2].activeSelf);
 
