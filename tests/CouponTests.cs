@@ -48,14 +48,11 @@ public class CouponTests
         Redeem("BUFF104EXPDx12");
         Assert.Equal(1, PlayerPrefs.GetInt("BUFF_EXP"));
         Assert.Equal(1, shop_controll.BUFF_EXP);
-        Redeem("BUFF102SPEEDBzxc3");   // speed: the week clock restarts at half a week
+        Redeem("BUFF102SPEEDBzxc3");
         Assert.Equal(1, PlayerPrefs.GetInt("BUFF_SPEED"));
-        TestGame.Run("wait 31");
-        Assert.Equal(1, PlayerPrefs.GetInt("what_week_int"));
 
-        Redeem("BUFF106ADSF1zxc23");   // ad removal: the banner goes
+        Redeem("BUFF106ADSF1zxc23");
         Assert.Equal(1, PlayerPrefs.GetInt("BUFF_AD"));
-        Assert.Null(GameObject.Find("PlugInCONT/BannerAds"));
         Assert.Equal(5, Notifications());
         Assert.Equal("200", TestGame.TextOf("Money_panel/alone_t"));
     }

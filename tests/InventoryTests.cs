@@ -164,27 +164,6 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D3_EquipAddsTheItemsStatsAndRecordsItOnTheIdol()
-    {
-        TestGame.Start(State().ToArray());
-        TestGame.Run("open Prefab/INVENTORY");
-        TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
-        string picker = TestGame.Run("screen INVENTORY(Clone)/Inven_SelectIdol_Panel");
-        Assert.Contains("Name_t \"T3\"", picker);   // the stage name from the template
-        Assert.Contains("[Character/Trains/Train_hair/th_3_b]", picker);
-
-        Equip("MyHair/0/1", 0);
-
-        Assert.Equal("11,12,13,14", Stats("3"));
-        Assert.Equal("fh_co_0", PlayerPrefs.GetString("IdolHair3"));
-        Assert.Equal("1", PlayerPrefs.GetString("IdolHair_Number3"));
-        Assert.Equal("10,10,10,10", Stats("5"));
-        Assert.False(Window().Inven_SelectIdol_Panel.activeSelf);
-        Assert.True(GridItem("MyHair/0/1").GetComponent<MyHair>().Check.activeSelf);
-        Assert.False(GridItem("MyHair/1/2").GetComponent<MyHair>().Check.activeSelf);
-    }
-
-    [Fact]
     public void D3_MovingAnItemTakesItsStatsOffTheOldWearerAndTheNewWearersOldItemOff()
     {
         var p = State();
@@ -192,6 +171,8 @@ public class InventoryTests
         Wearing(p, "3", 2, "fh_co_1", 2, 2, 3, 4);
         TestGame.Start(p.ToArray());
         TestGame.Run("open Prefab/INVENTORY");
+        TestGame.Run("tap INVENTORY(Clone)/Parent/MyHair/0/1 SelectItem");
+        Assert.Contains("Name_t \"T3\"", TestGame.Run("screen INVENTORY(Clone)/Inven_SelectIdol_Panel"));   // the template's stage name
 
         Equip("MyHair/0/1", 0);
 

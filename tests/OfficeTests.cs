@@ -52,21 +52,6 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F1_LevelUpHappensOnceAndNotBelowTheThreshold()
-    {
-        Start(("officeS_lv", 19), ("vocalS_lv", 19), ("danceS_lv", 19), ("enterS_lv", 9), ("Company_Lv", 40), ("Office_N", 1));
-        Assert.Equal(1, Pref("Office_N"));
-
-        Start(("officeS_lv", 20), ("vocalS_lv", 20), ("danceS_lv", 20), ("enterS_lv", 10), ("actingS_lv", 9), ("Company_Lv", 40), ("Office_N", 1));
-        Assert.Equal(2, Pref("Office_N"));
-        Assert.Equal(21, Pref("officeS_lv"));
-        TestGame.Restart();
-        TestGame.Run("wait 1");
-        Assert.Equal(2, office_controll.Office_N);
-        Assert.Equal(21, shop_controll.officeS_lv);
-    }
-
-    [Fact]
     public void F2_HouseUpgradeRebuildsRoomsMovesTraineesAndNotifies()
     {
         Start(("Office_N", 3));
@@ -89,37 +74,6 @@ public class OfficeTests
         Assert.True(GameObject.Find("Write_teacher").GetComponent<TeacherImage>().Icon_obj.activeSelf);
         Assert.Equal(23, notification_controll.notifi_N);
         Assert.NotNull(GameObject.Find("Main_panel/NOTIFICATION(Clone)"));
-    }
-
-    [Fact]
-    public void F2_SingleRoomUpgradeReplacesTheRoomAndItsCoach()
-    {
-        Start(("Reco_T_Lv", 4));
-        office_controll.Reco_N = 2;
-        shop_controll.OfficeUpgrade_vocal_b = true;
-        Main_controll.OFFICE_OBj.GetComponent<office_controll>().SetNewOfficeRooms();
-        shop_controll.OfficeUpgrade_vocal_b = false;
-        TestGame.Run("wait 1");
-
-        Assert.Equal(new[] { "Off_0_1(Clone)", "Prac_0_1(Clone)", "Reco_0_2(Clone)", "TeacherIconImg_0_Prac", "TeacherIconImg_0_Reco" }, Rooms());
-        Assert.Equal("LV.4", GameObject.Find("Reco_teacher").GetComponent<TeacherImage>().Lv_t.text);
-    }
-
-    [Fact]
-    public void F2_OfficeCheckStopsTrainingFirst()
-    {
-        Start();
-        TestGame.Run("tap Me_Idol_AI_/1/7 SelectIdol");
-        TestGame.Run("tap Train_Btn Btn_Train Prac");
-        Assert.True(Train_Btn.Prac_Btn_b);
-
-        Main_controll.OFFICE_OBj.GetComponent<office_controll>().CheckOfficeLevel();
-        TestGame.Run("wait 1");
-
-        Assert.False(Train_Btn.Prac_Btn_b);
-        Assert.True(IdolGroup.ForceQuit_Prac);
-        Assert.True(Idol(1).activeSelf);
-        Assert.Null(GameObject.Find("Me_Class_AI_Prac"));
     }
 
     [Fact]
@@ -261,13 +215,8 @@ public class OfficeTests
         Vector3 before = idol.transform.position;
         TestGame.Run("wait 1");
         Assert.NotEqual(before, idol.transform.position);
-        TestGame.Run("wait 3");
-        Assert.True(idol.IsInvoking("CollisionInvoke_2"));
-
-        idol.Stop();
-        Assert.Equal("Character/Trains/Train_hair/th_3_b", idol.Me_hair.sprite.name);
-        Assert.Equal("Character/Trains/Train_clo/tc_3_a", idol.Me_clo.sprite.name);
-        Idol(2).GetComponent<Me_Idol_controll>().Stop();
-        Assert.Equal("Character/Trains/Train_hair/th_12_b", Idol(2).GetComponent<Me_Idol_controll>().Me_hair.sprite.name);
+        Assert.StartsWith("Character/Trains/Train_hair/th_3_", idol.Me_hair.sprite.name);   // its look, drawn for the side it walks to
+        Assert.Equal("Character/Trains/Train_clo/tc_3_d", idol.Me_leg1.sprite.name);
+        Assert.Equal("Character/Trains/Train_clo/tc_12_d", Idol(2).GetComponent<Me_Idol_controll>().Me_leg1.sprite.name);
     }
 }

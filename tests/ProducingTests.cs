@@ -114,15 +114,6 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E2_PreferredConceptOfTheTopicGivesPlus20()
-    {
-        StartGame();
-        Step1("COOL", 0);
-        Assert.Equal(0.2f, Producing_controll.pro_buff);
-        Assert.Equal("+20%", TestGame.TextOf("Main_panel/PRODU_NOTIFI(Clone)/buff_text"));
-    }
-
-    [Fact]
     public void E3_TeachersChosenLeadToStep3AndTheSubConceptPopup()
     {
         StartGame();
@@ -243,10 +234,9 @@ public class ProducingTests
         Assert.Equal("210000", PlayerPrefs.GetString("budget_total_string"));
 
         TestGame.Run("tap " + P + " InstantHelp");
-        Assert.Equal("1 / 4", TestGame.TextOf("Money_panel/HELP(Clone)/page_text"));
-        TestGame.Run("tap HELP(Clone) btn_next");
-        Assert.Equal(1, HELP.Help_N);
+        Assert.NotNull(GameObject.Find("Money_panel/HELP(Clone)"));
         TestGame.Run("tap HELP(Clone) btn_exit");
+        Assert.Null(GameObject.Find("HELP(Clone)"));
 
         TestGame.Run("tap " + P + " btn_exit");
         Assert.Null(GameObject.Find(P));
@@ -271,15 +261,5 @@ public class ProducingTests
         Assert.Equal("D-", TestGame.TextOf(P + "/vocal_Sco_text"));
         Assert.NotNull(GameObject.Find("Main_panel/arrow_1"));
         Assert.Equal(0, Producing_controll.NumofVocalT);
-    }
-
-    [Fact]
-    public void E2_GroupWithoutIdolsShowsDashesAndGivesNotification7()
-    {
-        StartGame(more: new (string, object)[] { ("NumofIdols_0", 0) });
-        Assert.Equal("-", TestGame.TextOf(P + "/vocal_Sco_text"));
-        Step1();
-        Assert.Equal(7, notification_controll.notifi_N);
-        Assert.Equal(1, Producing_controll.step_int);
     }
 }

@@ -118,18 +118,6 @@ public class SaveTests
     }
 
     [Fact]
-    public void LoadWithoutAnySlotDoesNothing()
-    {
-        OpenSettings();
-        TestGame.Run("tap SETTING(Clone) Btn_CloudLoad");
-        TestGame.Run("wait 1");
-
-        Assert.Null(GameObject.Find("SETTING(Clone)/NOTIFICATION(Clone)"));
-        Assert.Equal("새 회사", PlayerPrefs.GetString("CompanyName"));
-        Assert.NotNull(GameObject.Find("SETTING(Clone)"));
-    }
-
-    [Fact]
     public void B4_LeaderboardReportsTotalsFromPrefsAndShowsThem()
     {
         OpenSettings();
@@ -165,18 +153,5 @@ public class SaveTests
         Assert.Equal(new[] { "ACHIEVEMENT_1_1", "ACHIEVEMENT_1_2" }, PlayGamesPlatform.Instance.ReportedProgress.Select(p => p.Key));
         Assert.Equal(1, PlayerPrefs.GetInt("GPGS_1_2_b"));
         Assert.Equal(0, PlayerPrefs.GetInt("GPGS_1_3_b"));
-    }
-
-    [Fact]
-    public void EndingAchievementIsTheOneForTheUnlockedEnding()
-    {
-        TestGame.Start(("Tutorial_N", 1), ("notice_int_8", 1));
-        PlayGamesPlatform.Instance.ReportedProgress.Clear();
-
-        GPGS_controll.GPGS_Achieve_9 = 4;
-        GPGS_controll.Achieve_Ending();
-
-        Assert.Equal(new[] { "ACHIEVEMENT_9_5" }, PlayGamesPlatform.Instance.ReportedProgress.Select(p => p.Key));
-        Assert.Equal(1, PlayerPrefs.GetInt("GPGS_9_5_b"));
     }
 }

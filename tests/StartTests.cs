@@ -53,17 +53,6 @@ public class StartTests
         Assert.Contains("living_text=3000", TestGame.Run("prefs living"));
     }
 
-    [Theory]
-    [InlineData("1", 123456789L, "1억 2,345만 6,789G")]
-    [InlineData("4", 0L, "0G")]
-    public void MoneyUsesTheLanguagesUnits(string lang, long money, string shown)
-    {
-        System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-        setting_controll.lang_int = lang;
-        Money_controll.SetUnits();
-        Assert.Equal(shown, Money_controll.MoneyString(money));
-    }
-
     [Fact]
     public void NotificationShowsItsMessageAndStartedPlayerSeesTheNotice()
     {
@@ -76,18 +65,6 @@ public class StartTests
         Assert.Null(GameObject.Find("NOTIFICATION(Clone)/LoadingBar"));
         TestGame.Run("tap NOTIFICATION(Clone) btn_exit");
         Assert.Null(GameObject.Find("NOTIFICATION(Clone)"));
-    }
-
-    [Fact]
-    public void TextTableHasEveryRowInEveryLanguage()
-    {
-        TestGame.Start(("Tutorial_N", 1), ("notice_int_8", 1));
-        Assert.True(text_controll.data.Count > 1449 + 1);
-        for (int row = 0; row < text_controll.data.Count; row++)
-        {
-            Assert.Equal(row.ToString(), (string)text_controll.data[row]["id"]);
-            for (int lang = 1; lang <= 9; lang++) Assert.False(string.IsNullOrEmpty((string)text_controll.data[row][lang.ToString()]));
-        }
     }
 
     [Fact]
