@@ -18,7 +18,7 @@ namespace GooglePlayGames
         public static PlayGamesPlatform Instance => instance ??= new PlayGamesPlatform();
         public static bool DebugLogEnabled { get; set; }
 
-        // the service remembers reported scores and progress across starts of the game
+        // one service while the program runs: a new scene keeps what was reported
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)
         {
             instance ??= new PlayGamesPlatform();

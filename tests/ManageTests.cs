@@ -241,7 +241,7 @@ public class ManageTests
 
         TestGame.Run("tap IdolGroupPlus PlusGroup_Btn");
         Assert.Equal(3, PlayerPrefs.GetInt("Group_N_limit"));
-        Assert.Equal(new[] { "IdolGroup/0", "IdolGroup/1", "IdolGroupEmpty_2" }, TileNames());
+        Assert.Equal(new[] { "IdolGroup/0", "IdolGroup/1", "IdolGroupEmpty_2", "IdolGroupPlus" }, TileNames());
     }
 
     [Fact]

@@ -10,16 +10,27 @@ public class DataEncryptDecrypt : MonoBehaviour
 
     public static string encryData(string data)
     {
-        using Aes aes = Aes.Create();
+        Aes aes = Aes.Create();
         aes.Key = key;
-        return Convert.ToBase64String([.. aes.IV, .. aes.EncryptCbc(Encoding.UTF8.GetBytes(data), aes.IV)]);
+        byte[] text = aes.EncryptCbc(Encoding.UTF8.GetBytes(data), aes.IV);
+        byte[] all = new byte[16 + text.Length];
+        Array.Copy(aes.IV, all, 16);
+        Array.Copy(text, 0, all, 16, text.Length);
+        aes.Dispose();
+        return Convert.ToBase64String(all);
     }
 
     public static string Decrypt(string data)
     {
         byte[] all = Convert.FromBase64String(data);
-        using Aes aes = Aes.Create();
+        byte[] iv = new byte[16];
+        byte[] text = new byte[all.Length - 16];
+        Array.Copy(all, iv, 16);
+        Array.Copy(all, 16, text, 0, text.Length);
+        Aes aes = Aes.Create();
         aes.Key = key;
-        return Encoding.UTF8.GetString(aes.DecryptCbc(all.AsSpan(16), all.AsSpan(0, 16)));
+        string result = Encoding.UTF8.GetString(aes.DecryptCbc(text, iv));
+        aes.Dispose();
+        return result;
     }
 }

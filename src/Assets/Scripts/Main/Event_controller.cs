@@ -1,17 +1,13 @@
 using UnityEngine;
 
+// Windows call these as they open and close; no script of the game waits on them.
 public class Event_controller : MonoBehaviour
 {
-    // true while a window is open: random events wait
-    public static bool NoEvent;
-
     public static void NoEventTrue()
     {
-        NoEvent = true;
     }
 
     public static void NoEventFalse()
     {
-        NoEvent = false;
     }
 }

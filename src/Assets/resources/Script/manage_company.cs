@@ -9,7 +9,6 @@ public class manage_company : MonoBehaviour
     public static string[] Idol_Numbers_List = new string[0];
     public static string CompanyStartTime;
     public static string CompanyOperatingPeriod;
-    const int GroupMax = 3;
 
     public Transform Group_parent;
     public Text CompanyName_t;
@@ -21,7 +20,6 @@ public class manage_company : MonoBehaviour
         Group_N_limit = PlayerPrefs.GetInt("Group_N_limit", 1);
         SetGroupsThumnails();
         SetCompanyText();
-        SetGroupNameT();
         SetGroupText();
     }
 
@@ -32,7 +30,7 @@ public class manage_company : MonoBehaviour
         CompanyOperatingPeriod = CallTime.local.Year + "," + CallTime.local.Month;
     }
 
-    // one tile per group, empty tiles up to the limit, and the plus tile below the maximum
+    // one tile per group, empty tiles up to the limit, and the plus tile
     public void SetGroupsThumnails()
     {
         NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
@@ -42,8 +40,7 @@ public class manage_company : MonoBehaviour
             Tile("IdolGroup", "IdolGroup/" + i);
         for (int i = NumOfGroups; i < Group_N_limit; i++)
             Tile("IdolGroupEmpty", "IdolGroupEmpty_" + i);
-        if (Group_N_limit < GroupMax)
-            Tile("IdolGroupPlus", "IdolGroupPlus");
+        Tile("IdolGroupPlus", "IdolGroupPlus");
     }
 
     void Tile(string prefab, string name)

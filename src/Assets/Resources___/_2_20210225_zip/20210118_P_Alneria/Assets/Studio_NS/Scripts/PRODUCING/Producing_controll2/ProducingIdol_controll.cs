@@ -107,7 +107,7 @@ public class ProducingIdol_controll : MonoBehaviour
 		}
 	}
 
-	// the coach's picture number, by level as the office draws it
+	// the coach's picture number, by level
 	static int CoachPic(int major)
 	{
 		return Mathf.Min(CoachLv(major) / 20, 5);
