@@ -1,6 +1,5 @@
-// Stand-in for Unity Ads (UnityEngine.Advertisements): no ad network. Initializing succeeds at once, every
-// placement is ready once initialized, and showing an ad finishes it at once (ShowResult.Finished) and calls
-// the result callback.
+// Stand-in for Unity Ads (UnityEngine.Advertisements): no ad network. Initializing succeeds at once, and
+// showing an ad finishes it at once (ShowResult.Finished) and calls the result callback.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -19,11 +18,6 @@ namespace UnityEngine.Advertisements
         public static void Initialize(string gameId, bool testMode)
         {
             isInitialized = true;
-        }
-
-        public static bool IsReady(string placementId)
-        {
-            return isInitialized;
         }
 
         public static void Show(string placementId, ShowOptions showOptions)

@@ -193,8 +193,7 @@ namespace UnityEngine
 
         internal static GameObject Find(string path)
         {
-            bool rooted = path.StartsWith("/");
-            var parts = path.Trim('/').Split('/');
+            var parts = path.Split('/');
             foreach (var g in scene)
             {
                 if (g.destroyed || g.name != parts[parts.Length - 1] || !g.activeInHierarchy) continue;
@@ -205,7 +204,7 @@ namespace UnityEngine
                     t = t.parent;
                     ok = t != null && t.gameObject.name == parts[i];
                 }
-                if (ok && (!rooted || t.parent == null)) return g;
+                if (ok) return g;
             }
             return null;
         }

@@ -25,7 +25,6 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) { return !(a == b); }
         public override bool Equals(object o) { return o is Object ob ? this == ob : o == null && IsNull(this); }
         public override int GetHashCode() { return base.GetHashCode(); }
-        public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
         public static void Destroy(Object obj) { if (!IsNull(obj)) Host.pendingDestroy.Add(obj); }
 
@@ -45,7 +44,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool _active = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool asset)
         {
@@ -93,7 +91,6 @@ namespace UnityEngine
         public Transform transform { get { return _go.transform; } }
         public override string name { get { return _go != null ? _go.name : base.name; } set { if (_go != null) _go.name = value; else base.name = value; } }
         public T GetComponent<T>() { return _go.GetComponent<T>(); }
-        public Component GetComponent(Type t) { return _go.GetComponent(t); }
     }
 
     public class Behaviour : Component
@@ -107,7 +104,6 @@ namespace UnityEngine
         public void Invoke(string method, float time) { Host.AddInvoke(this, method, time, -1f); }
         public void InvokeRepeating(string method, float time, float repeatRate) { Host.AddInvoke(this, method, time, repeatRate); }
         public void CancelInvoke(string method) { Host.invokes.RemoveAll(i => i.target == this && i.method == method); }
-        public bool IsInvoking(string method) { return Host.invokes.Any(i => i.target == this && i.method == method); }
     }
 
     public class Transform : Component, IEnumerable

@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         internal string content = "";
         public string text { get { return content; } }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(content); } }
     }
     public class Sprite : Object { }
     public class RuntimeAnimatorController : Object { }
@@ -22,13 +21,7 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
-        static readonly string[] TextExt = { ".xml", ".txt", ".csv", ".json", ".bytes" };
-        static readonly Dictionary<Type, string[]> ArtExt = new Dictionary<Type, string[]>
-        {
-            { typeof(Sprite), new[] { ".png", ".jpg" } },
-            { typeof(RuntimeAnimatorController), new[] { ".controller" } },
-            { typeof(AudioClip), new[] { ".wav", ".ogg", ".mp3" } },
-        };
+        static readonly string[] TextExt = { ".xml", ".csv" };
 
         public static string Root { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
 
@@ -41,9 +34,8 @@ namespace UnityEngine
             if (cache.TryGetValue(key, out var hit)) return hit;
             Object result = null;
             string file = Path.Combine(Root, path);
-            foreach (var pair in ArtExt)
-                if (type.IsAssignableFrom(pair.Key) && pair.Value.Any(e => File.Exists(file + e)))
-                { result = Host.Asset(pair.Key, path); break; }
+            if (type.IsAssignableFrom(typeof(Sprite)) && File.Exists(file + ".png"))
+                result = Host.Asset(typeof(Sprite), path);
             if (result == null && type.IsAssignableFrom(typeof(TextAsset)))
             {
                 string f = TextExt.Select(e => file + e).FirstOrDefault(File.Exists);

@@ -35,7 +35,6 @@ namespace UnityEngine.SceneManagement
             if (index < 0 || index >= scenes.Count) throw new ArgumentException("Scene with build index " + index + " not registered");
             if (active < 0) { active = index; Load(); } else pending = index;
         }
-        public static void LoadScene(string name) { LoadScene(scenes.FindIndex(s => s.name == name)); }
 
         internal static void LoadPending()
         {

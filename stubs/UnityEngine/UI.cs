@@ -10,8 +10,7 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; }
+        public void Play() { /* nothing is heard: there are no sound files */ }
     }
     public class Collider : Component { public bool enabled = true; }
     public class BoxCollider : Collider { }
