@@ -10,14 +10,15 @@ public class DataEncryptDecrypt : MonoBehaviour
 
     public static string encryData(string data)
     {
-        Aes aes = Aes.Create();
-        aes.Key = key;
-        byte[] text = aes.EncryptCbc(Encoding.UTF8.GetBytes(data), aes.IV);
-        byte[] all = new byte[16 + text.Length];
-        Array.Copy(aes.IV, all, 16);
-        Array.Copy(text, 0, all, 16, text.Length);
-        aes.Dispose();
-        return Convert.ToBase64String(all);
+        using (Aes aes = Aes.Create())
+        {
+            aes.Key = key;
+            byte[] text = aes.EncryptCbc(Encoding.UTF8.GetBytes(data), aes.IV);
+            byte[] all = new byte[16 + text.Length];
+            Array.Copy(aes.IV, all, 16);
+            Array.Copy(text, 0, all, 16, text.Length);
+            return Convert.ToBase64String(all);
+        }
     }
 
     public static string Decrypt(string data)
@@ -27,10 +28,10 @@ public class DataEncryptDecrypt : MonoBehaviour
         byte[] text = new byte[all.Length - 16];
         Array.Copy(all, iv, 16);
         Array.Copy(all, 16, text, 0, text.Length);
-        Aes aes = Aes.Create();
-        aes.Key = key;
-        string result = Encoding.UTF8.GetString(aes.DecryptCbc(text, iv));
-        aes.Dispose();
-        return result;
+        using (Aes aes = Aes.Create())
+        {
+            aes.Key = key;
+            return Encoding.UTF8.GetString(aes.DecryptCbc(text, iv));
+        }
     }
 }
