@@ -131,6 +131,24 @@ public class InventoryTests
     }
 
     [Fact]
+    public void D1_ItemsPastTheNinthRowGoOnDownTheGrid()
+    {
+        var p = State();
+        p.RemoveAll(x => x.Item1 == "NumOfHair");
+        p.Add(("NumOfHair", 44));
+        for (int k = 5; k <= 44; k++)
+        {
+            p.Add(("MyHair_" + (k - 1), k));
+            Item(p, "Hair_N_" + k, "_HairID", "fh_co_" + k, 1, 1, 1, 1);
+        }
+        TestGame.Start(p.ToArray());
+        TestGame.Run("open Prefab/INVENTORY");
+
+        float[] rows = Window().Parent.transform.Cast<Transform>().Select(t => t.localPosition.y).Distinct().ToArray();
+        Assert.Equal(Enumerable.Range(0, 11).Select(r => -200f - 422f * r).ToArray(), rows);
+    }
+
+    [Fact]
     public void D2_TypeFilterAndTabsRebuildTheGridAndClearThatNewFlag()
     {
         var p = State();

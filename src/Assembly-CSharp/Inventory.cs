@@ -1231,7 +1231,7 @@ public class Inventory : MonoBehaviour
 		}
 		if (InstantNum >= 32)
 		{
-			Line_9();
+			SetPosition();   // the ninth row and on, as the item grid lays them out
 		}
 	}
 
@@ -2001,37 +2001,37 @@ public class Inventory : MonoBehaviour
 
 	public void Line_10()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 36), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 36), Position_y - 3798f, 0f);
 	}
 
 	public void Line_11()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 40), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 40), Position_y - 4220f, 0f);
 	}
 
 	public void Line_12()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 44), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 44), Position_y - 4642f, 0f);
 	}
 
 	public void Line_13()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 48), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 48), Position_y - 5064f, 0f);
 	}
 
 	public void Line_14()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 52), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 52), Position_y - 5486f, 0f);
 	}
 
 	public void Line_15()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 56), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 56), Position_y - 5908f, 0f);
 	}
 
 	public void Line_16()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 60), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 60), Position_y - 6330f, 0f);
 	}
 
 	public void SelectIdolPanelFalse()
