@@ -213,7 +213,7 @@ public class OfficeTests
 
         Me_Idol_controll idol = Idol(0).GetComponent<Me_Idol_controll>();
         Vector3 before = idol.transform.position;
-        TestGame.Run("wait 1");
+        for (int turn = 0; turn < 20 && idol.transform.position.Equals(before); turn++) TestGame.Run("wait 3");   // it may stand still a turn
         Assert.NotEqual(before, idol.transform.position);
         Assert.StartsWith("Character/Trains/Train_hair/th_3_", idol.Me_hair.sprite.name);   // its look, drawn for the side it walks to
         Assert.Equal("Character/Trains/Train_clo/tc_3_d", idol.Me_leg1.sprite.name);

@@ -77,8 +77,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                         HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_vocal_N);
                         CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_vocal_N);
-                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_vocal_N, null);
-                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_vocal_N, null);
+                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_vocal_N, "");
+                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_vocal_N, "");
 
                         BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_vocal_N];
                         BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_vocal_N];
@@ -97,8 +97,8 @@ public class produ_concept_cotroll : MonoBehaviour
                     HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_vocal_N);
                     CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_vocal_N);
 
-                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_vocal_N, null);
-                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_vocal_N, null);
+                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_vocal_N, "");
+                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_vocal_N, "");
 
                     BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_vocal_N];
                     BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_vocal_N];
@@ -135,8 +135,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                         HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_dance_N);
                         CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_dance_N);
-                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_dance_N, null);
-                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_dance_N, null);
+                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_dance_N, "");
+                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_dance_N, "");
 
                         BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_dance_N];
                         BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_dance_N];
@@ -153,8 +153,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                     HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_dance_N);
                     CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_dance_N);
-                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_dance_N, null);
-                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_dance_N, null);
+                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_dance_N, "");
+                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_dance_N, "");
 
                     BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_dance_N];
                     BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_dance_N];
@@ -191,8 +191,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                         HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_lyric_N);
                         CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_lyric_N);
-                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_lyric_N, null);
-                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_lyric_N, null);
+                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_lyric_N, "");
+                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_lyric_N, "");
 
                         BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_lyric_N];
                         BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_lyric_N];
@@ -209,8 +209,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                     HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_lyric_N);
                     CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_lyric_N);
-                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_lyric_N, null);
-                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_lyric_N, null);
+                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_lyric_N, "");
+                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_lyric_N, "");
 
                     BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_lyric_N];
                     BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_lyric_N];
@@ -247,8 +247,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                         HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_comp_N);
                         CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_comp_N);
-                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_comp_N, null);
-                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_comp_N, null);
+                        SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_comp_N, "");
+                        SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_comp_N, "");
 
                         BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_comp_N];
                         BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_comp_N];
@@ -265,8 +265,8 @@ public class produ_concept_cotroll : MonoBehaviour
 
                     HairID = PlayerPrefs.GetString("IdolHair" + produce_Idol_T.SelectedIdolTeacher_comp_N);
                     CloID = PlayerPrefs.GetString("IdolClo" + produce_Idol_T.SelectedIdolTeacher_comp_N);
-                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_comp_N, null);
-                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_comp_N, null);
+                    SpHairID = PlayerPrefs.GetString("IdolSpHair" + produce_Idol_T.SelectedIdolTeacher_comp_N, "");
+                    SpCloID = PlayerPrefs.GetString("IdolSpClo" + produce_Idol_T.SelectedIdolTeacher_comp_N, "");
 
                     BasicHairID = MainPlayerprefs.BCD_Basic_Hair[produce_Idol_T.SelectedIdolTeacher_comp_N];
                     BasicCloID = MainPlayerprefs.BCD_Basic_Clo[produce_Idol_T.SelectedIdolTeacher_comp_N];

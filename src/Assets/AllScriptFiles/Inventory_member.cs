@@ -75,8 +75,8 @@ public class Inventory_member : MonoBehaviour
         NewHairID = PlayerPrefs.GetString("NewHair" + Name_N[2]);
         NewCloID = PlayerPrefs.GetString("NewClo" + Name_N[2]);
 
-        SpHairID = PlayerPrefs.GetString("IdolSpHair" + Name_N[2], null);
-        SpCloID = PlayerPrefs.GetString("IdolSpClo" + Name_N[2], null);
+        SpHairID = PlayerPrefs.GetString("IdolSpHair" + Name_N[2], "");
+        SpCloID = PlayerPrefs.GetString("IdolSpClo" + Name_N[2], "");
 
 
         if (PlayerPrefs.GetString("Me_Idol_stagename" + Name_N[2]).Length > 0)

@@ -242,7 +242,7 @@ public class Interior : MonoBehaviour {
             string APath = MainPlayerprefs.BCD_Basic_Hair[RoomMateNumber];
             string FromSetHair=PlayerPrefs.GetString("NewHair"+RoomMateNumber);
             string FromAfrHair = PlayerPrefs.GetString("IdolHair" + RoomMateNumber);
-            string FromAfrSpHair = PlayerPrefs.GetString("IdolSpHair" + RoomMateNumber, null);
+            string FromAfrSpHair = PlayerPrefs.GetString("IdolSpHair" + RoomMateNumber, "");
             if(APath==FromAfrHair){
                 RoomMate_Thumnail_Img[i].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" +APath+ "_b");
             }else{

@@ -1133,7 +1133,7 @@ public class IDOLHOME : MonoBehaviour
         string Bcd_Basic_Hair = MainPlayerprefs.BCD_Basic_Hair[IDOL_N];
         string New_Hair = PlayerPrefs.GetString("NewHair" + IDOL_N);
         string Idol_Hair = PlayerPrefs.GetString("IdolHair" + IDOL_N);
-        string SpHair = PlayerPrefs.GetString("IdolSpHair" + IDOL_N, null);
+        string SpHair = PlayerPrefs.GetString("IdolSpHair" + IDOL_N, "");
         
         if (Bcd_Basic_Hair == Idol_Hair) {
             if (a_ == 2) {

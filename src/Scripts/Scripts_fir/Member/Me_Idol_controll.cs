@@ -111,7 +111,7 @@ public class Me_Idol_controll : MonoBehaviour
     }
 
     public void RandomDirection() {
-        Idol_D_N = Random.Range(1,5);
+        Idol_D_N = Random.Range(1,6);
 
         if ( Idol_D_N == 1) {
             _Idol_D = Idol_D.U;
@@ -161,8 +161,8 @@ public class Me_Idol_controll : MonoBehaviour
         if (int.Parse(NameSplit[1]) < NumofIdols) {
             HairID = PlayerPrefs.GetString("IdolHair" + Idol_Numbers);
             CloID = PlayerPrefs.GetString("IdolClo" + Idol_Numbers);
-            SpHairID = PlayerPrefs.GetString("IdolSpHair" + Idol_Numbers, null);
-            SpCloID = PlayerPrefs.GetString("IdolSpClo" + Idol_Numbers, null);
+            SpHairID = PlayerPrefs.GetString("IdolSpHair" + Idol_Numbers, "");
+            SpCloID = PlayerPrefs.GetString("IdolSpClo" + Idol_Numbers, "");
 
             //_-Special
             if (SpCloID == "Sc_co_0") {
@@ -183,8 +183,8 @@ public class Me_Idol_controll : MonoBehaviour
         if (int.Parse(NameSplit[1]) == NumofIdols) {
             HairID = PlayerPrefs.GetString("IdolHair" + _setIdolsinOffice.SpecialIdol_Numbers);
             CloID = PlayerPrefs.GetString("IdolClo" + _setIdolsinOffice.SpecialIdol_Numbers);
-            SpHairID = PlayerPrefs.GetString("IdolSpHair" + _setIdolsinOffice.SpecialIdol_Numbers, null);
-            SpCloID = PlayerPrefs.GetString("IdolSpClo" + _setIdolsinOffice.SpecialIdol_Numbers, null);
+            SpHairID = PlayerPrefs.GetString("IdolSpHair" + _setIdolsinOffice.SpecialIdol_Numbers, "");
+            SpCloID = PlayerPrefs.GetString("IdolSpClo" + _setIdolsinOffice.SpecialIdol_Numbers, "");
 
             BasicHairID = MainPlayerprefs.BCD_Basic_Hair[int.Parse(_setIdolsinOffice.SpecialIdol_Numbers)];
             BasicCloID = MainPlayerprefs.BCD_Basic_Clo[int.Parse(_setIdolsinOffice.SpecialIdol_Numbers)];
@@ -206,7 +206,7 @@ public class Me_Idol_controll : MonoBehaviour
         if (SpHairID.Length > 0) {
             if (SpHairID != "Sh_co_3") {
                 SpHair.GetComponent<Animator>().enabled = false;
-                SpHair.transform.localRotation = new Quaternion(0, 0f, 0f, 0);
+                SpHair.transform.localRotation = Quaternion.identity;
                 SpHair.sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHairID + "_c");
             }
         }else {
@@ -285,7 +285,7 @@ public class Me_Idol_controll : MonoBehaviour
         if (SpHairID.Length > 0) {
             if (SpHairID != "Sh_co_3") {
                 SpHair.GetComponent<Animator>().enabled = false;
-                SpHair.transform.localRotation = new Quaternion(0, 0f, 0f, 0);
+                SpHair.transform.localRotation = Quaternion.identity;
                 SpHair.sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHairID + "_d");
             }
         }else {
@@ -326,7 +326,7 @@ public class Me_Idol_controll : MonoBehaviour
         if (SpHairID.Length > 0) {
             if (SpHairID != "Sh_co_3") {
                 SpHair.GetComponent<Animator>().enabled = false;
-                SpHair.transform.localRotation = new Quaternion(0, 0f, 0f, 0);
+                SpHair.transform.localRotation = Quaternion.identity;
                 SpHair.sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHairID + "_b");
             }
         }else {

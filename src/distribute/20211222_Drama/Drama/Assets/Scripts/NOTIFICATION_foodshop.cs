@@ -141,8 +141,8 @@ public class NOTIFICATION_foodshop : MonoBehaviour
 
         string StrHair = PlayerPrefs.GetString("IdolHair" + foodshopMember.FoodSelectedIdol_N);
         string StrClo = PlayerPrefs.GetString("IdolClo" + foodshopMember.FoodSelectedIdol_N);
-        string StrSpHair = PlayerPrefs.GetString("IdolSpHair" + foodshopMember.FoodSelectedIdol_N, null);
-        string StrSpClo = PlayerPrefs.GetString("IdolSpClo" + foodshopMember.FoodSelectedIdol_N, null);
+        string StrSpHair = PlayerPrefs.GetString("IdolSpHair" + foodshopMember.FoodSelectedIdol_N, "");
+        string StrSpClo = PlayerPrefs.GetString("IdolSpClo" + foodshopMember.FoodSelectedIdol_N, "");
 
         if (BasicHairID == StrHair)
         {
