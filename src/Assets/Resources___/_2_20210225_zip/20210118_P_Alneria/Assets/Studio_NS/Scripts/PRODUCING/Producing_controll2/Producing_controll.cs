@@ -1355,7 +1355,7 @@ using UnityEngine.SocialPlatforms;
 						pro_buff = 0.2f;
 						Main_controll.PRODU_NOTIFI ();
 					} 
-					else if (concetp_string == "可爱") {
+					else if (concetp_string == "性感") {
 						if (UnityEngine.Random.Range (0, 10) == 0) {
 							pro_buff = 0.5f;
 						} else

@@ -22,7 +22,7 @@ public class topic_pick_controll : MonoBehaviour
 			GameObject btn = new GameObject("topic_" + i);
 			btn.transform.SetParent(topic_parent.transform);
 			btn.transform.localPosition = new Vector3(0, -100 * i, 0);
-			btn.GetComponent<Text>().text = TopicNames[i];
+			btn.AddComponent<Text>().text = TopicNames[i];
 		}
 	}
 
