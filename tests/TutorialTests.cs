@@ -1,12 +1,13 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class TutorialTests
 {
-    static void NewPlayer()
+    static void NewPlayer(params (string, object)[] prefs)
     {
         TUTORIAL.Tuto_Step_N = 0;
-        TestGame.Start(("lang_int", "2"));
+        TestGame.Start(new[] { ("lang_int", (object)"2") }.Concat(prefs).ToArray());
         Assert.Equal(0, Tutorial_controll.Tutorial_N);
         Assert.NotNull(GameObject.Find("Money_panel/TUTORIAL(Clone)"));
     }
@@ -14,7 +15,7 @@ public class TutorialTests
     static string Text(int row) { return (string)text_controll.data[row]["2"]; }
 
     [Fact]
-    public void H1_NextAndBackMoveTheStepAndStepOneGrantsMoneyEachPass()
+    public void H1_NextAndBackMoveTheStepAndStepOneGrantsMoneyOnce()
     {
         NewPlayer();
         Assert.Equal(Text(1096), TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
@@ -34,7 +35,7 @@ public class TutorialTests
 
         TestGame.Run("tap TUTORIAL(Clone) BackBtn");
         Assert.Equal(1, TUTORIAL.Tuto_Step_N);
-        Assert.Equal(20000000L, Money_controll.living);
+        Assert.Equal(10000000L, Money_controll.living);
     }
 
     [Fact]
@@ -72,10 +73,17 @@ public class TutorialTests
     [Fact]
     public void H3_QuitSavesTutorialDoneAndOpensTheNotice()
     {
-        NewPlayer();
+        NewPlayer(("NumofIdols_0", 1), ("Idol_Member_Numbers_0_0", "3"), ("IdolHair3", "th_3"), ("IdolClo3", "tc_3"));
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
         Assert.NotNull(GameObject.Find("Money_panel/Tuto_arrow(Clone)"));
+        foreach (int step in new[] { 52, 53, 106, 108 })   // the extra arrow at 53 and 54, the idol's arrow at 107 and 109
+        {
+            TUTORIAL.Tuto_Step_N = step;
+            TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+            TestGame.Run("tap TUTORIAL(Clone) NextBtn");
+        }
+        Assert.NotNull(GameObject.Find("IdolArrow"));
         TestGame.Run("tap TUTORIAL(Clone) TutorialQuitBtn");
 
         Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_N"));
@@ -83,6 +91,7 @@ public class TutorialTests
         Assert.Null(GameObject.Find("TUTORIAL(Clone)"));
         Assert.NotNull(GameObject.Find("Money_panel/NOTICE(Clone)"));
         Assert.Null(GameObject.Find("Tuto_arrow(Clone)"));
+        Assert.Null(GameObject.Find("IdolArrow"));
 
         TestGame.Restart();
         Assert.Null(GameObject.Find("TUTORIAL(Clone)"));

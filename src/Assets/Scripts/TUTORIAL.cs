@@ -27,6 +27,7 @@ public class TUTORIAL : MonoBehaviour
 
     GameObject SNSList;
     bool SNSListCheck = false;
+    bool StartMoneyCheck = false;
     // Start is called before the first frame update
     void Start()
     {
@@ -120,7 +121,9 @@ public class TUTORIAL : MonoBehaviour
                 Destroy(child.gameObject);
             }
         }
-        if (TutorialArrow != null) Destroy(TutorialArrow); // the arrow lives under Money_panel, not Canvas
+        if (TutorialArrow != null) Destroy(TutorialArrow); // the arrows live under Money_panel and the idol, not Canvas
+        if (moreArrow != null) Destroy(moreArrow);
+        if (idolArrow != null) Destroy(idolArrow);
 
         Destroy(gameObject);
     }
@@ -170,9 +173,13 @@ public class TUTORIAL : MonoBehaviour
             Info_t.text = string.Format("{0}", text_controll.data[1097][setting_controll.lang_int]);
 
             TUTO_OBJ.transform.localPosition = new Vector3(0, 0, 0);
-            GameObject.Find("BGM_cont").GetComponent<audio_controll>().cha_ching();
-            Money_controll.living = Money_controll.living + 10000000;
-            Money_controll.G_controll();
+            if (!StartMoneyCheck)
+            {
+                StartMoneyCheck = true;
+                GameObject.Find("BGM_cont").GetComponent<audio_controll>().cha_ching();
+                Money_controll.living = Money_controll.living + 10000000;
+                Money_controll.G_controll();
+            }
 
         }
         if (Tuto_Step_N == 2)
@@ -1153,10 +1160,13 @@ public class TUTORIAL : MonoBehaviour
 
     }
 
+    GameObject idolArrow;
+
     public void SetIdolArrow()
     {
         GameObject m1_r;
         GameObject m1;
+        if (idolArrow != null) Destroy(idolArrow);
 
         GameObject pro = Main_controll.OFFICE_OBj.GetComponent<setIdolsinOffice>().IdolsObjs[0];
 
@@ -1166,7 +1176,7 @@ public class TUTORIAL : MonoBehaviour
         m1.transform.SetParent(pro.transform);
         m1.transform.localPosition = new Vector3(0, 282f, 0);
         m1.transform.localScale = m1_r.transform.localScale;
-
+        idolArrow = m1;
     }
 
     public void ScheduleInfoAni_0()
@@ -1280,6 +1290,7 @@ public class TUTORIAL : MonoBehaviour
     // blue arrow초기화
     public static void InstantBlueArrow()
     {
+        if (TutorialArrow != null) Destroy(TutorialArrow);
         TutorialArrow_r = Resources.Load("Prefab/TUTORIAL/Tuto_arrow") as GameObject;
         TutorialArrow = GameObject.Instantiate(Resources.Load("Prefab/TUTORIAL/Tuto_arrow")) as GameObject;
         TutorialArrow.transform.SetParent(GameObject.Find("Money_panel").transform);
@@ -1292,6 +1303,7 @@ public class TUTORIAL : MonoBehaviour
 
     public void InstantBlueArrow_More()
     {
+        if (moreArrow != null) Destroy(moreArrow);
         moreArrow_r = Resources.Load("Prefab/TUTORIAL/Tuto_arrow") as GameObject;
         moreArrow = GameObject.Instantiate(Resources.Load("Prefab/TUTORIAL/Tuto_arrow")) as GameObject;
         moreArrow.transform.SetParent(GameObject.Find("Money_panel").transform);
