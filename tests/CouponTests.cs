@@ -208,13 +208,22 @@ public class CouponTests
     [Fact]
     public void ExpulsionCodeRemovesThatGroupOnceAndLogsIt()
     {
-        Start(("NumOfGroups", 3), ("GroupName_0", "Alpha"), ("GroupName_1", "Beta"), ("GroupName_2", "Gamma"),
-            ("NumofIdols_2", 1), ("Idol_Member_Numbers_2_0", "7"));
+        Start(("NumOfGroups", 4), ("GroupName_0", "Alpha"), ("GroupName_1", "Beta"), ("GroupName_2", "Gamma"), ("GroupName_3", "Delta"),
+            ("NumofIdols_0", 1), ("Idol_Member_Numbers_0_0", "3"), ("NumofIdols_1", 2), ("Idol_Member_Numbers_1_0", "5"),
+            ("Idol_Member_Numbers_1_1", "6"), ("NumofIdols_2", 1), ("Idol_Member_Numbers_2_0", "7"), ("NumofIdols_3", 1), ("Idol_Member_Numbers_3_0", "8"));
         Redeem("EXPULSIONGROUP2");
-        Assert.Equal(2, PlayerPrefs.GetInt("NumOfGroups"));
-        Assert.Equal("", PlayerPrefs.GetString("GroupName_2"));
+        Assert.Equal(3, PlayerPrefs.GetInt("NumOfGroups"));
+        Assert.Equal("Delta", PlayerPrefs.GetString("GroupName_2"));
+        Assert.Equal(new[] { "3", "", "5", "6", "8" },   // the groups before keep their rosters, the one after moves up
+            new[] { "0_0", "0_1", "1_0", "1_1", "2_0" }.Select(k => PlayerPrefs.GetString("Idol_Member_Numbers_" + k)).ToArray());
         Assert.EndsWith(":Gamma=3", PlayerPrefs.GetString("CompanyHistory_st"));
         Assert.Single(PlayerPrefs.GetString("CompanyHistory_st").Split('\n').Skip(1));
+
+        Redeem("EXPULSIONGROUP2");
+        Redeem("EXPULSIONGROUP2");   // there is no third group left
+        Assert.Equal(2, PlayerPrefs.GetInt("NumOfGroups"));
+        Assert.Equal("Beta", PlayerPrefs.GetString("GroupName_1"));
+        Assert.Equal(2, PlayerPrefs.GetString("CompanyHistory_st").Split('\n').Skip(1).Count());
     }
 
     [Fact]

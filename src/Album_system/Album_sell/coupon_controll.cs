@@ -924,7 +924,7 @@ public class coupon_controll : MonoBehaviour
         {
             manage_Trainee.NumofTrainees = PlayerPrefs.GetInt("NumofTrainees", 0);
 
-            if (manage_Trainee.NumofTrainees < manage_Trainee.TraineeMaxint)
+            if (manage_Trainee.NumofTrainees + 6 <= manage_Trainee.TraineeMaxint)
             {
             
             if(GSSETSIX==0)
@@ -2323,6 +2323,8 @@ public class coupon_controll : MonoBehaviour
     private int q, w;
     public void Expulsion()
     {
+        if (ExpulsionCouponN >= PlayerPrefs.GetInt("NumOfGroups")) return;   // no such group
+
         //역사 등록
          manage_company. Static_CompanyOperateP_setting();
         string CompanyHistoryData;
@@ -2583,7 +2585,7 @@ public class coupon_controll : MonoBehaviour
             PlayerPrefs.SetInt("Memeber_N_limit_" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("NumofIdols_" + IdolGroup.NowGroup_N, 0);
 
-            for (q = 0; q < manage_company.NumOfGroups; q++)
+            for (q = IdolGroup.NowGroup_N; q < manage_company.NumOfGroups; q++)
             {
                 for (w = 0; w < 10; w++)
                 {
