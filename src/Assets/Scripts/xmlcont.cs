@@ -93,6 +93,8 @@ public class xmlcont : MonoBehaviour
 
         root.RemoveAll();
         root.InnerText = saveData;
+
+        doc.Save(path);
     }
     public void EncryData_SavedXML() //자동 외부 저장
     {

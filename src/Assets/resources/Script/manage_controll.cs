@@ -280,6 +280,7 @@ public class manage_controll : MonoBehaviour {
 	//---------------------------
 	public void ChangeCompanyName_Panel_3(){
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+		ChangeNameExit_Btn.SetActive (true);
 		Manage_Change_N = 3; //CompanyName
 
 		//language
@@ -306,6 +307,7 @@ public class manage_controll : MonoBehaviour {
 				ChangeNameExit_Btn.SetActive (false);
 				Main_controll.GameOBJ_name = "NewGroup";
 			} else {
+				ChangeNameExit_Btn.SetActive (true);
 				Main_controll.GameOBJ_name = "Manage_Change_N";
 			}
 		}
