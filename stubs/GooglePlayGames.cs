@@ -1,6 +1,6 @@
 // Stand-in for the Google Play Games plugin for Unity (GooglePlayGames, .BasicApi, .BasicApi.SavedGame).
 // Sign-in always succeeds. Saved Games is a small working replacement of the cloud: each slot is a file in
-// <persistentDataPath>/SavedGames; open, read and commit really read and write it (slot metadata is not kept).
+// <persistentDataPath>/SavedGames; open, read and commit really read and write it, and its played time beside it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -87,6 +87,13 @@ namespace GooglePlayGames
             }
         }
 
+        internal static string PlayedTimeFile(string slot)
+        {
+            string dir = Path.Combine(Folder, "PlayedTime");
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, slot);
+        }
+
         public void ShowSelectSavedGameUI(string uiTitle, uint maxDisplayedSavedGames, bool showCreateSaveUI,
             bool showDeleteSaveUI, Action<SelectUIStatus, ISavedGameMetadata> callback)
         {
@@ -113,6 +120,7 @@ namespace GooglePlayGames
             byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
             File.WriteAllBytes(Path.Combine(Folder, metadata.Filename), updatedBinaryData);
+            File.WriteAllText(PlayedTimeFile(metadata.Filename), updateForMetadata.PlayedTime.Ticks.ToString());
             Later(() => callback(SavedGameRequestStatus.Success, metadata));
         }
     }
@@ -120,6 +128,14 @@ namespace GooglePlayGames
     class Metadata : ISavedGameMetadata
     {
         public string Filename { get; set; }
+        public TimeSpan TotalTimePlayed
+        {
+            get
+            {
+                string file = SavedGameClient.PlayedTimeFile(Filename);
+                return File.Exists(file) ? TimeSpan.FromTicks(long.Parse(File.ReadAllText(file))) : TimeSpan.Zero;
+            }
+        }
     }
 }
 
@@ -147,16 +163,20 @@ namespace GooglePlayGames.BasicApi.SavedGame
     public interface ISavedGameMetadata
     {
         string Filename { get; }
+        TimeSpan TotalTimePlayed { get; }
     }
 
-    // the slot's description and played time: not kept, nothing reads them
+    // the slot's played time (its description is not kept: nothing reads it)
     public struct SavedGameMetadataUpdate
     {
+        internal TimeSpan PlayedTime;
+
         public struct Builder
         {
+            TimeSpan playedTime;
             public Builder WithUpdatedDescription(string description) { return this; }
-            public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime) { return this; }
-            public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate(); }
+            public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime) { playedTime = newPlayedTime; return this; }
+            public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate { PlayedTime = playedTime }; }
         }
     }
 }

@@ -44,6 +44,17 @@ public class SaveTests
         TestGame.Run("wait 1");
     }
 
+    // the played time kept with the slot
+    static TimeSpan PlayedTime()
+    {
+        TimeSpan played = TimeSpan.Zero;
+        PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(Path.GetFileName(Directory.GetFiles(Slots).Single()),
+            GooglePlayGames.BasicApi.DataSource.ReadCacheOrNetwork, GooglePlayGames.BasicApi.SavedGame.ConflictResolutionStrategy.UseLongestPlaytime,
+            (status, slot) => played = slot.TotalTimePlayed);
+        TestGame.Run("wait 0.1");
+        return played;
+    }
+
     static notification_controll Notice() =>
         GameObject.Find("SETTING(Clone)/NOTIFICATION(Clone)").GetComponent<notification_controll>();
 
@@ -67,6 +78,11 @@ public class SaveTests
         Assert.Equal("새 회사", slot.SelectSingleNode("dataroot/GameDataControll/GameData/CompanyName").InnerText);
         Assert.Equal("140", slot.SelectSingleNode("dataroot/GameDataControll/GameData/MemberN_0_1").InnerText);
         Assert.Equal(file.OuterXml, slot.OuterXml);
+
+        TimeSpan first = PlayedTime();
+        TestGame.Run("wait 60");
+        CloudSave();
+        Assert.InRange((PlayedTime() - first).TotalSeconds, 60, 62);   // the time played since, not the time of day
     }
 
     [Fact]

@@ -25,6 +25,7 @@ public class GPGS_controll : MonoBehaviour {
     private xmlcont _xmlcont;
     string filename = "trainee.xml";
     bool isSaving;
+    static float PlayedSince;   // Time.time at the last cloud save or load: the slot's played time grows by the time since
 
     public static GameObject Noti;
     public static GameObject Noti_r;
@@ -1511,7 +1512,8 @@ public class GPGS_controll : MonoBehaviour {
 
                 byte[] encryXml = System.Text.Encoding.UTF8.GetBytes(xmlString);
 
-                SaveGame(_game, encryXml, System.DateTime.Now.TimeOfDay);
+                SaveGame(_game, encryXml, _game.TotalTimePlayed + System.TimeSpan.FromSeconds(Time.time - PlayedSince));
+                PlayedSince = Time.time;
                 
                 GPGSTest_Text.text = string.Format("암호화 전");
                 Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.9f;
@@ -1529,6 +1531,9 @@ public class GPGS_controll : MonoBehaviour {
         else
         {
             GPGSTest_Text.text = string.Format("Error opening game: " + _status + Application.persistentDataPath);
+            Destroy(Noti);
+            notification_controll.notifi_N = 32;
+            Notification();
         }
     }
 
@@ -1552,8 +1557,9 @@ public class GPGS_controll : MonoBehaviour {
 
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.LoadXml(Encoding.Default.GetString(_data));
+            xmlDoc.LoadXml(Encoding.UTF8.GetString(_data));
             xmlDoc.Save(Application.persistentDataPath + "/" + filename);
+            PlayedSince = Time.time;
 
 
             GPGSTest_Text.text = string.Format("FILE SAVED!");
@@ -1567,6 +1573,9 @@ public class GPGS_controll : MonoBehaviour {
         {
             GPGSTest_Text.text = string.Format("zzzError reading game: " + _status + Application.persistentDataPath);
             Debug.LogWarning("Error reading game: " + _status);
+            Destroy(Noti);
+            notification_controll.notifi_N = 32;
+            Notification();
         }
     }
 
@@ -2361,6 +2370,9 @@ public class GPGS_controll : MonoBehaviour {
         }
         else
         {
+            Destroy(Noti);
+            notification_controll.notifi_N = 32;
+            Notification();
         }
     }
 
