@@ -68,7 +68,7 @@ public class coupon_controll : MonoBehaviour
     int CONGRATSDD=0;
     int THANKTARA=0;
     int FIXITEM=0;
-    int aa=0;
+    int GETIDOLSX=0;
     int asDestroy=0;
     int sDestroy=0;
     int csDestroy=0;
@@ -1219,7 +1219,7 @@ public class coupon_controll : MonoBehaviour
         //히든 3 ----------
         if (Coupon_Number.text == "GETIDOLSX")
         {
-            if(aa==0)
+            if(GETIDOLSX==0)
             {
                 for(int x=0;x<7;x++)
                 {
@@ -1291,7 +1291,7 @@ public class coupon_controll : MonoBehaviour
                     gacha_controll.Result_Sex="f";
                     CheckResult();
                 }
-                aa = 1;
+                GETIDOLSX = 1;
                 coupon_check_set();
                 Notifi_5();
                 btn_exit();
@@ -1484,11 +1484,11 @@ public class coupon_controll : MonoBehaviour
         }
         if (Coupon_Number.text == "GETCASTINGNUM")
         {
-            int num;
-            num = PlayerPrefs.GetInt("numofCasting",0);
+            int castingCount;
+            castingCount = PlayerPrefs.GetInt("numofCasting",0);
             CastingList=null;
-            Debug.Log(num);
-            for(int x=0;x<num;x++)
+            Debug.Log(castingCount);
+            for(int x=0;x<castingCount;x++)
             {
                 CastingList+=PlayerPrefs.GetString("CastedNumer"+x)+"/";
                 if(x>0 && x % 10==0)
@@ -1714,7 +1714,7 @@ public class coupon_controll : MonoBehaviour
        PlayerPrefs.SetInt("GSSETRA", GSSETRA);
        PlayerPrefs.SetInt("GSSETRBA", GSSETRBA);
        PlayerPrefs.SetInt("GSSETRSsS", GSSETRSsS);
-       PlayerPrefs.SetInt("aa", aa);
+       PlayerPrefs.SetInt("aa", GETIDOLSX);
        PlayerPrefs.SetInt("GSSETRSsS3", GSSETRSsS3);
        PlayerPrefs.SetInt("CONGRATSDD",CONGRATSDD);
        PlayerPrefs.SetInt("GSSETRSsSPP",GSSETRSsSPP);
@@ -1769,7 +1769,7 @@ public class coupon_controll : MonoBehaviour
        GSSETRBA = PlayerPrefs.GetInt("GSSETRBA");
        GSSETRSsS = PlayerPrefs.GetInt("GSSETRSsS");
        GSSETRSsS3 = PlayerPrefs.GetInt("GSSETRSsS3");
-       aa = PlayerPrefs.GetInt("aa");
+       GETIDOLSX = PlayerPrefs.GetInt("aa");
        CONGRATSDD=PlayerPrefs.GetInt("CONGRATSDD");
        GSSETRSsSPP=PlayerPrefs.GetInt("GSSETRSsSPP");
        THANKTARA=PlayerPrefs.GetInt("THANKTARA");
@@ -1878,19 +1878,19 @@ public class coupon_controll : MonoBehaviour
     }
     public void PlusHairData()
     {
-        string a = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cool");
-        string b = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cute");
-        string c = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_pretty");
-        string d = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_sexy");
+        string cool = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cool");
+        string cute = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cute");
+        string pretty = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_pretty");
+        string sexy = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_sexy");
 
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
         Destroy(GameObject.Find("COUPON(Clone)"));
 
-        result_hair_cool = (int.Parse(a) + MainPlayerprefs.BSHD_cool[Sangin_Item_Box.ResultHair_N]).ToString();
-        result_hair_cute = (int.Parse(b) + MainPlayerprefs.BSHD_cute[Sangin_Item_Box.ResultHair_N]).ToString();
-        result_hair_pretty = (int.Parse(c) + MainPlayerprefs.BSHD_pretty[Sangin_Item_Box.ResultHair_N]).ToString();
-        result_hair_sexy = (int.Parse(d) + MainPlayerprefs.BSHD_sexy[Sangin_Item_Box.ResultHair_N]).ToString();
+        result_hair_cool = (int.Parse(cool) + MainPlayerprefs.BSHD_cool[Sangin_Item_Box.ResultHair_N]).ToString();
+        result_hair_cute = (int.Parse(cute) + MainPlayerprefs.BSHD_cute[Sangin_Item_Box.ResultHair_N]).ToString();
+        result_hair_pretty = (int.Parse(pretty) + MainPlayerprefs.BSHD_pretty[Sangin_Item_Box.ResultHair_N]).ToString();
+        result_hair_sexy = (int.Parse(sexy) + MainPlayerprefs.BSHD_sexy[Sangin_Item_Box.ResultHair_N]).ToString();
 
         PlayerPrefs.SetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cool", result_hair_cool);
         PlayerPrefs.SetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cute", result_hair_cute);
@@ -1899,10 +1899,10 @@ public class coupon_controll : MonoBehaviour
     }
     public void CheckHairType()
     {
-        string o;
-        o = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_HairID");
+        string hairId;
+        hairId = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_HairID");
 
-        string[] CharCuts = o.Split(sp);
+        string[] CharCuts = hairId.Split(sp);
 
         PlayerPrefs.SetInt("NewSpHair", 1);
         NewSHair = PlayerPrefs.GetInt("NewSpHair");
@@ -1954,15 +1954,15 @@ public class coupon_controll : MonoBehaviour
     }
     public void PlusCloData()
     {
-        string a = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_cool");
-        string b = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_cute");
-        string c = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_pretty");
-        string d = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_sexy");
+        string cool = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_cool");
+        string cute = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_cute");
+        string pretty = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_pretty");
+        string sexy = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_sexy");
 
-        result_clo_cool = (int.Parse(a) + MainPlayerprefs.BSAD_cool[ResultClo_N]).ToString();
-        result_clo_cute = (int.Parse(b) + MainPlayerprefs.BSAD_cute[ResultClo_N]).ToString();
-        result_clo_pretty = (int.Parse(c) + MainPlayerprefs.BSAD_pretty[ResultClo_N]).ToString();
-        result_clo_sexy = (int.Parse(d) + MainPlayerprefs.BSAD_sexy[ResultClo_N]).ToString();
+        result_clo_cool = (int.Parse(cool) + MainPlayerprefs.BSAD_cool[ResultClo_N]).ToString();
+        result_clo_cute = (int.Parse(cute) + MainPlayerprefs.BSAD_cute[ResultClo_N]).ToString();
+        result_clo_pretty = (int.Parse(pretty) + MainPlayerprefs.BSAD_pretty[ResultClo_N]).ToString();
+        result_clo_sexy = (int.Parse(sexy) + MainPlayerprefs.BSAD_sexy[ResultClo_N]).ToString();
 
         PlayerPrefs.SetString("SClo_N_" + ResultClo_N + "_cool", result_clo_cool);
         PlayerPrefs.SetString("SClo_N_" + ResultClo_N + "_cute", result_clo_cute);
@@ -1971,10 +1971,10 @@ public class coupon_controll : MonoBehaviour
     }
     public void CheckCloType()
     {
-        string o;
-        o = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_CloID");
+        string cloId;
+        cloId = PlayerPrefs.GetString("SClo_N_" + ResultClo_N + "_CloID");
 
-        string[] CharCuts = o.Split(sp);
+        string[] CharCuts = cloId.Split(sp);
 
         PlayerPrefs.SetInt("NewSpClo", 1);
         NewSClo = PlayerPrefs.GetInt("NewSpClo");
@@ -2114,7 +2114,7 @@ public class coupon_controll : MonoBehaviour
     }
     public void CalculRank()
     {
-         long NewFan1 = (long)fan_f * 1;
+         long NewFan1 = (long)fan_f;
          //F
           if(NewFan1 >=         0 &&    NewFan1<   1000)
           {
@@ -2320,7 +2320,7 @@ public class coupon_controll : MonoBehaviour
 
     }
     private int ExpulsionCouponN;
-    private int q, w;
+    private int groupIndex, slotIndex;
     public void Expulsion()
     {
         if (ExpulsionCouponN >= PlayerPrefs.GetInt("NumOfGroups")) return;   // no such group
@@ -2577,52 +2577,52 @@ public class coupon_controll : MonoBehaviour
         int _NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         if (IdolGroup.NowGroup_N < manage_company.NumOfGroups - 1)
         {
-            for (int _Min = 0; _Min < _NumofIdols; _Min++)
+            for (int slot = 0; slot < _NumofIdols; slot++)
             {
-                PlayerPrefs.SetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + _Min, null);
+                PlayerPrefs.SetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + slot, null);
             }
 
             PlayerPrefs.SetInt("Memeber_N_limit_" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("NumofIdols_" + IdolGroup.NowGroup_N, 0);
 
-            for (q = IdolGroup.NowGroup_N; q < manage_company.NumOfGroups; q++)
+            for (groupIndex = IdolGroup.NowGroup_N; groupIndex < manage_company.NumOfGroups; groupIndex++)
             {
-                for (w = 0; w < 10; w++)
+                for (slotIndex = 0; slotIndex < 10; slotIndex++)
                 {
-                    string _CoVer1 = PlayerPrefs.GetString("Idol_Member_Numbers_" + q + "_" + w);
-                    if (_CoVer1 == string.Empty)
+                    string memberNumber = PlayerPrefs.GetString("Idol_Member_Numbers_" + groupIndex + "_" + slotIndex);
+                    if (memberNumber == string.Empty)
                     {
-                        _CoVer1 = PlayerPrefs.GetString("Idol_Member_Numbers_" + (q + 1) + "_" + w);
+                        memberNumber = PlayerPrefs.GetString("Idol_Member_Numbers_" + (groupIndex + 1) + "_" + slotIndex);
 
-                        PlayerPrefs.SetString("Idol_Member_Numbers_" + q + "_" + w, _CoVer1);
-                        PlayerPrefs.SetString("Idol_Member_Numbers_" + (q + 1) + "_" + w, null);
+                        PlayerPrefs.SetString("Idol_Member_Numbers_" + groupIndex + "_" + slotIndex, memberNumber);
+                        PlayerPrefs.SetString("Idol_Member_Numbers_" + (groupIndex + 1) + "_" + slotIndex, null);
                     }
                 }
 
-                int _CoVer2 = PlayerPrefs.GetInt("NumofIdols_" + q);
-                int _CoVer3 = PlayerPrefs.GetInt("Memeber_N_limit_" + q);
+                int idolCount = PlayerPrefs.GetInt("NumofIdols_" + groupIndex);
+                int memberLimit = PlayerPrefs.GetInt("Memeber_N_limit_" + groupIndex);
 
-                if (_CoVer3 == 0)
+                if (memberLimit == 0)
                 {
-                    _CoVer3 = PlayerPrefs.GetInt("Memeber_N_limit_" + (q + 1));
+                    memberLimit = PlayerPrefs.GetInt("Memeber_N_limit_" + (groupIndex + 1));
 
-                    PlayerPrefs.SetInt("Memeber_N_limit_" + q, _CoVer3);
-                    PlayerPrefs.SetInt("Memeber_N_limit_" + (q + 1), 0);
+                    PlayerPrefs.SetInt("Memeber_N_limit_" + groupIndex, memberLimit);
+                    PlayerPrefs.SetInt("Memeber_N_limit_" + (groupIndex + 1), 0);
                 }
-                if (_CoVer2 == 0)
+                if (idolCount == 0)
                 {
-                    _CoVer2 = PlayerPrefs.GetInt("NumofIdols_" + (q + 1));
+                    idolCount = PlayerPrefs.GetInt("NumofIdols_" + (groupIndex + 1));
 
-                    PlayerPrefs.SetInt("NumofIdols_" + q, _CoVer2);
-                    PlayerPrefs.SetInt("NumofIdols_" + (q + 1), 0);
+                    PlayerPrefs.SetInt("NumofIdols_" + groupIndex, idolCount);
+                    PlayerPrefs.SetInt("NumofIdols_" + (groupIndex + 1), 0);
                 }
             }
         }
         if (IdolGroup.NowGroup_N == manage_company.NumOfGroups - 1)
         {
-            for (w = 0; w < _NumofIdols; w++)
+            for (slotIndex = 0; slotIndex < _NumofIdols; slotIndex++)
             {
-                PlayerPrefs.SetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + w, null);
+                PlayerPrefs.SetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + slotIndex, null);
                 PlayerPrefs.SetInt("Memeber_N_limit_" + IdolGroup.NowGroup_N, 0);
                 PlayerPrefs.SetInt("NumofIdols_" + IdolGroup.NowGroup_N, 0);
             }
