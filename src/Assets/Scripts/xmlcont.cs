@@ -562,7 +562,7 @@ public class xmlcont : MonoBehaviour
         character_GD = nodes_GD[0];
 
         //스팸메일
-        SaveText.text = string.Format("아-1");
+        SaveText.text = "아-1";
 
         for (int i = 0; i < 11; i++)
         {
@@ -660,7 +660,7 @@ public class xmlcont : MonoBehaviour
         character_GD.SelectSingleNode("NumofTrainees").InnerText = PlayerPrefs.GetInt("NumofTrainees").ToString();
 
 
-        SaveText.text = string.Format("아-2");
+        SaveText.text = "아-2";
 
         character_GD.SelectSingleNode("CompanyName").InnerText = PlayerPrefs.GetString("CompanyName","null");
         character_GD.SelectSingleNode("Company_Exp").InnerText = PlayerPrefs.GetFloat("Company_Exp",0).ToString();
@@ -682,7 +682,7 @@ public class xmlcont : MonoBehaviour
 
 
 
-        SaveText.text = string.Format("아-3");
+        SaveText.text = "아-3";
 
         character_GD.SelectSingleNode("Office_N").InnerText = PlayerPrefs.GetInt("Office_N").ToString();
         character_GD.SelectSingleNode("Off_N").InnerText = PlayerPrefs.GetInt("Off_N").ToString();
@@ -697,7 +697,7 @@ public class xmlcont : MonoBehaviour
         //그룹이 여러개일때.
         for (int i = 0; i < 3; i++)
         {
-            SaveText.text = string.Format("아-4");
+            SaveText.text = "아-4";
 
             //그룹 멤버 번호
             for (int j = 0; j < 10; j++)
@@ -705,7 +705,7 @@ public class xmlcont : MonoBehaviour
                 string numbers = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j, "null");
                 character_GD.SelectSingleNode("MemberN_" + i + "_" + j).InnerText = numbers;
 
-                SaveText.text = string.Format("아-5");
+                SaveText.text = "아-5";
             }
 
 
@@ -748,7 +748,7 @@ public class xmlcont : MonoBehaviour
             character_GD.SelectSingleNode("album_N" + i).InnerText = PlayerPrefs.GetInt("album_N" + i, 0).ToString();
             character_GD.SelectSingleNode("ConcertTimes_" + i).InnerText = PlayerPrefs.GetInt("ConcertTimes_" + i, 0).ToString();
         }
-        SaveText.text = string.Format("아-6");
+        SaveText.text = "아-6";
 
 
         //모든 그룹을 통한 관련
@@ -765,7 +765,7 @@ public class xmlcont : MonoBehaviour
         character_GD.SelectSingleNode("PlusAbility_i").InnerText = PlayerPrefs.GetInt("PlusAbility_i").ToString();
 
         //키젤리
-        SaveText.text = string.Format("아-7");
+        SaveText.text = "아-7";
         character_GD.SelectSingleNode("HowManyGold").InnerText = PlayerPrefs.GetInt("HowManyGold").ToString();
 
         //아크육대
@@ -779,7 +779,7 @@ public class xmlcont : MonoBehaviour
         //토픽
         character_GD.SelectSingleNode("concept_count").InnerText = PlayerPrefs.GetInt("concept_count").ToString();
         for(int i = 0; i < 40; i++) {
-            SaveText.text = string.Format("아-8");
+            SaveText.text = "아-8";
             character_GD.SelectSingleNode("Topic_"+i).InnerText = PlayerPrefs.GetInt("Topic_"+i).ToString();
         }
 
@@ -797,7 +797,7 @@ public class xmlcont : MonoBehaviour
         character_GD.SelectSingleNode("SavedTime").InnerText = PlayerPrefs.GetString("SavedTime", "null");
 
 
-        SaveText.text = string.Format("아-9");
+        SaveText.text = "아-9";
         character_GD.SelectSingleNode("Quest_Tq").InnerText = PlayerPrefs.GetInt("Quest_Tq").ToString();
         character_GD.SelectSingleNode("Quest_Rq").InnerText = PlayerPrefs.GetInt("Quest_Rq").ToString();
 
@@ -941,7 +941,7 @@ public class xmlcont : MonoBehaviour
 
 
         //로비, 오피스 관련 효과
-        SaveText.text = string.Format("아-10");
+        SaveText.text = "아-10";
         character_GD.SelectSingleNode("emotion_int").InnerText = PlayerPrefs.GetInt("emotion_int").ToString();
         character_GD.SelectSingleNode("BUFF_AD").InnerText = PlayerPrefs.GetInt("BUFF_AD").ToString();
         character_GD.SelectSingleNode("BUFF_PROFIT").InnerText = PlayerPrefs.GetInt("BUFF_PROFIT").ToString();
@@ -952,7 +952,7 @@ public class xmlcont : MonoBehaviour
         character_GD.SelectSingleNode("ven_speed").InnerText = PlayerPrefs.GetFloat("ven_speed").ToString();
 
         //카페 운영 자동
-        SaveText.text = string.Format("아-11");
+        SaveText.text = "아-11";
         character_GD.SelectSingleNode("PlusOfficeS_hp").InnerText = PlayerPrefs.GetFloat("PlusOfficeS_hp").ToString();
 
         character_GD.SelectSingleNode("PracTrain_time").InnerText = PlayerPrefs.GetFloat("PracTrain_time", 5f).ToString();
@@ -998,7 +998,7 @@ public class xmlcont : MonoBehaviour
         character_GD.SelectSingleNode("fill_int").InnerText = PlayerPrefs.GetInt("fill_int").ToString();
 
         //개인 스타일
-        SaveText.text = string.Format("아-12");
+        SaveText.text = "아-12";
         character_GD.SelectSingleNode("NumOfSHair").InnerText = PlayerPrefs.GetInt("NumOfSHair").ToString();
         character_GD.SelectSingleNode("NumOfSClo").InnerText = PlayerPrefs.GetInt("NumOfSClo").ToString();
 
@@ -1037,7 +1037,7 @@ public class xmlcont : MonoBehaviour
 
 
         //별자리 관련
-        SaveText.text = string.Format("아-13");
+        SaveText.text = "아-13";
         character_GD.SelectSingleNode("Reco_T_Lv").InnerText = PlayerPrefs.GetInt("Reco_T_Lv", 1).ToString();
         character_GD.SelectSingleNode("Prac_T_Lv").InnerText = PlayerPrefs.GetInt("Prac_T_Lv", 1).ToString();
         character_GD.SelectSingleNode("Vera_T_Lv").InnerText = PlayerPrefs.GetInt("Vera_T_Lv", 1).ToString();
@@ -1161,28 +1161,28 @@ public class xmlcont : MonoBehaviour
         GPGS_controll.Noti.GetComponent<notification_controll>().LoadingText.text = "20%";
 
 
-        SaveText.text = string.Format("가");
+        SaveText.text = "가";
 
         LoadFile(); //xml 로드
 
         //아이돌들 정보 세이브
 
-        SaveText.text = string.Format("나");
+        SaveText.text = "나";
         Save_trainee_Xml();
-        SaveText.text = string.Format("다");
+        SaveText.text = "다";
         GPGS_controll.Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.4f;
 
         GPGS_controll.Noti.GetComponent<notification_controll>().LoadingText.text = "40%";
 
 
         Save_Hair_Xml();
-        SaveText.text = string.Format("라");
+        SaveText.text = "라";
         Save_Clo_Xml();
-        SaveText.text = string.Format("마");
+        SaveText.text = "마";
         Save_SpHair_Xml();
-        SaveText.text = string.Format("바");
+        SaveText.text = "바";
         Save_SpClo_Xml();
-        SaveText.text = string.Format("사");
+        SaveText.text = "사";
 
 
         GPGS_controll.Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.6f;
@@ -1191,10 +1191,10 @@ public class xmlcont : MonoBehaviour
 
 
         CreateAndSave_Change();
-        SaveText.text = string.Format("아");
+        SaveText.text = "아";
         Save_GD_Xml();//아이돌들 정보 세이브 끝
 
-        SaveText.text = string.Format("자");
+        SaveText.text = "자";
         string filename = "trainee.xml"; //외부 저장
 
 

@@ -1503,22 +1503,22 @@ public class GPGS_controll : MonoBehaviour {
                 _xmlcont.SaveFile();
                 GPGSTest_Text.text = string.Format("fff" + Application.persistentDataPath);
 
-                XmlDocument _GPGScentri = new XmlDocument();
-                _GPGScentri.Load(Application.persistentDataPath + "/" + filename);
+                XmlDocument saveXml = new XmlDocument();
+                saveXml.Load(Application.persistentDataPath + "/" + filename);
                 StringWriter sw = new StringWriter();
                 XmlTextWriter writer = new XmlTextWriter(sw);
-                _GPGScentri.WriteTo(writer);
+                saveXml.WriteTo(writer);
                 string xmlString = sw.ToString();
 
-                byte[] encryXml = System.Text.Encoding.UTF8.GetBytes(xmlString);
+                byte[] xmlBytes = System.Text.Encoding.UTF8.GetBytes(xmlString);
 
-                SaveGame(_game, encryXml, _game.TotalTimePlayed + System.TimeSpan.FromSeconds(Time.time - PlayedSince));
+                SaveGame(_game, xmlBytes, _game.TotalTimePlayed + System.TimeSpan.FromSeconds(Time.time - PlayedSince));
                 PlayedSince = Time.time;
                 
-                GPGSTest_Text.text = string.Format("암호화 전");
+                GPGSTest_Text.text = "암호화 전";
                 Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.9f;
                 Noti.GetComponent<notification_controll>().LoadingText.text = "90%";
-                GPGSTest_Text.text = string.Format("암호화 후");
+                GPGSTest_Text.text = "암호화 후";
 
             }
             else
@@ -1537,12 +1537,12 @@ public class GPGS_controll : MonoBehaviour {
         }
     }
 
-    private void SaveGame(GooglePlayGames.BasicApi.SavedGame.ISavedGameMetadata _data, byte[] _byte, System.TimeSpan _playTime)
+    private void SaveGame(GooglePlayGames.BasicApi.SavedGame.ISavedGameMetadata _game, byte[] _savedData, System.TimeSpan _playTime)
     {
         GooglePlayGames.BasicApi.SavedGame.SavedGameMetadataUpdate.Builder builder = new GooglePlayGames.BasicApi.SavedGame.SavedGameMetadataUpdate.Builder();
         builder = builder.WithUpdatedPlayedTime(_playTime).WithUpdatedDescription("Saved Game at " + System.DateTime.Now);
         GooglePlayGames.BasicApi.SavedGame.SavedGameMetadataUpdate _updatedMetadata = builder.Build();
-        ((GooglePlayGames.PlayGamesPlatform)Social.Active).SavedGame.CommitUpdate(_data, _updatedMetadata, _byte, SavedGameWritten);
+        ((GooglePlayGames.PlayGamesPlatform)Social.Active).SavedGame.CommitUpdate(_game, _updatedMetadata, _savedData, SavedGameWritten);
         GPGSTest_Text.text = string.Format("iiiii" + Application.persistentDataPath);
 
     }
@@ -1562,7 +1562,7 @@ public class GPGS_controll : MonoBehaviour {
             PlayedSince = Time.time;
 
 
-            GPGSTest_Text.text = string.Format("FILE SAVED!");
+            GPGSTest_Text.text = "FILE SAVED!";
 
             Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.2f;
             Noti.GetComponent<notification_controll>().LoadingText.text = "20%";
@@ -1584,35 +1584,35 @@ public class GPGS_controll : MonoBehaviour {
     {
         IdolGroup.NowGroup_N = PlayerPrefs.GetInt("NowGroup_N", 0);// 
         PlayerPrefs.SetInt("NowGroup_N", IdolGroup.NowGroup_N);// 
-        GPGSTest_Text.text = string.Format("가");
+        GPGSTest_Text.text = "가";
 
         Save_Clo_Xml(); 
-        GPGSTest_Text.text = string.Format("나");
+        GPGSTest_Text.text = "나";
         Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.3f;
         Noti.GetComponent<notification_controll>().LoadingText.text = "30%";
 
         Save_Hair_Xml(); 
-        GPGSTest_Text.text = string.Format("라");
+        GPGSTest_Text.text = "라";
         Save_GD_Xml();
-        GPGSTest_Text.text = string.Format("마");
+        GPGSTest_Text.text = "마";
         Save_SpClo_Xml();
         Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.4f;
         Noti.GetComponent<notification_controll>().LoadingText.text = "40%";
-        GPGSTest_Text.text = string.Format("바");
+        GPGSTest_Text.text = "바";
 
         Save_SpHair_Xml(); 
 
-        GPGSTest_Text.text = string.Format("사");
+        GPGSTest_Text.text = "사";
 
 
         CreateAndSave_Change(); 
         Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.6f;
         Noti.GetComponent<notification_controll>().LoadingText.text = "60%";
-        GPGSTest_Text.text = string.Format("아");
+        GPGSTest_Text.text = "아";
         Save_trainee_Xml(); 
         
 
-        GPGSTest_Text.text = string.Format("LOADED");
+        GPGSTest_Text.text = "LOADED";
         Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.9f;
         Noti.GetComponent<notification_controll>().LoadingText.text = "90%";
         Producing_controll.ProducingNow = 0;
@@ -1785,12 +1785,12 @@ public class GPGS_controll : MonoBehaviour {
 
     public void Save_GD_Xml()
     {
-        GPGSTest_Text.text = string.Format("라-1");
+        GPGSTest_Text.text = "라-1";
         XmlNodeList GameData = xmlDoc.SelectNodes("dataroot/GameDataControll/GameData");
         foreach (XmlNode item in GameData)
         {
 
-            GPGSTest_Text.text = string.Format("라-2");
+            GPGSTest_Text.text = "라-2";
             for (int i = 0; i < 11; i++)
             {
                 PlayerPrefs.SetInt("Mail_" + i, int.Parse(item.SelectSingleNode("Mail_" + i).InnerText));
@@ -1863,7 +1863,7 @@ public class GPGS_controll : MonoBehaviour {
                                                                                                        //회사역사
             PlayerPrefs.SetString("CompanyHistory_st", item.SelectSingleNode("CompanyHistory_st").InnerText);   //앞에 넘버
 
-            GPGSTest_Text.text = string.Format("라-3");
+            GPGSTest_Text.text = "라-3";
             PlayerPrefs.SetInt("Office_N", int.Parse(item.SelectSingleNode("Office_N").InnerText));  //수련실레벨
             PlayerPrefs.SetInt("Off_N", int.Parse(item.SelectSingleNode("Off_N").InnerText));        //수련실레벨
             PlayerPrefs.SetInt("Reco_N", int.Parse(item.SelectSingleNode("Reco_N").InnerText));      //수련실레벨
@@ -1876,7 +1876,7 @@ public class GPGS_controll : MonoBehaviour {
 
             for (int i = 0; i < 3; i++)           //0~2
             {
-                GPGSTest_Text.text = string.Format("라-4");
+                GPGSTest_Text.text = "라-4";
                 //아이돌 저장
                 PlayerPrefs.SetInt("NumofIdols_" + i, int.Parse(item.SelectSingleNode("NumofIdols_" + i).InnerText));
                 int NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
@@ -1902,7 +1902,7 @@ public class GPGS_controll : MonoBehaviour {
                 PlayerPrefs.SetInt("EventHomMaster_b" + i, int.Parse(item.SelectSingleNode("EventHomMaster_b" + i).InnerText));
                 PlayerPrefs.SetInt("FirstRank1" + i, int.Parse(item.SelectSingleNode("FirstRank1" + i).InnerText));
                 //판매
-                GPGSTest_Text.text = string.Format("라-5");
+                GPGSTest_Text.text = "라-5";
                 PlayerPrefs.SetString("all_RS_" + i, item.SelectSingleNode("all_RS_" + i).InnerText);   // 총 앨범
                 PlayerPrefs.SetFloat("new_all_RS_" + i, float.Parse(item.SelectSingleNode("new_all_RS_" + i).InnerText));   // 총 앨범
                 PlayerPrefs.SetFloat("new_all_MS_" + i, float.Parse(item.SelectSingleNode("new_all_MS_" + i).InnerText));   // 총 굿즈
@@ -1913,7 +1913,7 @@ public class GPGS_controll : MonoBehaviour {
                     PlayerPrefs.SetInt("ConcertTimes_" + i, int.Parse(item.SelectSingleNode("ConcertTimes_" + i).InnerText));
                 }
             }
-            GPGSTest_Text.text = string.Format("라-6");
+            GPGSTest_Text.text = "라-6";
             PlayerPrefs.SetString("TotalProfit", item.SelectSingleNode("TotalProfit").InnerText);   // 총 수익
             PlayerPrefs.SetInt("Group_N_limit", int.Parse(item.SelectSingleNode("Group_N_limit").InnerText));   // 그룹제한
             PlayerPrefs.SetInt("SecondGroup", int.Parse(item.SelectSingleNode("SecondGroup").InnerText));   // 2그룹있는지 없는지
@@ -1928,14 +1928,14 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("AkYukDaeApear_2", int.Parse(item.SelectSingleNode("AkYukDaeApear_2").InnerText));   //악생성
 
             PlayerPrefs.SetInt("NumofTrophy", int.Parse(item.SelectSingleNode("NumofTrophy").InnerText));   //트로피갯수
-            GPGSTest_Text.text = string.Format("라-7");
+            GPGSTest_Text.text = "라-7";
             PlayerPrefs.SetInt("concept_count", int.Parse(item.SelectSingleNode("concept_count").InnerText));   //컨셉숫자
 
 
             for (int e = 0; e < 40; e++)
             {
                 PlayerPrefs.SetInt("Topic_" + e, int.Parse(item.SelectSingleNode("Topic_" + e).InnerText));   // 앨범개수
-                GPGSTest_Text.text = string.Format("라-8");
+                GPGSTest_Text.text = "라-8";
             }
             PlayerPrefs.SetInt("NumofProduce", int.Parse(item.SelectSingleNode("NumofProduce").InnerText));   //프로듀싱
             PlayerPrefs.SetInt("topic_select_N", int.Parse(item.SelectSingleNode("topic_select_N").InnerText));   //지금 맞는 컨셉에 맞는 아이디
@@ -1946,14 +1946,14 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("AttendanceCheck_N", int.Parse(item.SelectSingleNode("AttendanceCheck_N").InnerText));   //출석횟수
             PlayerPrefs.SetFloat("effectPosicionX", float.Parse(item.SelectSingleNode("effectPosicionX").InnerText));
             PlayerPrefs.SetInt("AloneLv", int.Parse(item.SelectSingleNode("AloneLv").InnerText));
-            GPGSTest_Text.text = string.Format("라-9");
+            GPGSTest_Text.text = "라-9";
             PlayerPrefs.SetString("SavedTime", item.SelectSingleNode("SavedTime").InnerText);   //방치시간
             PlayerPrefs.SetInt("Quest_Tq", int.Parse(item.SelectSingleNode("Quest_Tq").InnerText));   //퀘스트 테마갯수
             PlayerPrefs.SetInt("Quest_Rq", int.Parse(item.SelectSingleNode("Quest_Rq").InnerText));   //퀘스트 몇번했는지
             PlayerPrefs.SetInt("Tq_main_reward_Times", int.Parse(item.SelectSingleNode("Tq_main_reward_Times").InnerText));   //몇 테마까지 했는지
             PlayerPrefs.SetFloat("TQ_0_main_pt", float.Parse(item.SelectSingleNode("TQ_0_main_pt").InnerText));
             PlayerPrefs.SetFloat("TQ_0_main_max", float.Parse(item.SelectSingleNode("TQ_0_main_max").InnerText));
-            GPGSTest_Text.text = string.Format("라-10");
+            GPGSTest_Text.text = "라-10";
             PlayerPrefs.SetFloat("TQ_0_traineePick_pt", float.Parse(item.SelectSingleNode("TQ_0_traineePick_pt").InnerText));
             PlayerPrefs.SetFloat("TQ_1_schedule_pt", float.Parse(item.SelectSingleNode("TQ_1_schedule_pt").InnerText));
             PlayerPrefs.SetFloat("TQ_2_concert_pt", float.Parse(item.SelectSingleNode("TQ_2_concert_pt").InnerText));
@@ -2067,7 +2067,7 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("Quest_Idol_N_135", int.Parse(item.SelectSingleNode("Quest_Idol_N_135").InnerText));  //흡혈귀속성
             PlayerPrefs.SetInt("Quest_Idol_N_136", int.Parse(item.SelectSingleNode("Quest_Idol_N_136").InnerText));
 
-            GPGSTest_Text.text = string.Format("라-11");
+            GPGSTest_Text.text = "라-11";
             PlayerPrefs.SetInt("emotion_int", int.Parse(item.SelectSingleNode("emotion_int").InnerText));
             PlayerPrefs.SetInt("BUFF_AD", int.Parse(item.SelectSingleNode("BUFF_AD").InnerText));    //광고 제거 여부
             PlayerPrefs.SetInt("BUFF_PROFIT", int.Parse(item.SelectSingleNode("BUFF_PROFIT").InnerText));    //혜택 소스 정산 버프 수치 이자같은거
@@ -2096,10 +2096,10 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("actingS_lv", int.Parse(item.SelectSingleNode("actingS_lv").InnerText));
             PlayerPrefs.SetInt("lyrS_lv", int.Parse(item.SelectSingleNode("lyrS_lv").InnerText));
             PlayerPrefs.SetInt("comS_lv", int.Parse(item.SelectSingleNode("comS_lv").InnerText));
-            GPGSTest_Text.text = string.Format("라-12");
+            GPGSTest_Text.text = "라-12";
             PlayerPrefs.SetInt("audition_1", int.Parse(item.SelectSingleNode("audition_1").InnerText));
             PlayerPrefs.SetInt("audition_2", int.Parse(item.SelectSingleNode("audition_2").InnerText));
-            GPGSTest_Text.text = string.Format("라-13");
+            GPGSTest_Text.text = "라-13";
             PlayerPrefs.SetInt("eventFromIdol_45", int.Parse(item.SelectSingleNode("eventFromIdol_45").InnerText));
             PlayerPrefs.SetInt("eventFromIdol_46", int.Parse(item.SelectSingleNode("eventFromIdol_46").InnerText));
             PlayerPrefs.SetInt("eventFromIdol_47", int.Parse(item.SelectSingleNode("eventFromIdol_47").InnerText));
@@ -2116,7 +2116,7 @@ public class GPGS_controll : MonoBehaviour {
 
             PlayerPrefs.SetInt("event_time", int.Parse(item.SelectSingleNode("event_time").InnerText));
             PlayerPrefs.SetInt("fill_int", int.Parse(item.SelectSingleNode("fill_int").InnerText));
-            GPGSTest_Text.text = string.Format("라-14");
+            GPGSTest_Text.text = "라-14";
             PlayerPrefs.SetInt("NumOfSHair", int.Parse(item.SelectSingleNode("NumOfSHair").InnerText));    //머리 아이템 숫자
             PlayerPrefs.SetInt("NumOfSClo", int.Parse(item.SelectSingleNode("NumOfSClo").InnerText));    //옷 아이템 숫자
             PlayerPrefs.SetInt("NumOfHair", int.Parse(item.SelectSingleNode("NumOfHair").InnerText));    //머리 상점 숫자
@@ -2146,7 +2146,7 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("InvenNotice_m", int.Parse(item.SelectSingleNode("InvenNotice_m").InnerText));    //신상 멤버 
             PlayerPrefs.SetInt("InvenNotice_f", int.Parse(item.SelectSingleNode("InvenNotice_f").InnerText));    //신상 멤버 
             PlayerPrefs.SetInt("S_InvenNotice", int.Parse(item.SelectSingleNode("S_InvenNotice").InnerText));    //신상 멤버 
-            GPGSTest_Text.text = string.Format("라-15");
+            GPGSTest_Text.text = "라-15";
 
 
             PlayerPrefs.SetInt("Reco_T_Lv", int.Parse(item.SelectSingleNode("Reco_T_Lv").InnerText));
@@ -2163,7 +2163,7 @@ public class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetFloat("Write_T_pt", float.Parse(item.SelectSingleNode("Write_T_pt").InnerText));
             PlayerPrefs.SetFloat("Comp_T_pt", float.Parse(item.SelectSingleNode("Comp_T_pt").InnerText));
 
-            GPGSTest_Text.text = string.Format("라-16");
+            GPGSTest_Text.text = "라-16";
             PlayerPrefs.SetInt("beverage_lv", int.Parse(item.SelectSingleNode("beverage_lv").InnerText));
             PlayerPrefs.SetInt("venT_lv", int.Parse(item.SelectSingleNode("venT_lv").InnerText));
             PlayerPrefs.SetInt("vocalT_lv", int.Parse(item.SelectSingleNode("vocalT_lv").InnerText));
@@ -2257,15 +2257,15 @@ public class GPGS_controll : MonoBehaviour {
                 }
             }
 
-            GPGSTest_Text.text = string.Format("라-17");
+            GPGSTest_Text.text = "라-17";
         }
     }
 
     public void CreateAndSave_Change()
     {
-        XmlNodeList CharacterInfo = xmlDoc.SelectNodes("dataroot/CreatAndDelete");
+        XmlNodeList CreateAndDelete = xmlDoc.SelectNodes("dataroot/CreatAndDelete");
 
-        foreach (XmlNode item in CharacterInfo)
+        foreach (XmlNode item in CreateAndDelete)
         {
             int NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
             for (int i = 0; i < NumOfGroups; i++)
