@@ -88,7 +88,7 @@ public class Inventory : MonoBehaviour
 
 	private UnityEngine.GameObject proIdol_obj_r;
 
-	private int a;
+	private int itemIndex;
 
 	private int InstantNum;
 
@@ -390,13 +390,13 @@ public class Inventory : MonoBehaviour
 
 	public void GetHairAndClo()
 	{
-		for (a = 0; a < NumOfHair; a++)
+		for (itemIndex = 0; itemIndex < NumOfHair; itemIndex++)
 		{
-			_MyHair[a] = PlayerPrefs.GetInt("MyHair_" + a);
+			_MyHair[itemIndex] = PlayerPrefs.GetInt("MyHair_" + itemIndex);
 		}
-		for (a = 0; a < NumOfClo; a++)
+		for (itemIndex = 0; itemIndex < NumOfClo; itemIndex++)
 		{
-			_MyClo[a] = PlayerPrefs.GetInt("MyClo_" + a);
+			_MyClo[itemIndex] = PlayerPrefs.GetInt("MyClo_" + itemIndex);
 		}
 		for (int i = 0; i < NumOfSHair; i++)
 		{
@@ -547,8 +547,7 @@ public class Inventory : MonoBehaviour
 				Idol_obj.transform.localPosition = new Vector3(position_x + 321 * i, 0f, 0f);
 				InvenIdols[i] = Idol_obj;
 				Fan_rate_str = PlayerPrefs.GetString("Char_N_" + setIdolsinOffice.Idol_Numbers[i] + "_fan");
-				float fanValue = float.Parse(Fan_rate_str);
-				Fan_rate = (long)fanValue;
+				Fan_rate = (long)float.Parse(Fan_rate_str);
 				SetRankImg();
 			}
 		}
@@ -569,8 +568,7 @@ public class Inventory : MonoBehaviour
 			Idol_obj.transform.localPosition = new Vector3(position_x + 321 * j, 0f, 0f);
 			InvenIdols[j] = Idol_obj;
 			Fan_rate_str = PlayerPrefs.GetString("Char_N_" + _ProducingIdol_controll.ProduceIdolNumbers[j] + "_fan");
-			float fanValue = float.Parse(Fan_rate_str);
-			Fan_rate = (long)fanValue;
+			Fan_rate = (long)float.Parse(Fan_rate_str);
 			SetRankImg();
 		}
 	}
@@ -635,8 +633,7 @@ public class Inventory : MonoBehaviour
 			InvenIdols[i] = proIdol_obj;
 			proIdol_obj.name = "proIdol_obj/" + i + "/" + setIdolsinOffice.Idol_Numbers[i];
 			Fan_rate_str = PlayerPrefs.GetString("Char_N_" + setIdolsinOffice.Idol_Numbers[i] + "_fan");
-			float fanValue = float.Parse(Fan_rate_str);
-			Fan_rate = (long)fanValue;
+			Fan_rate = (long)float.Parse(Fan_rate_str);
 			ProduceSetRankImg();
 		}
 	}
@@ -1194,7 +1191,7 @@ public class Inventory : MonoBehaviour
 	{
 		Myobj.transform.SetParent(Parent.transform);
 		Myobj.transform.localScale = Myobj_r.transform.localScale;
-		scroll_list.GetComponent<UnityEngine.RectTransform>().sizeDelta = new Vector2(1588.5f, 413f + (float)InstantNum / 4f * 420f);
+		scroll_list.GetComponent<UnityEngine.RectTransform>().sizeDelta = new Vector2(1588.5f, 413f + InstantNum / 4f * 420f);
 		Position_x = -563f;
 		Position_y = -200f;
 		if (InstantNum < 4)
@@ -1885,7 +1882,7 @@ public class Inventory : MonoBehaviour
 	{
 		Myobj.transform.SetParent(Parent.transform);
 		Myobj.transform.localScale = Myobj_r.transform.localScale;
-		scroll_list.GetComponent<UnityEngine.RectTransform>().sizeDelta = new Vector2(1588.5f, 413f + (float)InstantNum / 4f * 420f);
+		scroll_list.GetComponent<UnityEngine.RectTransform>().sizeDelta = new Vector2(1588.5f, 413f + InstantNum / 4f * 420f);
 		Position_x = -563f;
 		Position_y = -200f;
 		if (InstantNum < 4)
@@ -1956,82 +1953,82 @@ public class Inventory : MonoBehaviour
 
 	public void Line_1()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)InstantNum, Position_y, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * InstantNum, Position_y, 0f);
 	}
 
 	public void Line_2()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 4), Position_y - 422f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 4), Position_y - 422f, 0f);
 	}
 
 	public void Line_3()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 8), Position_y - 844f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 8), Position_y - 844f, 0f);
 	}
 
 	public void Line_4()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 12), Position_y - 1266f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 12), Position_y - 1266f, 0f);
 	}
 
 	public void Line_5()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 16), Position_y - 1688f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 16), Position_y - 1688f, 0f);
 	}
 
 	public void Line_6()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 20), Position_y - 2110f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 20), Position_y - 2110f, 0f);
 	}
 
 	public void Line_7()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 24), Position_y - 2532f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 24), Position_y - 2532f, 0f);
 	}
 
 	public void Line_8()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 28), Position_y - 2954f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 28), Position_y - 2954f, 0f);
 	}
 
 	public void Line_9()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 32), Position_y - 3376f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 32), Position_y - 3376f, 0f);
 	}
 
 	public void Line_10()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 36), Position_y - 3798f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 36), Position_y - 3798f, 0f);
 	}
 
 	public void Line_11()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 40), Position_y - 4220f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 40), Position_y - 4220f, 0f);
 	}
 
 	public void Line_12()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 44), Position_y - 4642f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 44), Position_y - 4642f, 0f);
 	}
 
 	public void Line_13()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 48), Position_y - 5064f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 48), Position_y - 5064f, 0f);
 	}
 
 	public void Line_14()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 52), Position_y - 5486f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 52), Position_y - 5486f, 0f);
 	}
 
 	public void Line_15()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 56), Position_y - 5908f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 56), Position_y - 5908f, 0f);
 	}
 
 	public void Line_16()
 	{
-		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (float)(InstantNum - 60), Position_y - 6330f, 0f);
+		Myobj.transform.localPosition = new Vector3(Position_x + 373f * (InstantNum - 60), Position_y - 6330f, 0f);
 	}
 
 	public void SelectIdolPanelFalse()
@@ -2257,9 +2254,9 @@ public class Inventory : MonoBehaviour
 		SelectedIdol_SpHair_N = null;
 		SelectedIdol_SpClo_N_cancel = null;
 		SelectedIdol_SpClo_N = null;
-		foreach (UnityEngine.Transform item2 in GetComponent<INVENTORY_Idol>().Idol_parent.transform)
+		foreach (UnityEngine.Transform idol in GetComponent<INVENTORY_Idol>().Idol_parent.transform)
 		{
-			item2.GetComponent<inven_idol_controll>().setImg();
+			idol.GetComponent<inven_idol_controll>().setImg();
 		}
 		if (inven_idol_controll.Idol_Selected)
 		{
@@ -2269,7 +2266,7 @@ public class Inventory : MonoBehaviour
 		{
 			_Producing_controll.abilty_sco_Controll_concept();
 		}
-		if ((bool)UnityEngine.GameObject.Find("IDOLHOME(Clone)"))
+		if (UnityEngine.GameObject.Find("IDOLHOME(Clone)"))
 		{
 			UnityEngine.GameObject.Find("IDOLHOME(Clone)").GetComponent<IDOLHOME>().SetRoomMateThumnails_1();
 		}
@@ -2280,7 +2277,6 @@ public class Inventory : MonoBehaviour
 	{
 		foreach (UnityEngine.Transform item in Parent.transform)
 		{
-			string[] array = item.name.Split('/');
 			if (!SpecialPart)
 			{
 				if (HairPart)
@@ -2346,30 +2342,30 @@ public class Inventory : MonoBehaviour
 			{
 				continue;
 			}
-			string[] array = item.name.Split('/');
+			string[] parts = item.name.Split('/');
 			if (HairPart)
 			{
-				SelectedIdol_Hair_N = array[2];
-				SelectedIdol_HairID = PlayerPrefs.GetString("IdolHair" + array[2]);
-				if (!(SelectedIdol_HairID != MainPlayerprefs.BCD_Basic_Hair[int.Parse(array[2])]))
+				SelectedIdol_Hair_N = parts[2];
+				SelectedIdol_HairID = PlayerPrefs.GetString("IdolHair" + parts[2]);
+				if (!(SelectedIdol_HairID != MainPlayerprefs.BCD_Basic_Hair[int.Parse(parts[2])]))
 				{
 					continue;
 				}
-				string idolCool = PlayerPrefs.GetString("Char_N_" + array[2] + "_cool");
-				string idolCute = PlayerPrefs.GetString("Char_N_" + array[2] + "_cute");
-				string idolPretty = PlayerPrefs.GetString("Char_N_" + array[2] + "_pretty");
-				string idolSexy = PlayerPrefs.GetString("Char_N_" + array[2] + "_sexy");
-				string basicHair = MainPlayerprefs.BCD_Basic_Hair[int.Parse(array[2])];
-				string hairNumber = PlayerPrefs.GetString("IdolHair_Number" + array[2]);
+				string idolCool = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cool");
+				string idolCute = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cute");
+				string idolPretty = PlayerPrefs.GetString("Char_N_" + parts[2] + "_pretty");
+				string idolSexy = PlayerPrefs.GetString("Char_N_" + parts[2] + "_sexy");
+				string basicHair = MainPlayerprefs.BCD_Basic_Hair[int.Parse(parts[2])];
+				string hairNumber = PlayerPrefs.GetString("IdolHair_Number" + parts[2]);
 				string hairCool = PlayerPrefs.GetString("Hair_N_" + hairNumber + "_cool");
 				string hairCute = PlayerPrefs.GetString("Hair_N_" + hairNumber + "_cute");
 				string hairPretty = PlayerPrefs.GetString("Hair_N_" + hairNumber + "_pretty");
 				string hairSexy = PlayerPrefs.GetString("Hair_N_" + hairNumber + "_sexy");
-				PlayerPrefs.SetString("IdolHair" + array[2], basicHair);
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cool", (long.Parse(idolCool) - long.Parse(hairCool)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cute", (long.Parse(idolCute) - long.Parse(hairCute)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(hairPretty)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(hairSexy)).ToString());
+				PlayerPrefs.SetString("IdolHair" + parts[2], basicHair);
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cool", (long.Parse(idolCool) - long.Parse(hairCool)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cute", (long.Parse(idolCute) - long.Parse(hairCute)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(hairPretty)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(hairSexy)).ToString());
 				if (!(base.gameObject.name == "proINVENTORY"))
 				{
 					continue;
@@ -2382,27 +2378,27 @@ public class Inventory : MonoBehaviour
 			}
 			else
 			{
-				SelectedIdol_Clo_N = array[2];
-				SelectedIdol_CloID = PlayerPrefs.GetString("IdolClo" + array[2]);
-				if (SelectedIdol_CloID == MainPlayerprefs.BCD_Basic_Clo[int.Parse(array[2])])
+				SelectedIdol_Clo_N = parts[2];
+				SelectedIdol_CloID = PlayerPrefs.GetString("IdolClo" + parts[2]);
+				if (SelectedIdol_CloID == MainPlayerprefs.BCD_Basic_Clo[int.Parse(parts[2])])
 				{
 					continue;
 				}
-				string idolCool = PlayerPrefs.GetString("Char_N_" + array[2] + "_cool");
-				string idolCute = PlayerPrefs.GetString("Char_N_" + array[2] + "_cute");
-				string idolPretty = PlayerPrefs.GetString("Char_N_" + array[2] + "_pretty");
-				string idolSexy = PlayerPrefs.GetString("Char_N_" + array[2] + "_sexy");
-				string basicClo = MainPlayerprefs.BCD_Basic_Clo[int.Parse(array[2])];
-				string cloNumber = PlayerPrefs.GetString("IdolClo_Number" + array[2]);
+				string idolCool = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cool");
+				string idolCute = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cute");
+				string idolPretty = PlayerPrefs.GetString("Char_N_" + parts[2] + "_pretty");
+				string idolSexy = PlayerPrefs.GetString("Char_N_" + parts[2] + "_sexy");
+				string basicClo = MainPlayerprefs.BCD_Basic_Clo[int.Parse(parts[2])];
+				string cloNumber = PlayerPrefs.GetString("IdolClo_Number" + parts[2]);
 				string cloCool = PlayerPrefs.GetString("Clo_N_" + cloNumber + "_cool");
 				string cloCute = PlayerPrefs.GetString("Clo_N_" + cloNumber + "_cute");
 				string cloPretty = PlayerPrefs.GetString("Clo_N_" + cloNumber + "_pretty");
 				string cloSexy = PlayerPrefs.GetString("Clo_N_" + cloNumber + "_sexy");
-				PlayerPrefs.SetString("IdolClo" + array[2], basicClo);
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cool", (long.Parse(idolCool) - long.Parse(cloCool)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cute", (long.Parse(idolCute) - long.Parse(cloCute)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(cloPretty)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(cloSexy)).ToString());
+				PlayerPrefs.SetString("IdolClo" + parts[2], basicClo);
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cool", (long.Parse(idolCool) - long.Parse(cloCool)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cute", (long.Parse(idolCute) - long.Parse(cloCute)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(cloPretty)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(cloSexy)).ToString());
 				if (!(base.gameObject.name == "proINVENTORY"))
 				{
 					continue;
@@ -2522,29 +2518,29 @@ public class Inventory : MonoBehaviour
 			{
 				continue;
 			}
-			string[] array = item.name.Split('/');
+			string[] parts = item.name.Split('/');
 			if (SHairPart)
 			{
-				SelectedIdol_SpHair_N = array[2];
-				SelectedIdol_SpHairID = PlayerPrefs.GetString("IdolSpHair" + array[2]);
+				SelectedIdol_SpHair_N = parts[2];
+				SelectedIdol_SpHairID = PlayerPrefs.GetString("IdolSpHair" + parts[2]);
 				if (SelectedIdol_SpHairID.Length <= 0)
 				{
 					continue;
 				}
-				string idolCool = PlayerPrefs.GetString("Char_N_" + array[2] + "_cool");
-				string idolCute = PlayerPrefs.GetString("Char_N_" + array[2] + "_cute");
-				string idolPretty = PlayerPrefs.GetString("Char_N_" + array[2] + "_pretty");
-				string idolSexy = PlayerPrefs.GetString("Char_N_" + array[2] + "_sexy");
-				string hairNumber = PlayerPrefs.GetString("IdolSpHair_Number" + array[2]);
+				string idolCool = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cool");
+				string idolCute = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cute");
+				string idolPretty = PlayerPrefs.GetString("Char_N_" + parts[2] + "_pretty");
+				string idolSexy = PlayerPrefs.GetString("Char_N_" + parts[2] + "_sexy");
+				string hairNumber = PlayerPrefs.GetString("IdolSpHair_Number" + parts[2]);
 				string hairCool = PlayerPrefs.GetString("SHair_N_" + hairNumber + "_cool");
 				string hairCute = PlayerPrefs.GetString("SHair_N_" + hairNumber + "_cute");
 				string hairPretty = PlayerPrefs.GetString("SHair_N_" + hairNumber + "_pretty");
 				string hairSexy = PlayerPrefs.GetString("SHair_N_" + hairNumber + "_sexy");
-				PlayerPrefs.SetString("IdolSpHair" + array[2], null);
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cool", (long.Parse(idolCool) - long.Parse(hairCool)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cute", (long.Parse(idolCute) - long.Parse(hairCute)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(hairPretty)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(hairSexy)).ToString());
+				PlayerPrefs.SetString("IdolSpHair" + parts[2], null);
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cool", (long.Parse(idolCool) - long.Parse(hairCool)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cute", (long.Parse(idolCute) - long.Parse(hairCute)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(hairPretty)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(hairSexy)).ToString());
 				if (!(base.gameObject.name == "proINVENTORY"))
 				{
 					continue;
@@ -2557,26 +2553,26 @@ public class Inventory : MonoBehaviour
 			}
 			else
 			{
-				SelectedIdol_SpClo_N = array[2];
-				SelectedIdol_SpCloID = PlayerPrefs.GetString("IdolSpClo" + array[2]);
+				SelectedIdol_SpClo_N = parts[2];
+				SelectedIdol_SpCloID = PlayerPrefs.GetString("IdolSpClo" + parts[2]);
 				if (SelectedIdol_SpCloID.Length <= 0)
 				{
 					continue;
 				}
-				string idolCool = PlayerPrefs.GetString("Char_N_" + array[2] + "_cool");
-				string idolCute = PlayerPrefs.GetString("Char_N_" + array[2] + "_cute");
-				string idolPretty = PlayerPrefs.GetString("Char_N_" + array[2] + "_pretty");
-				string idolSexy = PlayerPrefs.GetString("Char_N_" + array[2] + "_sexy");
-				string cloNumber = PlayerPrefs.GetString("IdolSpClo_Number" + array[2]);
+				string idolCool = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cool");
+				string idolCute = PlayerPrefs.GetString("Char_N_" + parts[2] + "_cute");
+				string idolPretty = PlayerPrefs.GetString("Char_N_" + parts[2] + "_pretty");
+				string idolSexy = PlayerPrefs.GetString("Char_N_" + parts[2] + "_sexy");
+				string cloNumber = PlayerPrefs.GetString("IdolSpClo_Number" + parts[2]);
 				string cloCool = PlayerPrefs.GetString("SClo_N_" + cloNumber + "_cool");
 				string cloCute = PlayerPrefs.GetString("SClo_N_" + cloNumber + "_cute");
 				string cloPretty = PlayerPrefs.GetString("SClo_N_" + cloNumber + "_pretty");
 				string cloSexy = PlayerPrefs.GetString("SClo_N_" + cloNumber + "_sexy");
-				PlayerPrefs.SetString("IdolSpClo" + array[2], null);
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cool", (long.Parse(idolCool) - long.Parse(cloCool)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_cute", (long.Parse(idolCute) - long.Parse(cloCute)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(cloPretty)).ToString());
-				PlayerPrefs.SetString("Char_N_" + array[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(cloSexy)).ToString());
+				PlayerPrefs.SetString("IdolSpClo" + parts[2], null);
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cool", (long.Parse(idolCool) - long.Parse(cloCool)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_cute", (long.Parse(idolCute) - long.Parse(cloCute)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_pretty", (long.Parse(idolPretty) - long.Parse(cloPretty)).ToString());
+				PlayerPrefs.SetString("Char_N_" + parts[2] + "_sexy", (long.Parse(idolSexy) - long.Parse(cloSexy)).ToString());
 				if (!(base.gameObject.name == "proINVENTORY"))
 				{
 					continue;

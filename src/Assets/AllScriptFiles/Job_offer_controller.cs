@@ -92,8 +92,7 @@ public class Job_offer_controller : MonoBehaviour
 
     public static void SetTeacherImage()
     {
-        set_teacher set_teacher = Main_controll.OFFICE_OBj.GetComponent<set_teacher>();
-        set_teacher.SetTeacherImg();
+        Main_controll.OFFICE_OBj.GetComponent<set_teacher>().SetTeacherImg();
 
     }   //코치의 이미지를 변경하는 스크립트.
 
