@@ -316,7 +316,7 @@ public class produ_concept_cotroll : MonoBehaviour
             if (SpHairID == "Sh_co_3")
             {
                 SpHair.GetComponent<Animator>().enabled = true;
-                SpHair.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHairID) as RuntimeAnimatorController; // 애니메이션 스프라이트
+                SpHair.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHairID); // 애니메이션 스프라이트
             }
             else
             {
@@ -335,7 +335,7 @@ public class produ_concept_cotroll : MonoBehaviour
             if (SpCloID == "Sc_co_0")
             {
                 SpClo.GetComponent<Animator>().enabled = true;
-                SpClo.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Clo/Anim/" + SpCloID) as RuntimeAnimatorController; // 애니메이션 스프라이트
+                SpClo.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Clo/Anim/" + SpCloID); // 애니메이션 스프라이트
             }
             else
             {
@@ -482,9 +482,9 @@ public class produ_concept_cotroll : MonoBehaviour
         {
             talk2_text.text = string.Format("{0} {1}{2}\n{3}{4}",
                                (string)text_controll.data[283][setting_controll.lang_int],
-                               (string)Producing_controll.concetp_string,
+                               Producing_controll.concetp_string,
                                (string)text_controll.data[284][setting_controll.lang_int],
-                               (string)sub_concept,
+                               sub_concept,
 
                                (string)text_controll.data[285][setting_controll.lang_int]);
         }
@@ -492,9 +492,9 @@ public class produ_concept_cotroll : MonoBehaviour
         {
             talk2_text.text = string.Format("{0} {1}\n{2} {3}{4}",
                                (string)text_controll.data[283][setting_controll.lang_int],
-                               (string)sub_concept,
+                               sub_concept,
                                (string)text_controll.data[284][setting_controll.lang_int],
-                               (string)Producing_controll.concetp_string,
+                               Producing_controll.concetp_string,
 
                                (string)text_controll.data[285][setting_controll.lang_int]);
         }
@@ -502,9 +502,9 @@ public class produ_concept_cotroll : MonoBehaviour
         {
             talk2_text.text = string.Format("{0} {1}\n{2} {3}{4}",
                                (string)text_controll.data[283][setting_controll.lang_int],
-                               (string)sub_concept,
+                               sub_concept,
                                (string)text_controll.data[284][setting_controll.lang_int],
-                               (string)Producing_controll.concetp_string,
+                               Producing_controll.concetp_string,
 
                                (string)text_controll.data[285][setting_controll.lang_int]);
         }
@@ -513,23 +513,23 @@ public class produ_concept_cotroll : MonoBehaviour
         {
             talk2_text.text = string.Format("{0} {1}{2}\n{3}{4}",
                                (string)text_controll.data[283][setting_controll.lang_int],
-                               (string)Producing_controll.concetp_string,
+                               Producing_controll.concetp_string,
                                (string)text_controll.data[284][setting_controll.lang_int],
-                               (string)sub_concept,
+                               sub_concept,
 
                                (string)text_controll.data[285][setting_controll.lang_int]);
         }
         if (setting_controll.lang_int == "5")
         {
             talk2_text.text = string.Format("在主基调{0}上, 将混合主题{1}",
-                               (string)Producing_controll.concetp_string,
-                               (string)sub_concept);
+                               Producing_controll.concetp_string,
+                               sub_concept);
         }
         if (setting_controll.lang_int == "6")
         {
             talk2_text.text = string.Format("在主基調{0}上, 將混合主題{1}",
-                   (string)Producing_controll.concetp_string,
-                   (string)sub_concept);
+                   Producing_controll.concetp_string,
+                   sub_concept);
         }
 
         Ok_text.text = string.Format("{0}",

@@ -34,7 +34,7 @@ using UnityEngine.SocialPlatforms;
 
 		public UnityEngine.UI.Text vocal_Sco_text,	dance_Sco_text,	lyr_Sco_text,com_Sco_text,	COOL_Sco_text,	CUTE_Sco_text,	PRETTY_Sco_text,SEXY_Sco_text,	budget_text;
 
-		public static long vocal_Sco,dance_Sco,lyr_Sco,com_Sco,	vocal_Sco_av,Dance_p,Vera_p,com_Sco_av	;
+		public static long vocal_Sco,dance_Sco,lyr_Sco,com_Sco,	vocal_Sco_av,dance_Sco_av,lyr_Sco_av,com_Sco_av	;
 		public static int COOL_Sco,	CUTE_Sco,	PRETTY_Sco  ,SEXY_Sco			;
 		public static long budget_total;
 		public static String budget_total_string;
@@ -128,23 +128,23 @@ using UnityEngine.SocialPlatforms;
 			GetComponent<ProducingIdol_controll> ().SetScores ();
 			abilty_sco_Controll ();
 			if (vocal_Sco == 0) {
-				vocal_Sco_text.text = string.Format ("-");
+				vocal_Sco_text.text = "-";
 			}
 			if (dance_Sco == 0) {
-				dance_Sco_text.text = string.Format ("-");
+				dance_Sco_text.text = "-";
 			}
 			if (lyr_Sco == 0) {
-				lyr_Sco_text.text = string.Format ("-");
+				lyr_Sco_text.text = "-";
 			}
 			if (com_Sco == 0) {
-				com_Sco_text.text = string.Format ("-");
+				com_Sco_text.text = "-";
 			}
 
 			Discount_obj.SetActive(false);
 		SaleBudget_b = false;
 
 			_ProducingIdol_controll = GetComponent<ProducingIdol_controll> ();
-			if (vocal_Sco_text.text == string.Format ("-") && dance_Sco_text.text == string.Format ("-") && lyr_Sco_text.text == string.Format ("-") && com_Sco_text.text == string.Format ("-")) {
+			if (vocal_Sco_text.text == "-" && dance_Sco_text.text == "-" && lyr_Sco_text.text == "-" && com_Sco_text.text == "-") {
 				budget_total = 0;
 			
 			}
@@ -229,8 +229,8 @@ using UnityEngine.SocialPlatforms;
 
 			if (ProducingIdol_controll.NumofProduce == 0) {
 				vocal_Sco_av = 0;
-				Dance_p = 0;
-				Vera_p = 0;
+				dance_Sco_av = 0;
+				lyr_Sco_av = 0;
 				com_Sco_av = 0;
 				vocal_Sco = 0;
 				dance_Sco = 0;
@@ -252,8 +252,8 @@ using UnityEngine.SocialPlatforms;
 
 			else {
 			vocal_Sco_av = vocal_Sco / ProducingIdol_controll.NumofProduce;
-			Dance_p = dance_Sco / ProducingIdol_controll.NumofProduce;
-			Vera_p = lyr_Sco / ProducingIdol_controll.NumofProduce;
+			dance_Sco_av = dance_Sco / ProducingIdol_controll.NumofProduce;
+			lyr_Sco_av = lyr_Sco / ProducingIdol_controll.NumofProduce;
 			com_Sco_av = com_Sco / ProducingIdol_controll.NumofProduce;
 			}
 
@@ -395,268 +395,268 @@ using UnityEngine.SocialPlatforms;
 
 
 
-			if (Dance_p >= 0 && Dance_p < 100) {
+			if (dance_Sco_av >= 0 && dance_Sco_av < 100) {
 				dance_Sco_text.text = string.Format ("F-");
 				NewAB_dance = 0;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 100 && Dance_p < 500) {
+			if (dance_Sco_av >= 100 && dance_Sco_av < 500) {
 				dance_Sco_text.text = string.Format ("F");
 				NewAB_dance = 1;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 500 && Dance_p < 1000) {
+			if (dance_Sco_av >= 500 && dance_Sco_av < 1000) {
 				dance_Sco_text.text = string.Format ("F+");
 				NewAB_dance = 2;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 1000 && Dance_p < 5000) {
+			if (dance_Sco_av >= 1000 && dance_Sco_av < 5000) {
 				dance_Sco_text.text = string.Format ("D-");
 				NewAB_dance = 3;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 5000 && Dance_p < 10000) {
+			if (dance_Sco_av >= 5000 && dance_Sco_av < 10000) {
 				dance_Sco_text.text = string.Format ("D");
 				NewAB_dance = 4;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 10000 && Dance_p < 30000) {
+			if (dance_Sco_av >= 10000 && dance_Sco_av < 30000) {
 				dance_Sco_text.text = string.Format ("D+");
 				NewAB_dance = 5;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 30000 && Dance_p < 50000) {
+			if (dance_Sco_av >= 30000 && dance_Sco_av < 50000) {
 				dance_Sco_text.text = string.Format ("C-");
 				NewAB_dance = 6;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 50000 && Dance_p < 100000) {
+			if (dance_Sco_av >= 50000 && dance_Sco_av < 100000) {
 				dance_Sco_text.text = string.Format ("C");
 				NewAB_dance = 7;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 100000 && Dance_p < 200000) {
+			if (dance_Sco_av >= 100000 && dance_Sco_av < 200000) {
 				dance_Sco_text.text = string.Format ("C+");
 				NewAB_dance = 8;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 200000 && Dance_p < 500000) {
+			if (dance_Sco_av >= 200000 && dance_Sco_av < 500000) {
 				dance_Sco_text.text = string.Format ("B-");
 				NewAB_dance = 9;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 500000 && Dance_p < 1000000) {
+			if (dance_Sco_av >= 500000 && dance_Sco_av < 1000000) {
 				dance_Sco_text.text = string.Format ("B");
 				NewAB_dance = 10;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 1000000 && Dance_p < 3000000) {
+			if (dance_Sco_av >= 1000000 && dance_Sco_av < 3000000) {
 				dance_Sco_text.text = string.Format ("B+");
 				NewAB_dance = 11;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 3000000 && Dance_p < 5000000) {
+			if (dance_Sco_av >= 3000000 && dance_Sco_av < 5000000) {
 				dance_Sco_text.text = string.Format ("A-");
 				NewAB_dance = 12;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 
-			if (Dance_p >= 5000000 && Dance_p < 10000000) {
+			if (dance_Sco_av >= 5000000 && dance_Sco_av < 10000000) {
 				dance_Sco_text.text = string.Format ("A");
 				NewAB_dance = 13;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 10000000 && Dance_p < 20000000) {
+			if (dance_Sco_av >= 10000000 && dance_Sco_av < 20000000) {
 				dance_Sco_text.text = string.Format ("A+");
 				NewAB_dance = 14;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 20000000 && Dance_p < 50000000) {
+			if (dance_Sco_av >= 20000000 && dance_Sco_av < 50000000) {
 				dance_Sco_text.text = string.Format ("S-");
 				NewAB_dance = 15;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 50000000 && Dance_p < 100000000) {
+			if (dance_Sco_av >= 50000000 && dance_Sco_av < 100000000) {
 				dance_Sco_text.text = string.Format ("S");
 				NewAB_dance = 16;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 100000000 && Dance_p < 200000000) {
+			if (dance_Sco_av >= 100000000 && dance_Sco_av < 200000000) {
 				dance_Sco_text.text = string.Format ("S+");
 				NewAB_dance = 17;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 200000000 && Dance_p < 500000000) {
+			if (dance_Sco_av >= 200000000 && dance_Sco_av < 500000000) {
 				dance_Sco_text.text = string.Format ("SS-");
 				NewAB_dance = 18;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 500000000 && Dance_p < 1000000000) {
+			if (dance_Sco_av >= 500000000 && dance_Sco_av < 1000000000) {
 				dance_Sco_text.text = string.Format ("SS");
 				NewAB_dance = 19;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 1000000000 && Dance_p < 10000000000) {
+			if (dance_Sco_av >= 1000000000 && dance_Sco_av < 10000000000) {
 				dance_Sco_text.text = string.Format ("SS+");
 				NewAB_dance = 20;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
-			if (Dance_p >= 10000000000) {
+			if (dance_Sco_av >= 10000000000) {
 				dance_Sco_text.text = string.Format ("P");
 				NewAB_dance = 21;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 
-			if (Vera_p >= 0 && Vera_p < 100) {
+			if (lyr_Sco_av >= 0 && lyr_Sco_av < 100) {
 				lyr_Sco_text.text = string.Format ("F-");
 				NewRank_lyr = 0;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 100 && Vera_p < 500) {
+			if (lyr_Sco_av >= 100 && lyr_Sco_av < 500) {
 				lyr_Sco_text.text = string.Format ("F");
 				NewRank_lyr = 1;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 500 && Vera_p < 1000) {
+			if (lyr_Sco_av >= 500 && lyr_Sco_av < 1000) {
 				lyr_Sco_text.text = string.Format ("F+");
 				NewRank_lyr = 2;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 1000 && Vera_p < 5000) {
+			if (lyr_Sco_av >= 1000 && lyr_Sco_av < 5000) {
 				lyr_Sco_text.text = string.Format ("D-");
 				NewRank_lyr = 3;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 5000 && Vera_p < 10000) {
+			if (lyr_Sco_av >= 5000 && lyr_Sco_av < 10000) {
 				lyr_Sco_text.text = string.Format ("D");
 				NewRank_lyr = 4;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 10000 && Vera_p < 30000) {
+			if (lyr_Sco_av >= 10000 && lyr_Sco_av < 30000) {
 				lyr_Sco_text.text = string.Format ("D+");
 				NewRank_lyr = 5;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 30000 && Vera_p < 50000) {
+			if (lyr_Sco_av >= 30000 && lyr_Sco_av < 50000) {
 				lyr_Sco_text.text = string.Format ("C-");
 				NewRank_lyr = 6;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 50000 && Vera_p < 100000) {
+			if (lyr_Sco_av >= 50000 && lyr_Sco_av < 100000) {
 				lyr_Sco_text.text = string.Format ("C");
 				NewRank_lyr = 7;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 100000 && Vera_p < 200000) {
+			if (lyr_Sco_av >= 100000 && lyr_Sco_av < 200000) {
 				lyr_Sco_text.text = string.Format ("C+");
 				NewRank_lyr = 8;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 200000 && Vera_p < 500000) {
+			if (lyr_Sco_av >= 200000 && lyr_Sco_av < 500000) {
 				lyr_Sco_text.text = string.Format ("B-");
 				NewRank_lyr = 9;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 500000 && Vera_p < 1000000) {
+			if (lyr_Sco_av >= 500000 && lyr_Sco_av < 1000000) {
 				lyr_Sco_text.text = string.Format ("B");
 				NewRank_lyr = 10;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 1000000 && Vera_p < 3000000) {
+			if (lyr_Sco_av >= 1000000 && lyr_Sco_av < 3000000) {
 				lyr_Sco_text.text = string.Format ("B+");
 				NewRank_lyr = 11;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 3000000 && Vera_p < 5000000) {
+			if (lyr_Sco_av >= 3000000 && lyr_Sco_av < 5000000) {
 				lyr_Sco_text.text = string.Format ("A-");
 				NewRank_lyr = 12;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 
-			if (Vera_p >= 5000000 && Vera_p < 10000000) {
+			if (lyr_Sco_av >= 5000000 && lyr_Sco_av < 10000000) {
 				lyr_Sco_text.text = string.Format ("A");
 				NewRank_lyr = 13;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 10000000 && Vera_p < 20000000) {
+			if (lyr_Sco_av >= 10000000 && lyr_Sco_av < 20000000) {
 				lyr_Sco_text.text = string.Format ("A+");
 				NewRank_lyr = 14;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 20000000 && Vera_p < 50000000) {
+			if (lyr_Sco_av >= 20000000 && lyr_Sco_av < 50000000) {
 				lyr_Sco_text.text = string.Format ("S-");
 				NewRank_lyr = 15;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 50000000 && Vera_p < 100000000) {
+			if (lyr_Sco_av >= 50000000 && lyr_Sco_av < 100000000) {
 				lyr_Sco_text.text = string.Format ("S");
 				NewRank_lyr = 16;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 100000000 && Vera_p < 200000000) {
+			if (lyr_Sco_av >= 100000000 && lyr_Sco_av < 200000000) {
 				lyr_Sco_text.text = string.Format ("S+");
 				NewRank_lyr = 17;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 200000000 && Vera_p < 500000000) {
+			if (lyr_Sco_av >= 200000000 && lyr_Sco_av < 500000000) {
 				lyr_Sco_text.text = string.Format ("SS-");
 				NewRank_lyr = 18;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 500000000 && Vera_p < 1000000000) {
+			if (lyr_Sco_av >= 500000000 && lyr_Sco_av < 1000000000) {
 				lyr_Sco_text.text = string.Format ("SS");
 				NewRank_lyr = 19;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 1000000000 && Vera_p < 10000000000) {
+			if (lyr_Sco_av >= 1000000000 && lyr_Sco_av < 10000000000) {
 				lyr_Sco_text.text = string.Format ("SS+");
 				NewRank_lyr = 20;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
-			if (Vera_p >= 10000000000) {
+			if (lyr_Sco_av >= 10000000000) {
 				lyr_Sco_text.text = string.Format ("P");
 				NewRank_lyr = 21;
 				CheckRank ();
@@ -1965,16 +1965,15 @@ using UnityEngine.SocialPlatforms;
 			PlayerPrefs.SetString ("lyr_Sco", lyr_Sco.ToString());
 			PlayerPrefs.SetString ("com_Sco", com_Sco.ToString());
 			PlayerPrefs.SetString ("vocal_Sco_av", vocal_Sco_av.ToString());
-			PlayerPrefs.SetString ("Dance_p", Dance_p.ToString());
-			PlayerPrefs.SetString ("Vera_p", Vera_p.ToString());
+			PlayerPrefs.SetString ("Dance_p", dance_Sco_av.ToString());
+			PlayerPrefs.SetString ("Vera_p", lyr_Sco_av.ToString());
 			PlayerPrefs.SetString ("com_Sco_av", com_Sco_av.ToString());
 
 			PlayerPrefs.SetInt ("COOL_Sco", COOL_Sco);
 			PlayerPrefs.SetInt ("CUTE_Sco", CUTE_Sco);
 			PlayerPrefs.SetInt ("PRETTY_Sco", PRETTY_Sco);
 			PlayerPrefs.SetInt ("SEXY_Sco", SEXY_Sco);
-			Main_controll control = GameObject.Find ("Main_panel").GetComponent<Main_controll> ();
-			control.SetProducingNow ();
+			GameObject.Find ("Main_panel").GetComponent<Main_controll> ().SetProducingNow ();
 
 			for (int i = 0; i < _ProducingIdol_controll.ProduceIdolNumbers.Length; i++) {
 				PlayerPrefs.SetString ("ProduceIdolNumbers_" + i, _ProducingIdol_controll.ProduceIdolNumbers [i]);
@@ -2329,13 +2328,13 @@ using UnityEngine.SocialPlatforms;
 		public void InstantHelp()
 		{
 			HELP.Help_N = 0;
-			GameObject BG;
-			GameObject Resources_;
-			Resources_ = Resources.Load<GameObject> ("Prefab/HELP");
-			BG = Instantiate (Resources.Load<GameObject> ("Prefab/HELP"));
-			BG.transform.SetParent (GameObject.Find ("Money_panel").transform);
-			BG.transform.localPosition = Resources_.transform.localPosition;
-			BG.transform.localScale = Resources_.transform.localScale;
+			GameObject help;
+			GameObject help_prefab;
+			help_prefab = Resources.Load<GameObject> ("Prefab/HELP");
+			help = Instantiate (Resources.Load<GameObject> ("Prefab/HELP"));
+			help.transform.SetParent (GameObject.Find ("Money_panel").transform);
+			help.transform.localPosition = help_prefab.transform.localPosition;
+			help.transform.localScale = help_prefab.transform.localScale;
 		}
 
 
