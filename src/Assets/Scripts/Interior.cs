@@ -239,29 +239,29 @@ public class Interior : MonoBehaviour {
                 RoomMateNumber = Room4_RM_N[i];
             }
             
-            string APath = MainPlayerprefs.BCD_Basic_Hair[RoomMateNumber];
-            string FromSetHair=PlayerPrefs.GetString("NewHair"+RoomMateNumber);
-            string FromAfrHair = PlayerPrefs.GetString("IdolHair" + RoomMateNumber);
-            string FromAfrSpHair = PlayerPrefs.GetString("IdolSpHair" + RoomMateNumber, "");
-            if(APath==FromAfrHair){
-                RoomMate_Thumnail_Img[i].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" +APath+ "_b");
+            string basicHair = MainPlayerprefs.BCD_Basic_Hair[RoomMateNumber];
+            string newHair=PlayerPrefs.GetString("NewHair"+RoomMateNumber);
+            string idolHair = PlayerPrefs.GetString("IdolHair" + RoomMateNumber);
+            string spHair = PlayerPrefs.GetString("IdolSpHair" + RoomMateNumber, "");
+            if(basicHair==idolHair){
+                RoomMate_Thumnail_Img[i].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" +basicHair+ "_b");
             }else{
-                RoomMate_Thumnail_Img[i].sprite =Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + FromSetHair + "_b");
+                RoomMate_Thumnail_Img[i].sprite =Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + newHair + "_b");
             }
-            if(FromAfrSpHair.Length>0){
-                if(FromAfrSpHair=="Sh_co_3"){
+            if(spHair.Length>0){
+                if(spHair=="Sh_co_3"){
                     RoomMate_Thumnail_SpImg[i].GetComponent<Animator>().enabled = true;
-                    RoomMate_Thumnail_SpImg[i].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + FromAfrSpHair);
+                    RoomMate_Thumnail_SpImg[i].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + spHair);
                 }else{
                     RoomMate_Thumnail_SpImg[i].GetComponent<Animator>().enabled = false;
-                    RoomMate_Thumnail_SpImg[i].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + FromAfrSpHair + "_b");
+                    RoomMate_Thumnail_SpImg[i].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + spHair + "_b");
                 }
             }else{
                 RoomMate_Thumnail_SpImg[i].GetComponent<Animator>().enabled = false;
                 RoomMate_Thumnail_SpImg[i].sprite = Resources.Load<Sprite>("Character/Transperant");
             }
-            string MyIdolN=PlayerPrefs.GetString("Me_Idol_stagename" + RoomMateNumber);
-            if (MyIdolN.Length > 0)
+            string stageName=PlayerPrefs.GetString("Me_Idol_stagename" + RoomMateNumber);
+            if (stageName.Length > 0)
             {
                 RoomMateName = PlayerPrefs.GetString("Me_Idol_stagename" + RoomMateNumber);
             }
@@ -496,9 +496,7 @@ public class Interior : MonoBehaviour {
             Idol_obj.transform.localScale = Idol_obj_r.transform.localScale;
             Idol_obj.transform.localPosition = new Vector3(-1476 + ((321) * i), 0, 0);
             Idols.Add(Idol_obj);
-            string realFan = PlayerPrefs.GetString("Char_N_" + setIdolsinOffice.Idol_Numbers[i] + "_fan");
-            float f = float.Parse(realFan);
-            Fan_rate = (long)f;
+            Fan_rate = (long)float.Parse(PlayerPrefs.GetString("Char_N_" + setIdolsinOffice.Idol_Numbers[i] + "_fan"));
             SetRankImg();
         }
     }

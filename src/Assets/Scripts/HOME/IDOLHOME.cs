@@ -1283,10 +1283,10 @@ public class IDOLHOME : MonoBehaviour
 
             _Main_controll.SetFalseHPBtn(); // 체력바 닫기
 
-            foreach (Transform Idols_grp in GameObject.Find("HOMEIdols_grp").transform)
+            foreach (Transform idol in GameObject.Find("HOMEIdols_grp").transform)
             {
-                Idols_grp.transform.GetComponent<Select_IdolInOffice>().Arrow.SetActive(false);
-                Idols_grp.transform.GetComponent<Select_IdolInOffice>().Name_t.gameObject.SetActive(false);
+                idol.transform.GetComponent<Select_IdolInOffice>().Arrow.SetActive(false);
+                idol.transform.GetComponent<Select_IdolInOffice>().Name_t.gameObject.SetActive(false);
             }
 
             SetFalseTeacherImg();
