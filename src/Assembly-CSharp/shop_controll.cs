@@ -294,10 +294,9 @@ public partial class shop_controll : MonoBehaviour {
             {
                 if(setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
                 {
-                    long _temp999 = job_offer_money[i] % 1000000000000;
-                    long _temp888 = job_offer_money[i] % 100000000;
-                    long _temp777 = job_offer_money[i] % 10000;
-                    long _temp666 = job_offer_money[i] % 1;
+                    long below_jo = job_offer_money[i] % 1000000000000;
+                    long below_eok = job_offer_money[i] % 100000000;
+                    long below_man = job_offer_money[i] % 10000;
 
                     if (job_offer_money[i] >= 1000000000000)
                     {
@@ -306,29 +305,29 @@ public partial class shop_controll : MonoBehaviour {
 
                       
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
                                 job_offer_money[i] / 1000000000000, Money_controll.jo_s,
-                           _temp999 / 100000000, Money_controll.eok_s,
-                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                           below_jo / 100000000, Money_controll.eok_s,
+                            below_eok / 10000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 job_offer_money[i] / 1000000000000, Money_controll.jo_s,
-                             _temp999 / 100000000, Money_controll.eok_s, text_controll.G_text);
+                             below_jo / 100000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp999 == 0)
+                        if (below_jo == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000000000000, Money_controll.jo_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        if (below_man != 0 && below_eok != 0 && below_jo != 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
                                 job_offer_money[i] / 1000000000000, Money_controll.jo_s,
-                                _temp999 / 100000000, Money_controll.eok_s,
-                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_jo / 100000000, Money_controll.eok_s,
+                                below_eok / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
                       
 
@@ -338,21 +337,21 @@ public partial class shop_controll : MonoBehaviour {
                       if ((job_offer_money[i] < 1000000000000) & (job_offer_money[i] >= 100000000))
                     {
                         
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 job_offer_money[i] / 100000000, Money_controll.eok_s,
-                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                            below_eok / 10000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 100000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0)
+                        if (below_man != 0 && below_eok != 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
                                 job_offer_money[i] / 100000000, Money_controll.eok_s,
-                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_eok / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
                        
                     }
@@ -360,13 +359,13 @@ public partial class shop_controll : MonoBehaviour {
                     if ((job_offer_money[i] < 100000000) & (job_offer_money[i] >= 10000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 10000, Money_controll.man_s, text_controll.G_text);
                         }
                         else
                         {
-                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}", job_offer_money[i] / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}", job_offer_money[i] / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
                       
                     }
@@ -378,10 +377,9 @@ public partial class shop_controll : MonoBehaviour {
                 }
                 else
                 {
-                    long _temp999 = job_offer_money[i] % 1000000000;
-                    long _temp888 = job_offer_money[i] % 1000000;
-                    long _temp777 = job_offer_money[i] % 1000;
-                    long _temp666 = job_offer_money[i] % 1;
+                    long below_jo = job_offer_money[i] % 1000000000;
+                    long below_eok = job_offer_money[i] % 1000000;
+                    long below_man = job_offer_money[i] % 1000;
 
                     if (job_offer_money[i] >= 1000000000)
                     {
@@ -389,29 +387,29 @@ public partial class shop_controll : MonoBehaviour {
 
 
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
                                 job_offer_money[i] / 1000000000, Money_controll.jo_s,
-                           _temp999 / 1000000, Money_controll.eok_s,
-                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                           below_jo / 1000000, Money_controll.eok_s,
+                            below_eok / 1000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 job_offer_money[i] / 1000000000, Money_controll.jo_s,
-                           _temp999 / 1000000, Money_controll.eok_s, text_controll.G_text);
+                           below_jo / 1000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp999 == 0)
+                        if (below_jo == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000000000, Money_controll.jo_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        if (below_man != 0 && below_eok != 0 && below_jo != 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
                                 job_offer_money[i] / 1000000000, Money_controll.jo_s,
-                                _temp999 / 1000000, Money_controll.eok_s,
-                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_jo / 1000000, Money_controll.eok_s,
+                                below_eok / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
 
@@ -421,21 +419,21 @@ public partial class shop_controll : MonoBehaviour {
                     if ((job_offer_money[i] < 1000000000) & (job_offer_money[i] >= 1000000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 job_offer_money[i] / 1000000, Money_controll.eok_s,
-                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                            below_eok / 1000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0)
+                        if (below_man != 0 && below_eok != 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
                                 job_offer_money[i] / 1000000, Money_controll.eok_s,
-                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_eok / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -443,13 +441,13 @@ public partial class shop_controll : MonoBehaviour {
                     if ((job_offer_money[i] < 1000000) & (job_offer_money[i] >= 1000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             job_offer_text_label[i].text = string.Format("{0:n0}{1}{2}", job_offer_money[i] / 1000, Money_controll.man_s, text_controll.G_text);
                         }
                         else
                         {
-                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}", job_offer_money[i] / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                            job_offer_text_label[i].text = string.Format("{0:n0}{1} {2:n0}{3}", job_offer_money[i] / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -541,10 +539,9 @@ public partial class shop_controll : MonoBehaviour {
             {
                 if (setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
                 {
-                    long _temp999 = concept_price[i] % 1000000000000;
-                    long _temp888 = concept_price[i] % 100000000;
-                    long _temp777 = concept_price[i] % 10000;
-                    long _temp666 = concept_price[i] % 1;
+                    long below_jo = concept_price[i] % 1000000000000;
+                    long below_eok = concept_price[i] % 100000000;
+                    long below_man = concept_price[i] % 10000;
 
                     if (concept_price[i] >= 1000000000000)
                     {
@@ -552,29 +549,29 @@ public partial class shop_controll : MonoBehaviour {
 
 
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
                                 concept_price[i] / 1000000000000, Money_controll.jo_s,
-                           _temp999 / 100000000, Money_controll.eok_s,
-                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                           below_jo / 100000000, Money_controll.eok_s,
+                            below_eok / 10000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 concept_price[i] / 1000000000000, Money_controll.jo_s,
-                           _temp999 / 100000000, Money_controll.eok_s, text_controll.G_text);
+                           below_jo / 100000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp999 == 0)
+                        if (below_jo == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000000000000, Money_controll.jo_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        if (below_man != 0 && below_eok != 0 && below_jo != 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
                                 concept_price[i] / 1000000000000, Money_controll.jo_s,
-                                _temp999 / 100000000, Money_controll.eok_s,
-                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_jo / 100000000, Money_controll.eok_s,
+                                below_eok / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
 
@@ -584,21 +581,21 @@ public partial class shop_controll : MonoBehaviour {
                     if ((concept_price[i] < 1000000000000) & (concept_price[i] >= 100000000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 concept_price[i] / 100000000, Money_controll.eok_s,
-                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                            below_eok / 10000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 100000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0)
+                        if (below_man != 0 && below_eok != 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
                                 concept_price[i] / 100000000, Money_controll.eok_s,
-                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_eok / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -606,13 +603,13 @@ public partial class shop_controll : MonoBehaviour {
                     if ((concept_price[i] < 100000000) & (concept_price[i] >= 10000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 10000, Money_controll.man_s, text_controll.G_text);
                         }
                         else
                         {
-                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}", concept_price[i] / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}", concept_price[i] / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -624,10 +621,9 @@ public partial class shop_controll : MonoBehaviour {
                 }
                 else
                 {
-                    long _temp999 = concept_price[i] % 1000000000;
-                    long _temp888 = concept_price[i] % 1000000;
-                    long _temp777 = concept_price[i] % 1000;
-                    long _temp666 = concept_price[i] % 1;
+                    long below_jo = concept_price[i] % 1000000000;
+                    long below_eok = concept_price[i] % 1000000;
+                    long below_man = concept_price[i] % 1000;
 
                     if (concept_price[i] >= 1000000000)
                     {
@@ -635,29 +631,29 @@ public partial class shop_controll : MonoBehaviour {
 
 
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
                                 concept_price[i] / 1000000000, Money_controll.jo_s,
-                           _temp999 / 1000000, Money_controll.eok_s,
-                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                           below_jo / 1000000, Money_controll.eok_s,
+                            below_eok / 1000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 concept_price[i] / 1000000000, Money_controll.jo_s,
-                           _temp999 / 1000000, Money_controll.eok_s, text_controll.G_text);
+                           below_jo / 1000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp999 == 0)
+                        if (below_jo == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000000000, Money_controll.jo_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        if (below_man != 0 && below_eok != 0 && below_jo != 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
                                 concept_price[i] / 1000000000, Money_controll.jo_s,
-                                _temp999 / 1000000, Money_controll.eok_s,
-                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_jo / 1000000, Money_controll.eok_s,
+                                below_eok / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
 
@@ -667,21 +663,21 @@ public partial class shop_controll : MonoBehaviour {
                     if ((concept_price[i] < 1000000000) & (concept_price[i] >= 1000000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 concept_price[i] / 1000000, Money_controll.eok_s,
-                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                            below_eok / 1000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0)
+                        if (below_man != 0 && below_eok != 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
                                 concept_price[i] / 1000000, Money_controll.eok_s,
-                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_eok / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -689,13 +685,13 @@ public partial class shop_controll : MonoBehaviour {
                     if ((concept_price[i] < 1000000) & (concept_price[i] >= 1000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             concept_price_T[i].text = string.Format("{0:n0}{1}{2}", concept_price[i] / 1000, Money_controll.man_s, text_controll.G_text);
                         }
                         else
                         {
-                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}", concept_price[i] / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                            concept_price_T[i].text = string.Format("{0:n0}{1} {2:n0}{3}", concept_price[i] / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -725,10 +721,9 @@ public partial class shop_controll : MonoBehaviour {
             {
                 if (setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
                 {
-                    long _temp999 = furni_price[i] % 1000000000000;
-                    long _temp888 = furni_price[i] % 100000000;
-                    long _temp777 = furni_price[i] % 10000;
-                    long _temp666 = furni_price[i] % 1;
+                    long below_jo = furni_price[i] % 1000000000000;
+                    long below_eok = furni_price[i] % 100000000;
+                    long below_man = furni_price[i] % 10000;
 
                     if (furni_price[i] >= 1000000000000)
                     {
@@ -736,29 +731,29 @@ public partial class shop_controll : MonoBehaviour {
 
 
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
                                 furni_price[i] / 1000000000000, Money_controll.jo_s,
-                           _temp999 / 100000000, Money_controll.eok_s,
-                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                           below_jo / 100000000, Money_controll.eok_s,
+                            below_eok / 10000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 furni_price[i] / 1000000000000, Money_controll.jo_s,
-                           _temp999 / 100000000, Money_controll.eok_s, text_controll.G_text);
+                           below_jo / 100000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp999 == 0)
+                        if (below_jo == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000000000000, Money_controll.jo_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        if (below_man != 0 && below_eok != 0 && below_jo != 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
                                 furni_price[i] / 1000000000000, Money_controll.jo_s,
-                                _temp999 / 100000000, Money_controll.eok_s,
-                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_jo / 100000000, Money_controll.eok_s,
+                                below_eok / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
 
@@ -768,21 +763,21 @@ public partial class shop_controll : MonoBehaviour {
                     if ((furni_price[i] < 1000000000000) & (furni_price[i] >= 100000000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 furni_price[i] / 100000000, Money_controll.eok_s,
-                            _temp888 / 10000, Money_controll.man_s, text_controll.G_text);
+                            below_eok / 10000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 100000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0)
+                        if (below_man != 0 && below_eok != 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
                                 furni_price[i] / 100000000, Money_controll.eok_s,
-                                _temp888 / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_eok / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -790,13 +785,13 @@ public partial class shop_controll : MonoBehaviour {
                     if ((furni_price[i] < 100000000) & (furni_price[i] >= 10000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 10000, Money_controll.man_s, text_controll.G_text);
                         }
                         else
                         {
-                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}", furni_price[i] / 10000, Money_controll.man_s, _temp777, text_controll.G_text);
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}", furni_price[i] / 10000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -808,10 +803,9 @@ public partial class shop_controll : MonoBehaviour {
                 }
                 else
                 {
-                    long _temp999 = furni_price[i] % 1000000000;
-                    long _temp888 = furni_price[i] % 1000000;
-                    long _temp777 = furni_price[i] % 1000;
-                    long _temp666 = furni_price[i] % 1;
+                    long below_jo = furni_price[i] % 1000000000;
+                    long below_eok = furni_price[i] % 1000000;
+                    long below_man = furni_price[i] % 1000;
 
                     if (furni_price[i] >= 1000000000)
                     {
@@ -819,29 +813,29 @@ public partial class shop_controll : MonoBehaviour {
 
 
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}",
                                 furni_price[i] / 1000000000, Money_controll.jo_s,
-                           _temp999 / 1000000, Money_controll.eok_s,
-                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                           below_jo / 1000000, Money_controll.eok_s,
+                            below_eok / 1000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 furni_price[i] / 1000000000, Money_controll.jo_s,
-                           _temp999 / 1000000, Money_controll.eok_s, text_controll.G_text);
+                           below_jo / 1000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp999 == 0)
+                        if (below_jo == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000000000, Money_controll.jo_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0 && _temp999 != 0)
+                        if (below_man != 0 && below_eok != 0 && below_jo != 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}",
                                 furni_price[i] / 1000000000, Money_controll.jo_s,
-                                _temp999 / 1000000, Money_controll.eok_s,
-                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_jo / 1000000, Money_controll.eok_s,
+                                below_eok / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
 
@@ -851,21 +845,21 @@ public partial class shop_controll : MonoBehaviour {
                     if ((furni_price[i] < 1000000000) & (furni_price[i] >= 1000000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}{4}",
                                 furni_price[i] / 1000000, Money_controll.eok_s,
-                            _temp888 / 1000, Money_controll.man_s, text_controll.G_text);
+                            below_eok / 1000, Money_controll.man_s, text_controll.G_text);
                         }
-                        if (_temp888 == 0)
+                        if (below_eok == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000000, Money_controll.eok_s, text_controll.G_text);
                         }
-                        if (_temp777 != 0 && _temp888 != 0)
+                        if (below_man != 0 && below_eok != 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}",
                                 furni_price[i] / 1000000, Money_controll.eok_s,
-                                _temp888 / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                                below_eok / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
@@ -873,13 +867,13 @@ public partial class shop_controll : MonoBehaviour {
                     if ((furni_price[i] < 1000000) & (furni_price[i] >= 1000))
                     {
 
-                        if (_temp777 == 0)
+                        if (below_man == 0)
                         {
                             furni_price_Text[i].text = string.Format("{0:n0}{1}{2}", furni_price[i] / 1000, Money_controll.man_s, text_controll.G_text);
                         }
                         else
                         {
-                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}", furni_price[i] / 1000, Money_controll.man_s, _temp777, text_controll.G_text);
+                            furni_price_Text[i].text = string.Format("{0:n0}{1} {2:n0}{3}", furni_price[i] / 1000, Money_controll.man_s, below_man, text_controll.G_text);
                         }
 
                     }
