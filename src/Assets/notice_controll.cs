@@ -51,11 +51,11 @@ public class notice_controll : MonoBehaviour
        
         if (setting_controll.lang_int == "1")
         {
-            content_text.text = string.Format("버그로 불편을 드려 죄송합니다.\n설정 - 쿠폰창에 등록해주세요!\n쿠폰넘버 : SSOSORRYBUG");
+            content_text.text = "버그로 불편을 드려 죄송합니다.\n설정 - 쿠폰창에 등록해주세요!\n쿠폰넘버 : SSOSORRYBUG";
         }
         else
         {
-            content_text.text = string.Format("Sorry for the inconvenience with the bug.\nSettings - Please register in the coupon tap!\nconpon number : SSOSORRYBUG");
+            content_text.text = "Sorry for the inconvenience with the bug.\nSettings - Please register in the coupon tap!\nconpon number : SSOSORRYBUG";
         }
         sns_link.SetActive(true);
         INDIES_link.SetActive(false);
@@ -85,7 +85,7 @@ public class notice_controll : MonoBehaviour
         Main_controll.NotificationOpened = true;
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         learn_more_tab.SetActive(true);
-        content_text.text = string.Format("인디게임S에서 1억원과 젬스톤 1,000개 쿠폰 받자!\n\n1. 인디게임S 앱을 다운받는다.\n2. 오른쪽 상단의 게임쿠폰을 선택한다.\n3. '월간아이돌'을 찾아 쿠폰발급 완료!\n(쿠폰은 게임 내의 환경설정 > 쿠폰 에서 입력해주세요!)");
+        content_text.text = "인디게임S에서 1억원과 젬스톤 1,000개 쿠폰 받자!\n\n1. 인디게임S 앱을 다운받는다.\n2. 오른쪽 상단의 게임쿠폰을 선택한다.\n3. '월간아이돌'을 찾아 쿠폰발급 완료!\n(쿠폰은 게임 내의 환경설정 > 쿠폰 에서 입력해주세요!)";
         sns_link.SetActive(false);
         INDIES_link.SetActive(true);
     }
@@ -255,12 +255,12 @@ public class notice_controll : MonoBehaviour
 
         if (Inventory.NumOfSHair > 0)
         {
-            int temp_int;
+            int mySHair_N;
 
             for (int i = 0; i < Inventory.NumOfSHair; i++)
             {
-                temp_int = PlayerPrefs.GetInt("MySHair_" + i);
-                if (temp_int == Sangin_Item_Box.ResultHair_N)
+                mySHair_N = PlayerPrefs.GetInt("MySHair_" + i);
+                if (mySHair_N == Sangin_Item_Box.ResultHair_N)
                 {
                     RandomShop.GotoResultSHair = false;
 
@@ -287,17 +287,17 @@ public class notice_controll : MonoBehaviour
 
     public void PlusHairData()
     {
-        string temp_cool = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cool");
-        string temp_cute = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cute");
-        string temp_pretty = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_pretty");
-        string temp_sexy = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_sexy");
+        string stored_cool = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cool");
+        string stored_cute = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cute");
+        string stored_pretty = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_pretty");
+        string stored_sexy = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_sexy");
 
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         Destroy(GameObject.Find("COUPON(Clone)"));
-        result_hair_cool = (int.Parse(temp_cool) + MainPlayerprefs.BSHD_cool[Sangin_Item_Box.ResultHair_N]).ToString(); ;
-        result_hair_cute = (int.Parse(temp_cute) + MainPlayerprefs.BSHD_cute[Sangin_Item_Box.ResultHair_N]).ToString(); ;
-        result_hair_pretty = (int.Parse(temp_pretty) + MainPlayerprefs.BSHD_pretty[Sangin_Item_Box.ResultHair_N]).ToString(); ;
-        result_hair_sexy = (int.Parse(temp_sexy) + MainPlayerprefs.BSHD_sexy[Sangin_Item_Box.ResultHair_N]).ToString(); ;
+        result_hair_cool = (int.Parse(stored_cool) + MainPlayerprefs.BSHD_cool[Sangin_Item_Box.ResultHair_N]).ToString(); ;
+        result_hair_cute = (int.Parse(stored_cute) + MainPlayerprefs.BSHD_cute[Sangin_Item_Box.ResultHair_N]).ToString(); ;
+        result_hair_pretty = (int.Parse(stored_pretty) + MainPlayerprefs.BSHD_pretty[Sangin_Item_Box.ResultHair_N]).ToString(); ;
+        result_hair_sexy = (int.Parse(stored_sexy) + MainPlayerprefs.BSHD_sexy[Sangin_Item_Box.ResultHair_N]).ToString(); ;
 
         PlayerPrefs.SetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cool", result_hair_cool);
         PlayerPrefs.SetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_cute", result_hair_cute);
@@ -307,8 +307,8 @@ public class notice_controll : MonoBehaviour
 
     public void CheckHairType()
     {
-        string tempt;
-        tempt = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_HairID");
+        string hairID;
+        hairID = PlayerPrefs.GetString("SHair_N_" + Sangin_Item_Box.ResultHair_N + "_HairID");
 
         PlayerPrefs.SetInt("NewSpHair", 1);
         NewSHair = PlayerPrefs.GetInt("NewSpHair");

@@ -44,32 +44,32 @@ public class notice_text : MonoBehaviour
         }
         extra_text[0].text = string.Format("#{0}", text_controll.data[1268][setting_controll.lang_int]);
         extra_text[1].text = string.Format("#{0}", text_controll.data[1268][setting_controll.lang_int]);
-        extra_text[3].text = string.Format("20/20");
+        extra_text[3].text = "20/20";
 
         if (setting_controll.lang_int == "1")
         {
-            event_talk[0].text = string.Format("할로윈 이벤트가 시작되었습니다!!!");
-            extra_text[4].text = string.Format("얻기");
-            event_talk[4].text = string.Format("앱스토어 1위 감사합니다!! 사과를 받아주세요!");
-            extra_text[5].text = string.Format("얻기");
-            event_talk[2].text = string.Format("새로운 도감의 등장! 도감을 채우고 젬스톤 받자!");
+            event_talk[0].text = "할로윈 이벤트가 시작되었습니다!!!";
+            extra_text[4].text = "얻기";
+            event_talk[4].text = "앱스토어 1위 감사합니다!! 사과를 받아주세요!";
+            extra_text[5].text = "얻기";
+            event_talk[2].text = "새로운 도감의 등장! 도감을 채우고 젬스톤 받자!";
         }
         else
         {
-            event_talk[0].text = string.Format("Halloween event has started!!!");
-            extra_text[4].text = string.Format("GET");
-            event_talk[4].text = string.Format("Thank you!\n#1 App Store in Korea!\nGet an APPLE!");
-            extra_text[5].text = string.Format("GET");
-            event_talk[2].text = string.Format("The advent of a new book! Let's fill in the book and get Gemstone!");
+            event_talk[0].text = "Halloween event has started!!!";
+            extra_text[4].text = "GET";
+            event_talk[4].text = "Thank you!\n#1 App Store in Korea!\nGet an APPLE!";
+            extra_text[5].text = "GET";
+            event_talk[2].text = "The advent of a new book! Let's fill in the book and get Gemstone!";
         }
 
         if (setting_controll.lang_int == "1")
         {
-            event_talk[3].text = string.Format("50만 다운로드 감사합니다! 머리띠 증정을 연장할게요!");
+            event_talk[3].text = "50만 다운로드 감사합니다! 머리띠 증정을 연장할게요!";
         }
         else
         {
-            event_talk[3].text = string.Format("Thank you for downloading 500,000! We'll extend giving headband.");
+            event_talk[3].text = "Thank you for downloading 500,000! We'll extend giving headband.";
         }
 
         notice_text2.text = string.Format("{0}", text_controll.data[42][setting_controll.lang_int]); 
@@ -77,32 +77,32 @@ public class notice_text : MonoBehaviour
 
         if (setting_controll.lang_int == "1")
         {
-            hait_clo_text.text = string.Format("신상헤어 & 신상의상 패키지 할인판!");
+            hait_clo_text.text = "신상헤어 & 신상의상 패키지 할인판!";
         }
 
         if (setting_controll.lang_int == "2" | setting_controll.lang_int == "7" | setting_controll.lang_int == "8" | setting_controll.lang_int == "9")
         {
-            hait_clo_text.text = string.Format("New Hair & New Clothing Package Discount!");
+            hait_clo_text.text = "New Hair & New Clothing Package Discount!";
         }
 
         if (setting_controll.lang_int == "3")
         {
-            hait_clo_text.text = string.Format("New Hair & New Clothing Package Discount!");
+            hait_clo_text.text = "New Hair & New Clothing Package Discount!";
         }
 
         if (setting_controll.lang_int == "4")
         {
-            hait_clo_text.text = string.Format("新しいヘア& 新しい服 パッケージ割引!");
+            hait_clo_text.text = "新しいヘア& 新しい服 パッケージ割引!";
         }
 
         if (setting_controll.lang_int == "5")
         {
-            hait_clo_text.text = string.Format("全新发型& 新装的优惠!");
+            hait_clo_text.text = "全新发型& 新装的优惠!";
         }
 
         if (setting_controll.lang_int == "6")
         {
-            hait_clo_text.text = string.Format("全新髮型& 新裝的優惠!");
+            hait_clo_text.text = "全新髮型& 新裝的優惠!";
         }
     }
 

@@ -22,7 +22,7 @@ public class IdolGroup : MonoBehaviour
     public static int NowGroup_N = 0;
     public GameObject Icon;
     public static bool ChangedNowGroup;
-    string[] IdolGroup_N;
+    string[] NameParts;
     int NumofTitle;
     public Text NumofTitle_t;
     string GroupTitle_N;
@@ -69,8 +69,8 @@ public class IdolGroup : MonoBehaviour
         _manage_trainee  = GameObject.Find("MANAGE(Clone)").GetComponent<manage_Trainee>();
         _manage_controll = GameObject.Find("MANAGE(Clone)").GetComponent<manage_controll>();
 
-        IdolGroup_N = this.gameObject.name.Split(sp);
-        Name_N_int = int.Parse(IdolGroup_N[1]); // string -> int 변환
+        NameParts = this.gameObject.name.Split(sp);
+        Name_N_int = int.Parse(NameParts[1]); // string -> int 변환
 
         GroupThumnailImg.IdolGroup_N = Name_N_int;
 
@@ -119,8 +119,8 @@ public class IdolGroup : MonoBehaviour
 
         for (int i = 0; i < IdolsNum; i++)
         {
-            string Idol_Char_pass = PlayerPrefs.GetString("Idol_Member_Numbers_" + Name_N_int + "_" + i); // 0-1, 0-3
-            string Fan_N = PlayerPrefs.GetString("Char_N_" + Idol_Char_pass + "_fan");
+            string Member_N = PlayerPrefs.GetString("Idol_Member_Numbers_" + Name_N_int + "_" + i); // 0-1, 0-3
+            string Fan_N = PlayerPrefs.GetString("Char_N_" + Member_N + "_fan");
             float Float_Rate = float.Parse(Fan_N);
             AllFan += (long)Float_Rate;
         }
@@ -321,25 +321,24 @@ public class IdolGroup : MonoBehaviour
 
         for (int i = 0; i < IdolsNum; i++)
         {
-            string Idol_Char_pass = PlayerPrefs.GetString("Idol_Member_Numbers_" + Name_N_int + "_" + i); // 0-1 0-3
-            string Fan_N = PlayerPrefs.GetString("Char_N_" + Idol_Char_pass + "_fan");
+            string Member_N = PlayerPrefs.GetString("Idol_Member_Numbers_" + Name_N_int + "_" + i); // 0-1 0-3
+            string Fan_N = PlayerPrefs.GetString("Char_N_" + Member_N + "_fan");
             float Float_Rate = float.Parse(Fan_N);
             long Idol_FanRate = (long)Float_Rate;
 
             if (MaxFanRate[0] == Idol_FanRate)
             {
-                string Number_idol_number = PlayerPrefs.GetString("Idol_Member_Numbers_" + Name_N_int + "_" + i);
-                manage_company.Idol_Numbers_List[Name_N_int] = Number_idol_number;
+                manage_company.Idol_Numbers_List[Name_N_int] = PlayerPrefs.GetString("Idol_Member_Numbers_" + Name_N_int + "_" + i);
 
-                if (Top3MemberN[0] == null) { Top3MemberN[0] = Idol_Char_pass; } // 1-10(Char Number)
+                if (Top3MemberN[0] == null) { Top3MemberN[0] = Member_N; } // 1-10(Char Number)
             }
-            if (MaxFanRate[1] == Idol_FanRate && Top3MemberN[1] == null && Top3MemberN[0] != Idol_Char_pass)
+            if (MaxFanRate[1] == Idol_FanRate && Top3MemberN[1] == null && Top3MemberN[0] != Member_N)
             {
-                Top3MemberN[1] = Idol_Char_pass;
+                Top3MemberN[1] = Member_N;
             }
-            if (MaxFanRate[2] == Idol_FanRate && Top3MemberN[2] == null && Top3MemberN[0] != Idol_Char_pass && Top3MemberN[1] != Idol_Char_pass)
+            if (MaxFanRate[2] == Idol_FanRate && Top3MemberN[2] == null && Top3MemberN[0] != Member_N && Top3MemberN[1] != Member_N)
             {
-                Top3MemberN[2] = Idol_Char_pass;
+                Top3MemberN[2] = Member_N;
             }
         }
         for (int j = 0; j < 3; j++)

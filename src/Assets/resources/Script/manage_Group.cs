@@ -23,9 +23,9 @@ public class manage_Group : MonoBehaviour
 
     void Start()
     {
-        int num = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+        int numofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         Idol_Numbers.Clear();
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < numofIdols; i++)
             Idol_Numbers.Add(PlayerPrefs.GetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + i));
 
         SetCharacterBoxes();

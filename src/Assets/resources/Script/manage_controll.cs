@@ -339,21 +339,21 @@ public class manage_controll : MonoBehaviour {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		if (NewText.text != string.Empty) {
 
-			bool unit = NewText.text.Contains ("/");
-			bool une = NewText.text.Contains ("_");
-			bool div = NewText.text.Contains ("=");
-			bool div1 = NewText.text.Contains (":");
-			bool div2 = NewText.text.Contains (",");
+			bool hasSlash = NewText.text.Contains ("/");
+			bool hasUnderscore = NewText.text.Contains ("_");
+			bool hasEquals = NewText.text.Contains ("=");
+			bool hasColon = NewText.text.Contains (":");
+			bool hasComma = NewText.text.Contains (",");
 			//conditions criteria
-			if (unit | une | div | div1 | div2) {
+			if (hasSlash | hasUnderscore | hasEquals | hasColon | hasComma) {
 				Notice ();
 			}
 
-			if (!unit //unit
-			    && !une//unit
-			    && !div//divide
-			    && !div1
-			    && !div2) {
+			if (!hasSlash //unit
+			    && !hasUnderscore//unit
+			    && !hasEquals//divide
+			    && !hasColon
+			    && !hasComma) {
 
 				//StageName
 				if (Manage_Change_N == 1) {
@@ -458,7 +458,7 @@ public class manage_controll : MonoBehaviour {
 			SelectLightStickObj.SetActive (true);
 			
 			_LightStick_controll.SetStart ();
-			LightStick_alone_t.text = string.Format("0");
+			LightStick_alone_t.text = "0";
 			
 			TUTORIAL.TutorialArrow.transform.localPosition = new Vector3 (510, -344, 0);
 		}

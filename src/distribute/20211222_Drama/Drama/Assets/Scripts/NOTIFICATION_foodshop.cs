@@ -30,7 +30,7 @@ public class NOTIFICATION_foodshop : MonoBehaviour
     void Start()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().eatting();
-        Invoke("eatting_stop", 1f*2.5f);
+        Invoke("eatting_stop", 2.5f);
         Main_controll.GameOBJ_name = this.gameObject.name;
         setting_controll.lang_int = PlayerPrefs.GetString("lang_int");
         GameObject.Find("Text_cont").GetComponent<text_controll>().CustomProcess_2();
