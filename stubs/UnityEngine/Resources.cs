@@ -47,7 +47,7 @@ namespace UnityEngine
             return result;
         }
 
-        /// <summary>Builds a prefab template from its plain text file (see DESIGN.md).</summary>
+        /// <summary>Builds a prefab template from its plain text file.</summary>
         static GameObject Prefab(string path, string[] lines)
         {
             var root = new GameObject(Path.GetFileName(path), true);
