@@ -22,7 +22,7 @@ public class CouponTests
         TestGame.Run("tap Main_panel/COUPON(Clone) btn_okey");
     }
 
-    static string T(int row)
+    static string Text(int row)
     {
         return (string)text_controll.data[row]["2"];
     }
@@ -33,7 +33,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G1_GemMoneyAndBuffCodesGiveTheirRewardAndNotification5()
+    public void GemMoneyAndBuffCodesGiveTheirRewardAndNotification5()
     {
         Start(("alone", 100), ("living_text", "1000"));
 
@@ -58,7 +58,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G1_OneTimeCodeTwiceGives3AndGrantsOnce()
+    public void OneTimeCodeTwiceGives3AndGrantsOnce()
     {
         Start(("alone", 100));
         Redeem("F100event");
@@ -69,7 +69,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G1_UnknownCodeGives4()
+    public void UnknownCodeGives4()
     {
         Start(("alone", 100));
         Redeem("nosuchcode");
@@ -79,7 +79,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G1_CodeTestedTwiceInTheCodeIsGrantedOnce()
+    public void CodeTestedTwiceInTheCodeIsGrantedOnce()
     {
         Start(("alone", 100));
         Redeem("gem500xcva");
@@ -88,7 +88,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G2_TraineeCodeAddsANewTraineeWithBaseStats()
+    public void TraineeCodeAddsANewTraineeWithBaseStats()
     {
         Start(("GPGS_Achieve_1", 9));
         TestGame.Run("open Prefab/SETTING");
@@ -107,7 +107,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G2_OwnedTraineeIsMergedAndRankedAfterTheMerge()
+    public void OwnedTraineeIsMergedAndRankedAfterTheMerge()
     {
         Start(("NumofTrainees", 1), ("Trainee_Numbers_0", "133"), ("Char_N_133_sing", "10"), ("Char_N_133_dance", "10"),
             ("Char_N_133_variety", "10"), ("Char_N_133_act", "10"), ("Char_N_133_write", "10"), ("Char_N_133_comp", "10"),
@@ -125,7 +125,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G2_FullTraineeSlotsGive11()
+    public void FullTraineeSlotsGive11()
     {
         Start(("NumofTrainees", 30));
         Redeem("GSSEcvbTRA");
@@ -135,14 +135,14 @@ public class CouponTests
     }
 
     [Fact]
-    public void G3_NoticeShowsTextsLinksAndGivesTheHairOnce()
+    public void NoticeShowsTextsLinksAndGivesTheHairOnce()
     {
         Start(("notice_int_8", 0), ("NumOfSHair", 1), ("MySHair_0", 11), ("SHair_N_11_cool", "1"), ("SHair_N_11_cute", "1"),
             ("SHair_N_11_pretty", "1"), ("SHair_N_11_sexy", "1"));
-        Assert.Equal(T(42), TestGame.TextOf("Money_panel/NOTICE(Clone)/notice_text2"));
+        Assert.Equal(Text(42), TestGame.TextOf("Money_panel/NOTICE(Clone)/notice_text2"));
 
         TestGame.Run("tap Money_panel/NOTICE(Clone) btn_2");
-        Assert.StartsWith("#" + T(1268) + "\n#MonthlyIDOL", TestGame.TextOf("Money_panel/NOTICE(Clone)/content_text"));
+        Assert.StartsWith("#" + Text(1268) + "\n#MonthlyIDOL", TestGame.TextOf("Money_panel/NOTICE(Clone)/content_text"));
 
         TextWriter console = Console.Out;
         StringWriter printed = new StringWriter();
@@ -168,7 +168,7 @@ public class CouponTests
     }
 
     [Fact]
-    public void G4_FoodPopupShowsTheFoodAndTheIdol()
+    public void FoodPopupShowsTheFoodAndTheIdol()
     {
         Start(("Me_Idol_stagename133", "Mina"), ("IdolHair133", "th_133"), ("IdolClo133", "tc_133"), ("Char_N_133_pretty", "20"),
             ("Me_Idol_HPmax_133", 100f));
@@ -177,7 +177,7 @@ public class CouponTests
         TestGame.Run("tap Main_panel/foodshopMember(Clone) FeedBtn 133");
 
         Assert.Equal("25", PlayerPrefs.GetString("Char_N_133_pretty"));
-        Assert.Equal("Mina" + T(726) + " 漂亮 " + T(727) + " : +5", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
+        Assert.Equal("Mina" + Text(726) + " 漂亮 " + Text(727) + " : +5", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
         Assert.Equal("Character/Trains/Train_hair/th_133_b",
             GameObject.Find("Money_panel/NOTIFICATION_foodshop(Clone)/Head").GetComponent<Image>().sprite.name);
         TestGame.Run("tap Money_panel/NOTIFICATION_foodshop(Clone) Exitbtn");
@@ -187,11 +187,11 @@ public class CouponTests
         TestGame.Run("tap Main_panel/foodshopMember(Clone) FeedBtn 133");
         Assert.Equal(110f, PlayerPrefs.GetFloat("Me_Idol_HPmax_133"));
         Assert.Equal("25", PlayerPrefs.GetString("Char_N_133_pretty"));
-        Assert.EndsWith("HP MAX " + T(727) + " : +10", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
+        Assert.EndsWith("HP MAX " + Text(727) + " : +10", TestGame.TextOf("Money_panel/NOTIFICATION_foodshop(Clone)/Info_t"));
     }
 
     [Fact]
-    public void G5_AdFinishesAndTheEventRewardIsDoubled()
+    public void AdFinishesAndTheEventRewardIsDoubled()
     {
         Start(("living_text", "0"));
         NOTIFICATION_AD.NOTIFICATION_AD_N = 0;

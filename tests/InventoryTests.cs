@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs D1-D4: the costume inventory (Inventory.cs, Inventory_member.cs and the item scripts).
+// The costume inventory (Inventory.cs, Inventory_member.cs and the item scripts).
 public class InventoryTests
 {
     static readonly string[] Idols = { "3", "5", "7" };
@@ -107,7 +107,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D1_OpenShowsTheGroupsGenderCoolItemsCountsAndBadges()
+    public void OpenShowsTheGroupsGenderCoolItemsCountsAndBadges()
     {
         var p = State();
         p.Add(("NewHair_Cute_f", 1));
@@ -131,7 +131,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D1_ItemsPastTheNinthRowGoOnDownTheGrid()
+    public void ItemsPastTheNinthRowGoOnDownTheGrid()
     {
         var p = State();
         p.RemoveAll(x => x.Item1 == "NumOfHair");
@@ -149,7 +149,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D2_TypeFilterAndTabsRebuildTheGridAndClearThatNewFlag()
+    public void TypeFilterAndTabsRebuildTheGridAndClearThatNewFlag()
     {
         var p = State();
         p.Add(("NewHair_Cute_f", 1));
@@ -182,7 +182,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D3_MovingAnItemTakesItsStatsOffTheOldWearerAndTheNewWearersOldItemOff()
+    public void MovingAnItemTakesItsStatsOffTheOldWearerAndTheNewWearersOldItemOff()
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
@@ -203,7 +203,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D3_SameItemOnTheSameIdolShowsTheNoticeForOneSecond()
+    public void SameItemOnTheSameIdolShowsTheNoticeForOneSecond()
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
@@ -221,7 +221,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D3_SpecialOutfitMovesBetweenIdolsWithItsStats()
+    public void SpecialOutfitMovesBetweenIdolsWithItsStats()
     {
         TestGame.Start(State().ToArray());
         TestGame.Run("open Prefab/INVENTORY");
@@ -239,7 +239,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D3_OkWithNoCardTakesTheItemOff()
+    public void OkWithNoCardTakesTheItemOff()
     {
         var p = State();
         Wearing(p, "5", 1, "fh_co_0", 1, 2, 3, 4);
@@ -254,7 +254,7 @@ public class InventoryTests
     }
 
     [Fact]
-    public void D4_EquipWhileProducingMovesTheScoresAndArrows()
+    public void EquipWhileProducingMovesTheScoresAndArrows()
     {
         var p = State();
         p.Add(("living_text", "900000000"));

@@ -35,7 +35,7 @@ public class ManageTests
     static GameObject Manage { get { return GameObject.Find("MANAGE(Clone)"); } }
     static manage_controll Controll { get { return Manage.GetComponent<manage_controll>(); } }
     static string Hair(int idol) { return "Character/Trains/Train_hair/" + MainPlayerprefs.BCD_Basic_Hair[idol] + "_b"; }
-    static string D(int row) { return (string)text_controll.data[row]["2"]; }
+    static string Text(int row) { return (string)text_controll.data[row]["2"]; }
 
     static IdolGroup Tile(int n)
     {
@@ -58,7 +58,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C1_TabsSwitchThePanels()
+    public void TabsSwitchThePanels()
     {
         TwoGroups();
         var m = Controll;
@@ -90,7 +90,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C1_WithNoGroupTheFirstGroupButtonAppears()
+    public void WithNoGroupTheFirstGroupButtonAppears()
     {
         TUTORIAL.Tuto_Step_N = 0;
         TestGame.Start(("lang_int", "2"));
@@ -101,7 +101,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C2_RenamesAreSavedAndShown()
+    public void RenamesAreSavedAndShown()
     {
         TwoGroups();
         TestGame.Run("tap MANAGE(Clone)/idol_P/Member_parent/Idol_Member_5 Select_Btn");
@@ -131,19 +131,19 @@ public class ManageTests
     }
 
     [Fact]
-    public void C2_ForbiddenCharacterGivesNotification29AndSavesNothing()
+    public void ForbiddenCharacterGivesNotification29AndSavesNothing()
     {
         TwoGroups();
         Rename("ChangeGroupName_Panel_3", "a/b");
         Assert.Equal(29, notification_controll.notifi_N);
         Assert.NotNull(GameObject.Find("Money_panel/NOTIFICATION(Clone)"));
-        Assert.Equal(D(notification_controll.FirstRow + 29), TestGame.TextOf("NOTIFICATION(Clone)/Content_t"));
+        Assert.Equal(Text(notification_controll.FirstRow + 29), TestGame.TextOf("NOTIFICATION(Clone)/Content_t"));
         Assert.Equal("Stars", PlayerPrefs.GetString("GroupName_0"));
         Assert.True(Controll.NameChangeWin.activeSelf);
     }
 
     [Fact]
-    public void C2_EmptyNameSavesNothing()
+    public void EmptyNameSavesNothing()
     {
         TwoGroups();
         Rename("ChangeCompanyName_Panel_3", "");
@@ -152,7 +152,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C3_LightStickImageAndChoiceWindow()
+    public void LightStickImageAndChoiceWindow()
     {
         TwoGroups();
         Image stick = Controll.LightStick_Img;
@@ -170,7 +170,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C4_GroupTilesShowNameRankThumbnailsAndTitle()
+    public void GroupTilesShowNameRankThumbnailsAndTitle()
     {
         TwoGroups(("Char_N_12_fan", "2000000"));
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -188,12 +188,12 @@ public class ManageTests
         Assert.Equal("5", manage_company.Idol_Numbers_List[0]);
         Assert.Equal("< - >", stars.IdolTitle_t.text);
         Assert.False(stars.Icon.activeSelf);
-        Assert.Equal("<" + D(1290) + ">", moons.IdolTitle_t.text);
-        Assert.Equal("10" + D(1366), moons.NumofTitle_t.text);
+        Assert.Equal("<" + Text(1290) + ">", moons.IdolTitle_t.text);
+        Assert.Equal("10" + Text(1366), moons.NumofTitle_t.text);
     }
 
     [Fact]
-    public void C5_SelectGroupSavesAndRebuilds()
+    public void SelectGroupSavesAndRebuilds()
     {
         TwoGroups();
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -215,7 +215,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C5_WhileProducingSelectingGivesNotification21()
+    public void WhileProducingSelectingGivesNotification21()
     {
         TwoGroups(("ProducingNow", 1));
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -228,7 +228,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C6_PlusTileRaisesTheLimitAndBuyOpensTheDialog()
+    public void PlusTileRaisesTheLimitAndBuyOpensTheDialog()
     {
         TwoGroups();
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -245,7 +245,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C6_BuyingTheSlotPaysGems()
+    public void BuyingTheSlotPaysGems()
     {
         TwoGroups();
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -257,7 +257,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C6_TooFewGemsBuysNothing()
+    public void TooFewGemsBuysNothing()
     {
         TwoGroups(("alone", 100));
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -269,7 +269,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C7_EmptyTileOpensTheMakeGroupWindow()
+    public void EmptyTileOpensTheMakeGroupWindow()
     {
         TwoGroups(("Group_N_limit", 3));
         TestGame.Run("tap MANAGE(Clone) btn_group_P");
@@ -279,7 +279,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C7_WhileProducingGivesNotification21()
+    public void WhileProducingGivesNotification21()
     {
         TwoGroups(("Group_N_limit", 3), ("ProducingNow", 1));
         MakeGroup.NewGroup_N = 0;
@@ -291,7 +291,7 @@ public class ManageTests
     }
 
     [Fact]
-    public void C8_CoachUpgradesSaveLevelAndRate()
+    public void CoachUpgradesSaveLevelAndRate()
     {
         TwoGroups(("Reco_T_Lv", 2), ("Reco_T_pt", 1.1f));
         TestGame.Run("wait 1");

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs F1-F7 (office, dorm, interior) and C8's coach refresh, on a group of two idols (3 and 7).
+// The office, dorm and interior, and the coach refresh, on a group of two idols (3 and 7).
 public class OfficeTests
 {
     static void Start(params (string key, object value)[] extra)
@@ -35,7 +35,7 @@ public class OfficeTests
     static int Pref(string key) { return PlayerPrefs.GetInt(key); }
 
     [Fact]
-    public void F1_OfficeLevelsUpAtTheThresholdAndShowsTrophies()
+    public void OfficeLevelsUpAtTheThresholdAndShowsTrophies()
     {
         Start(("officeS_lv", 10), ("vocalS_lv", 10), ("danceS_lv", 10), ("Company_Lv", 10),
             ("NumofTrophy", 2), ("TrophyInfo0", "award A"), ("TrophyInfo1", "award B"));
@@ -52,7 +52,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F2_HouseUpgradeRebuildsRoomsMovesTraineesAndNotifies()
+    public void HouseUpgradeRebuildsRoomsMovesTraineesAndNotifies()
     {
         Start(("Office_N", 3));
         TestGame.Run("tap Me_Idol_AI_/0/3 SelectIdol");
@@ -77,7 +77,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F3_PriceLabelsInTheLanguagesUnitsAndMaxAtTheCap()
+    public void PriceLabelsInTheLanguagesUnitsAndMaxAtTheCap()
     {
         Start(("Reco_T_Lv", 100), ("officeS_lv", 50));
         shop_controll shop = Main_controll.OFFICE_OBj.GetComponent<shop_controll>();
@@ -102,7 +102,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F4_DormShowsHomeLevelRoommatesAndResetsSelection()
+    public void DormShowsHomeLevelRoommatesAndResetsSelection()
     {
         Start(("home_lv", 30), ("RoomMate02_0", 3), ("RoomMate03_1", 7));
         TestGame.Run("open Prefab/IDOLHOME");
@@ -124,7 +124,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F5_WallpaperAppliedAndSaved()
+    public void WallpaperAppliedAndSaved()
     {
         OpenInterior(("home_lv", 30));
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
@@ -145,7 +145,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F5_RoomsAndWallpapersLockedByHomeLevel()
+    public void RoomsAndWallpapersLockedByHomeLevel()
     {
         Interior interior = OpenInterior(("home_lv", 30));
         Assert.Equal(7, interior.room_btn.Length);
@@ -170,7 +170,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F6_PickedRoommateSavedAndRemovedFromOtherRooms()
+    public void PickedRoommateSavedAndRemovedFromOtherRooms()
     {
         OpenInterior(("home_lv", 30), ("RoomMate03_0", 3), ("RoomMate03_1", 7));
         TestGame.Run("tap INTERIOR(Clone) btn_room1");
@@ -190,7 +190,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F6_AtMostTwoRoommatesARoom()
+    public void AtMostTwoRoommatesARoom()
     {
         Start(("home_lv", 30), ("NumofIdols_0", 3), ("Idol_Member_Numbers_0_2", "8"), ("IdolHair8", "th_8"), ("Char_N_8_fan", "10"));
         TestGame.Run("open Prefab/INTERIOR");
@@ -205,7 +205,7 @@ public class OfficeTests
     }
 
     [Fact]
-    public void F7_OfficeIdolsWalkTurnAndWearTheirLooks()
+    public void OfficeIdolsWalkTurnAndWearTheirLooks()
     {
         Start(("NumofTrainees", 1), ("Trainee_Numbers_0", "12"), ("IdolHair12", "th_12"), ("IdolClo12", "tc_12"));
         Assert.Equal(new[] { "Me_Idol_AI_/0/3", "Me_Idol_AI_/1/7", "Me_Idol_AI_/2/12" },

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs E1-E6: the album production window (Producing_controll, produ_concept_cotroll) through the example's commands.
+// The album production window (Producing_controll, produ_concept_cotroll) through the example's commands.
 public class ProducingTests
 {
     const string P = "PRODUCING(Clone)";
@@ -55,7 +55,7 @@ public class ProducingTests
     static bool Active(string path) { return GameObject.Find(path) != null; }
 
     [Fact]
-    public void E1_OpenShowsTeamGradesAndBudgetInTheLanguagesUnits()
+    public void OpenShowsTeamGradesAndBudgetInTheLanguagesUnits()
     {
         StartGame(lang: "1");
         Assert.Equal(2, ProducingIdol_controll.NumofProduce);
@@ -73,7 +73,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E2_ConceptTopicAndTitleLeadToStep2()
+    public void ConceptTopicAndTitleLeadToStep2()
     {
         StartGame();
         Step1("PRETTY", 0);
@@ -86,7 +86,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E2_MissingTitleGivesNotification7()
+    public void MissingTitleGivesNotification7()
     {
         StartGame();
         TestGame.Run("tap " + P + " btn_concept_PRETTY");
@@ -100,7 +100,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E2_SameTopicAndConceptAsLastAlbumGivesTheBuffNotice()
+    public void SameTopicAndConceptAsLastAlbumGivesTheBuffNotice()
     {
         StartGame(more: new (string, object)[] { ("Before_topic", 0), ("Before_sub", "漂亮") });
         Step1("PRETTY", 0);
@@ -114,7 +114,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E3_TeachersChosenLeadToStep3AndTheSubConceptPopup()
+    public void TeachersChosenLeadToStep3AndTheSubConceptPopup()
     {
         StartGame();
         Step1();
@@ -137,7 +137,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E3_NoTeacherGivesNotification7()
+    public void NoTeacherGivesNotification7()
     {
         StartGame();
         Step1();
@@ -148,7 +148,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E3_BudgetOverTheMoneyGivesNotification1()
+    public void BudgetOverTheMoneyGivesNotification1()
     {
         StartGame(money: "350000");
         Step1();
@@ -167,7 +167,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E4_SubConceptDiffersFromTheMainAndOkGoesToStep4()
+    public void SubConceptDiffersFromTheMainAndOkGoesToStep4()
     {
         StartGame();
         ToSubConcept();
@@ -191,7 +191,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E5_StartProductionSavesTheKeysAndTellsTheMainScreen()
+    public void StartProductionSavesTheKeysAndTellsTheMainScreen()
     {
         StartGame();
         ToSubConcept();
@@ -215,7 +215,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E6_UndoAdDiscountHelpAndExit()
+    public void UndoAdDiscountHelpAndExit()
     {
         StartGame();
         Step1();
@@ -248,7 +248,7 @@ public class ProducingTests
     }
 
     [Fact]
-    public void E3_IdolTeacherRaisesTheGradeWithAnUpArrowAndCostsNothing()
+    public void IdolTeacherRaisesTheGradeWithAnUpArrowAndCostsNothing()
     {
         StartGame();
         Step1();

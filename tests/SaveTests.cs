@@ -59,7 +59,7 @@ public class SaveTests
         GameObject.Find("SETTING(Clone)/NOTIFICATION(Clone)").GetComponent<notification_controll>();
 
     [Fact]
-    public void B1_CloudSaveWritesTheSlotWithProgressThenSaved()
+    public void CloudSaveWritesTheSlotWithProgressThenSaved()
     {
         OpenSettings();
 
@@ -86,7 +86,7 @@ public class SaveTests
     }
 
     [Fact]
-    public void B2_CloudLoadBringsBackTheSavedStateAndReloads()
+    public void CloudLoadBringsBackTheSavedStateAndReloads()
     {
         OpenSettings();
         CloudSave();
@@ -109,7 +109,7 @@ public class SaveTests
     }
 
     [Fact]
-    public void B3_OfflineSaveAndLoadShowNotification32AndChangeNothing()
+    public void OfflineSaveAndLoadShowNotification32AndChangeNothing()
     {
         OpenSettings();
         CloudSave();
@@ -134,7 +134,7 @@ public class SaveTests
     }
 
     [Fact]
-    public void B4_LeaderboardReportsTotalsFromPrefsAndShowsThem()
+    public void LeaderboardReportsTotalsFromPrefsAndShowsThem()
     {
         OpenSettings();
         PlayGamesPlatform.Instance.ReportedScores.Clear();
@@ -155,7 +155,7 @@ public class SaveTests
     }
 
     [Fact]
-    public void B5_EachAchievementThresholdIsReportedOnceAndItsFlagSaved()
+    public void EachAchievementThresholdIsReportedOnceAndItsFlagSaved()
     {
         TestGame.Start(("Tutorial_N", 1), ("notice_int_8", 1), ("GPGS_Achieve_1", 30));
         PlayGamesPlatform.Instance.ReportedProgress.Clear();

@@ -4,7 +4,7 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void A1_StartBuildsTheSceneInTheSavedLanguage()
+    public void StartBuildsTheSceneInTheSavedLanguage()
     {
         TestGame.Start(("lang_int", "2"), ("Tutorial_N", 1), ("notice_int_8", 1), ("CompanyName", "ACME"),
             ("living_text", "12345000"), ("alone", 50));
@@ -24,7 +24,7 @@ public class StartTests
     }
 
     [Fact]
-    public void A1_NewPlayerGetsTheTutorialInKorean()
+    public void NewPlayerGetsTheTutorialInKorean()
     {
         TUTORIAL.Tuto_Step_N = 0;
         TestGame.Start();
@@ -35,7 +35,7 @@ public class StartTests
     }
 
     [Fact]
-    public void A2_SecondStartReadsWhatTheFirstSaved()
+    public void SecondStartReadsWhatTheFirstSaved()
     {
         TestGame.Start(("lang_int", "2"), ("Tutorial_N", 1), ("notice_int_8", 1));
         Money_controll.alone += 7;

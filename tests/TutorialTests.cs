@@ -15,7 +15,7 @@ public class TutorialTests
     static string Text(int row) { return (string)text_controll.data[row]["2"]; }
 
     [Fact]
-    public void H1_NextAndBackMoveTheStepAndStepOneGrantsMoneyOnce()
+    public void NextAndBackMoveTheStepAndStepOneGrantsMoneyOnce()
     {
         NewPlayer();
         Assert.Equal(Text(1096), TestGame.TextOf("TUTORIAL(Clone)/TUTO_OBJ/Info_t"));
@@ -39,7 +39,7 @@ public class TutorialTests
     }
 
     [Fact]
-    public void H2_CompanyNameWithForbiddenCharacterGivesNotification29()
+    public void CompanyNameWithForbiddenCharacterGivesNotification29()
     {
         NewPlayer();
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
@@ -48,13 +48,13 @@ public class TutorialTests
         TestGame.Run("type TUTORIAL(Clone)/TUTO_MakeCompanyName/TextField_t Star_Ent");
         TestGame.Run("tap TUTORIAL(Clone) MakeCompanyName_Btn");
         Assert.Equal(29, notification_controll.notifi_N);
-        Assert.Equal(Text(1450 + 29), TestGame.TextOf("Money_panel/NOTIFICATION(Clone)/Content_t"));
+        Assert.Equal(Text(notification_controll.FirstRow + 29), TestGame.TextOf("Money_panel/NOTIFICATION(Clone)/Content_t"));
         Assert.False(PlayerPrefs.HasKey("CompanyName"));
         Assert.Equal(2, TUTORIAL.Tuto_Step_N);
     }
 
     [Fact]
-    public void H2_GoodCompanyNameSavesNameStartTimeAndHistory()
+    public void GoodCompanyNameSavesNameStartTimeAndHistory()
     {
         NewPlayer();
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
@@ -71,7 +71,7 @@ public class TutorialTests
     }
 
     [Fact]
-    public void H3_QuitSavesTutorialDoneAndOpensTheNotice()
+    public void QuitSavesTutorialDoneAndOpensTheNotice()
     {
         NewPlayer(("NumofIdols_0", 1), ("Idol_Member_Numbers_0_0", "3"), ("IdolHair3", "th_3"), ("IdolClo3", "tc_3"));
         TestGame.Run("tap TUTORIAL(Clone) NextBtn");
