@@ -43,18 +43,18 @@ public partial class shop_controll : MonoBehaviour {
 
         _office_controll.SetOffice();
 
-        foreach (Transform parent in GameObject.Find("backgroundImg").transform)
+        foreach (Transform child in GameObject.Find("backgroundImg").transform)
         {
        
 
 
             {
-                string[] DT0 = parent.name.Split('_');
-                if(DT0[0] == "Off")
+                string[] arr = child.name.Split('_');
+                if(arr[0] == "Off")
                 {
-                    if(parent.name != "Off_" + office_controll.Office_N + "_" + office_controll.Off_N + "(Clone)")
+                    if(child.name != "Off_" + office_controll.Office_N + "_" + office_controll.Off_N + "(Clone)")
                     {
-                        GameObject.Destroy(parent.gameObject);
+                        GameObject.Destroy(child.gameObject);
                     }
                 }
        
@@ -75,17 +75,17 @@ public partial class shop_controll : MonoBehaviour {
         }
 
 
-        foreach (Transform parent1 in GameObject.Find("backgroundImg").transform)
+        foreach (Transform child in GameObject.Find("backgroundImg").transform)
         {
             {
 
-                string[] DT1 = parent1.name.Split('_');
-                if(DT1[0] == "Prac")
+                string[] arr = child.name.Split('_');
+                if(arr[0] == "Prac")
                 {
-                    if (parent1.name != "Prac_" + office_controll.Office_N + "_" +
+                    if (child.name != "Prac_" + office_controll.Office_N + "_" +
          office_controll.Prac_N + "(Clone)")
                     {
-                        GameObject.Destroy(parent1.gameObject);
+                        GameObject.Destroy(child.gameObject);
                     }
                 }
             
@@ -108,17 +108,17 @@ public partial class shop_controll : MonoBehaviour {
                 "_" + office_controll.Reco_N + "(Clone)/me_reco_parent").transform);
             training_controll.Reco_Idol.GetComponent<TrainMeImage>().SetParent();
         }
-        foreach (Transform parent2 in GameObject.Find("backgroundImg").transform)
+        foreach (Transform child in GameObject.Find("backgroundImg").transform)
         {
          
             {
-                string[] DT2 = parent2.name.Split('_');
-                if(DT2[0] == "Reco")
+                string[] arr = child.name.Split('_');
+                if(arr[0] == "Reco")
                 {
-                    if (parent2.name != "Reco_" + office_controll.Office_N + "_" +
+                    if (child.name != "Reco_" + office_controll.Office_N + "_" +
                office_controll.Reco_N + "(Clone)")
                     {
-                        GameObject.Destroy(parent2.gameObject);
+                        GameObject.Destroy(child.gameObject);
                     }
                 }
                       
@@ -143,16 +143,16 @@ public partial class shop_controll : MonoBehaviour {
             }
 
          
-            foreach (Transform parent4 in GameObject.Find("backgroundImg").transform)
+            foreach (Transform child in GameObject.Find("backgroundImg").transform)
             {
                 {
-                    string[] DT4 = parent4.name.Split('_');
-                    if(DT4[0] == "Vera")
+                    string[] arr = child.name.Split('_');
+                    if(arr[0] == "Vera")
                     {
-                        if (parent4.name != "Vera_" + office_controll.Office_N +
+                        if (child.name != "Vera_" + office_controll.Office_N +
                         "_" + office_controll.Vera_N + "(Clone)")
                         {
-                            GameObject.Destroy(parent4.gameObject);
+                            GameObject.Destroy(child.gameObject);
                         }
                     }
                          
@@ -182,16 +182,16 @@ public partial class shop_controll : MonoBehaviour {
                 training_controll.Act_Idol.GetComponent<TrainMeImage>().SetParent();
             }
 
-            foreach (Transform parent5 in GameObject.Find("backgroundImg").transform)
+            foreach (Transform child in GameObject.Find("backgroundImg").transform)
             {
                 {
-                    string[] DT5 = parent5.name.Split('_');
-                    if(DT5[0] == "act")
+                    string[] arr = child.name.Split('_');
+                    if(arr[0] == "act")
                     {
-                        if (parent5.name != "act_" + office_controll.Office_N +
+                        if (child.name != "act_" + office_controll.Office_N +
                       "_" + office_controll.Act_N + "(Clone)")
                         {
-                            GameObject.Destroy(parent5.gameObject);
+                            GameObject.Destroy(child.gameObject);
                         }
                     }
                        
@@ -216,16 +216,16 @@ public partial class shop_controll : MonoBehaviour {
                 training_controll.Write_Idol.GetComponent<TrainMeImage>().SetParent();
             }
 
-            foreach (Transform parent6 in GameObject.Find("backgroundImg").transform)
+            foreach (Transform child in GameObject.Find("backgroundImg").transform)
             {
                 {
-                    string[] DT6 = parent6.name.Split('_');
-                    if(DT6[0] == "write")
+                    string[] arr = child.name.Split('_');
+                    if(arr[0] == "write")
                     {
-                        if (parent6.name != "write_" + office_controll.Office_N +
+                        if (child.name != "write_" + office_controll.Office_N +
                         "_" + office_controll.Write_N + "(Clone)")
                         {
-                            GameObject.Destroy(parent6.gameObject);
+                            GameObject.Destroy(child.gameObject);
                         }
                     }
                         
@@ -250,16 +250,16 @@ public partial class shop_controll : MonoBehaviour {
                     "_" + office_controll.Comp_N + "(Clone)/me_comp_parent").transform);
                 training_controll.Comp_Idol.GetComponent<TrainMeImage>().SetParent();
             }
-            foreach (Transform parent7 in GameObject.Find("backgroundImg").transform)
+            foreach (Transform child in GameObject.Find("backgroundImg").transform)
             {
                 {
-                    string[] DT7 = parent7.name.Split('_');
-                    if(DT7[0] == "comp")
+                    string[] arr = child.name.Split('_');
+                    if(arr[0] == "comp")
                     {
-                        if (parent7.name != "comp_" + office_controll.Office_N +
+                        if (child.name != "comp_" + office_controll.Office_N +
                        "_" + office_controll.Comp_N + "(Clone)")
                         {
-                            GameObject.Destroy(parent7.gameObject);
+                            GameObject.Destroy(child.gameObject);
                         }
                     }
                        
@@ -467,63 +467,63 @@ public partial class shop_controll : MonoBehaviour {
 
         if (venT_lv >= 101)
         {
-            job_offer_text_label[6].text = string.Format("MAX");
+            job_offer_text_label[6].text = "MAX";
         }
 
        
 
         if (vocalT_lv >= 101)
         {
-            job_offer_text_label[0].text = string.Format("MAX");
+            job_offer_text_label[0].text = "MAX";
         }
         if (danceT_lv >= 101)
         {
-            job_offer_text_label[1].text = string.Format("MAX");
+            job_offer_text_label[1].text = "MAX";
         }
         if (enterT_lv >= 101)
         {
-            job_offer_text_label[2].text = string.Format("MAX");
+            job_offer_text_label[2].text = "MAX";
         }
         if (actingT_lv >= 101)
         {
-            job_offer_text_label[3].text = string.Format("MAX");
+            job_offer_text_label[3].text = "MAX";
         }
         if (lyrT_lv >= 101)
         {
-            job_offer_text_label[4].text = string.Format("MAX");
+            job_offer_text_label[4].text = "MAX";
         }
         if (comT_lv >= 101)
         {
-            job_offer_text_label[5].text = string.Format("MAX");
+            job_offer_text_label[5].text = "MAX";
         }
 
         if (officeS_lv >= 50)
         {
-            job_offer_text_label[7].text = string.Format("MAX");
+            job_offer_text_label[7].text = "MAX";
         }
         if (vocalS_lv >= 50)
         {
-            job_offer_text_label[8].text = string.Format("MAX");
+            job_offer_text_label[8].text = "MAX";
         }
         if (danceS_lv >= 50)
         {
-            job_offer_text_label[9].text = string.Format("MAX");
+            job_offer_text_label[9].text = "MAX";
         }
         if (enterS_lv >= 40)
         {
-            job_offer_text_label[10].text = string.Format("MAX");
+            job_offer_text_label[10].text = "MAX";
         }
         if (actingS_lv >= 30)
         {
-            job_offer_text_label[11].text = string.Format("MAX");
+            job_offer_text_label[11].text = "MAX";
         }
         if (lyrS_lv >= 20)
         {
-            job_offer_text_label[12].text = string.Format("MAX");
+            job_offer_text_label[12].text = "MAX";
         }
         if (comS_lv >= 10)
         {
-            job_offer_text_label[13].text = string.Format("MAX");
+            job_offer_text_label[13].text = "MAX";
         }
     
 
