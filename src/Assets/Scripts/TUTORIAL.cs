@@ -220,7 +220,7 @@ public class TUTORIAL : MonoBehaviour
         if (Tuto_Step_N == 6)
         {
 
-            Info_t.text = string.Format("{0}", "LALALALALA");
+            Info_t.text = "LALALALALA";
         }
         if (Tuto_Step_N == 7)
         {
@@ -409,12 +409,12 @@ public class TUTORIAL : MonoBehaviour
         if (Tuto_Step_N == 30)
         {
             Info_t.text = string.Format("{0}", text_controll.data[1125][setting_controll.lang_int]);
-            int NoI = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+            int numofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
 
            
-            setIdolsinOffice s = Main_controll.OFFICE_OBj.GetComponent<setIdolsinOffice>();
+            setIdolsinOffice office = Main_controll.OFFICE_OBj.GetComponent<setIdolsinOffice>();
             
-            Destroy(GameObject.Find("Me_Idol_AI_/" + NoI + "/" + s.SpecialIdol_Numbers + "/Tuto_arrow(Clone)"));
+            Destroy(GameObject.Find("Me_Idol_AI_/" + numofIdols + "/" + office.SpecialIdol_Numbers + "/Tuto_arrow(Clone)"));
             TutorialArrow.SetActive(true);
             TutorialArrow.transform.SetParent(GameObject.Find("Money_panel").transform);
             TutorialArrow.transform.localPosition = new Vector3(391f, -1139f, 0f);
@@ -1164,19 +1164,19 @@ public class TUTORIAL : MonoBehaviour
 
     public void SetIdolArrow()
     {
-        GameObject m1_r;
-        GameObject m1;
+        GameObject arrow_prefab;
+        GameObject arrow;
         if (idolArrow != null) Destroy(idolArrow);
 
-        GameObject pro = Main_controll.OFFICE_OBj.GetComponent<setIdolsinOffice>().IdolsObjs[0];
+        GameObject idol = Main_controll.OFFICE_OBj.GetComponent<setIdolsinOffice>().IdolsObjs[0];
 
-        m1_r = Resources.Load("Prefab/TUTORIAL/Tuto_arrow") as GameObject;
-        m1 = GameObject.Instantiate(Resources.Load("Prefab/TUTORIAL/Tuto_arrow")) as GameObject;
-        m1.name = "IdolArrow";
-        m1.transform.SetParent(pro.transform);
-        m1.transform.localPosition = new Vector3(0, 282f, 0);
-        m1.transform.localScale = m1_r.transform.localScale;
-        idolArrow = m1;
+        arrow_prefab = Resources.Load("Prefab/TUTORIAL/Tuto_arrow") as GameObject;
+        arrow = GameObject.Instantiate(Resources.Load("Prefab/TUTORIAL/Tuto_arrow")) as GameObject;
+        arrow.name = "IdolArrow";
+        arrow.transform.SetParent(idol.transform);
+        arrow.transform.localPosition = new Vector3(0, 282f, 0);
+        arrow.transform.localScale = arrow_prefab.transform.localScale;
+        idolArrow = arrow;
     }
 
     public void ScheduleInfoAni_0()
@@ -1242,19 +1242,19 @@ public class TUTORIAL : MonoBehaviour
 
 
 
-            bool check = TextField_t.text.Contains("/");
-            bool check2 = TextField_t.text.Contains("_");
-            bool check3 = TextField_t.text.Contains("=");
-            bool check4 = TextField_t.text.Contains(":");
-            bool check5 = TextField_t.text.Contains(",");
-            if (check | check2 | check3| check4| check5)
+            bool hasSlash = TextField_t.text.Contains("/");
+            bool hasUnderscore = TextField_t.text.Contains("_");
+            bool hasEquals = TextField_t.text.Contains("=");
+            bool hasColon = TextField_t.text.Contains(":");
+            bool hasComma = TextField_t.text.Contains(",");
+            if (hasSlash | hasUnderscore | hasEquals| hasColon| hasComma)
             {
                 Notice();
   
             }
               
             
-            if (check == false & check2 == false & check3 == false & check4 == false & check5 == false)
+            if (hasSlash == false & hasUnderscore == false & hasEquals == false & hasColon == false & hasComma == false)
             {
                 NextBtn();
                 PlayerPrefs.SetString("CompanyName", TextField_t.text);

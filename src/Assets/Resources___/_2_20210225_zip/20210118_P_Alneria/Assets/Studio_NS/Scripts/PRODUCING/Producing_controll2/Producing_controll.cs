@@ -260,134 +260,134 @@ using UnityEngine.SocialPlatforms;
 
 
 			if (vocal_Sco_av >= 0 && vocal_Sco_av < 100) {
-				vocal_Sco_text.text = string.Format ("F-");
+				vocal_Sco_text.text = "F-";
 				NewAB_vocal = 0;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 100 && vocal_Sco_av < 500) {
-				vocal_Sco_text.text = string.Format ("F");
+				vocal_Sco_text.text = "F";
 				NewAB_vocal = 1;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 500 && vocal_Sco_av < 1000) {
-				vocal_Sco_text.text = string.Format ("F+");
+				vocal_Sco_text.text = "F+";
 				NewAB_vocal = 2;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 1000 && vocal_Sco_av < 5000) {
-				vocal_Sco_text.text = string.Format ("D-");
+				vocal_Sco_text.text = "D-";
 				NewAB_vocal = 3;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 5000 && vocal_Sco_av < 10000) {
-				vocal_Sco_text.text = string.Format ("D");
+				vocal_Sco_text.text = "D";
 				NewAB_vocal = 4;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 10000 && vocal_Sco_av < 30000) {
-				vocal_Sco_text.text = string.Format ("D+");
+				vocal_Sco_text.text = "D+";
 				NewAB_vocal = 5;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 30000 && vocal_Sco_av < 50000) {
-				vocal_Sco_text.text = string.Format ("C-");
+				vocal_Sco_text.text = "C-";
 				NewAB_vocal = 6;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 50000 && vocal_Sco_av < 100000) {
-				vocal_Sco_text.text = string.Format ("C");
+				vocal_Sco_text.text = "C";
 				NewAB_vocal = 7;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 100000 && vocal_Sco_av < 200000) {
-				vocal_Sco_text.text = string.Format ("C+");
+				vocal_Sco_text.text = "C+";
 				NewAB_vocal = 8;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 200000 && vocal_Sco_av < 500000) {
-				vocal_Sco_text.text = string.Format ("B-");
+				vocal_Sco_text.text = "B-";
 				NewAB_vocal = 9;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 500000 && vocal_Sco_av < 1000000) {
-				vocal_Sco_text.text = string.Format ("B");
+				vocal_Sco_text.text = "B";
 				NewAB_vocal = 10;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 1000000 && vocal_Sco_av < 3000000) {
-				vocal_Sco_text.text = string.Format ("B+");
+				vocal_Sco_text.text = "B+";
 				NewAB_vocal = 11;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 3000000 && vocal_Sco_av < 5000000) {
-				vocal_Sco_text.text = string.Format ("A-");
+				vocal_Sco_text.text = "A-";
 				NewAB_vocal = 12;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 
 			if (vocal_Sco_av >= 5000000 && vocal_Sco_av < 10000000) {
-				vocal_Sco_text.text = string.Format ("A");
+				vocal_Sco_text.text = "A";
 				NewAB_vocal = 13;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 10000000 && vocal_Sco_av < 20000000) {
-				vocal_Sco_text.text = string.Format ("A+");
+				vocal_Sco_text.text = "A+";
 				NewAB_vocal = 14;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 20000000 && vocal_Sco_av < 50000000) {
-				vocal_Sco_text.text = string.Format ("S-");
+				vocal_Sco_text.text = "S-";
 				NewAB_vocal = 15;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 50000000 && vocal_Sco_av < 100000000) {
-				vocal_Sco_text.text = string.Format ("S");
+				vocal_Sco_text.text = "S";
 				NewAB_vocal = 16;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 100000000 && vocal_Sco_av < 200000000) {
-				vocal_Sco_text.text = string.Format ("S+");
+				vocal_Sco_text.text = "S+";
 				NewAB_vocal = 17;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 200000000 && vocal_Sco_av < 500000000) {
-				vocal_Sco_text.text = string.Format ("SS-");
+				vocal_Sco_text.text = "SS-";
 				NewAB_vocal = 18;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 500000000 && vocal_Sco_av < 1000000000) {
-				vocal_Sco_text.text = string.Format ("SS");
+				vocal_Sco_text.text = "SS";
 				NewAB_vocal = 19;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 1000000000 && vocal_Sco_av < 10000000000) {
-				vocal_Sco_text.text = string.Format ("SS+");
+				vocal_Sco_text.text = "SS+";
 				NewAB_vocal = 20;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
 			}
 			if (vocal_Sco_av >= 10000000000) {
-				vocal_Sco_text.text = string.Format ("P");
+				vocal_Sco_text.text = "P";
 				NewAB_vocal = 21;
 				CheckRank ();
 				NowAB_vocal = NewAB_vocal;
@@ -396,268 +396,268 @@ using UnityEngine.SocialPlatforms;
 
 
 			if (dance_Sco_av >= 0 && dance_Sco_av < 100) {
-				dance_Sco_text.text = string.Format ("F-");
+				dance_Sco_text.text = "F-";
 				NewAB_dance = 0;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 100 && dance_Sco_av < 500) {
-				dance_Sco_text.text = string.Format ("F");
+				dance_Sco_text.text = "F";
 				NewAB_dance = 1;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 500 && dance_Sco_av < 1000) {
-				dance_Sco_text.text = string.Format ("F+");
+				dance_Sco_text.text = "F+";
 				NewAB_dance = 2;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 1000 && dance_Sco_av < 5000) {
-				dance_Sco_text.text = string.Format ("D-");
+				dance_Sco_text.text = "D-";
 				NewAB_dance = 3;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 5000 && dance_Sco_av < 10000) {
-				dance_Sco_text.text = string.Format ("D");
+				dance_Sco_text.text = "D";
 				NewAB_dance = 4;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 10000 && dance_Sco_av < 30000) {
-				dance_Sco_text.text = string.Format ("D+");
+				dance_Sco_text.text = "D+";
 				NewAB_dance = 5;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 30000 && dance_Sco_av < 50000) {
-				dance_Sco_text.text = string.Format ("C-");
+				dance_Sco_text.text = "C-";
 				NewAB_dance = 6;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 50000 && dance_Sco_av < 100000) {
-				dance_Sco_text.text = string.Format ("C");
+				dance_Sco_text.text = "C";
 				NewAB_dance = 7;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 100000 && dance_Sco_av < 200000) {
-				dance_Sco_text.text = string.Format ("C+");
+				dance_Sco_text.text = "C+";
 				NewAB_dance = 8;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 200000 && dance_Sco_av < 500000) {
-				dance_Sco_text.text = string.Format ("B-");
+				dance_Sco_text.text = "B-";
 				NewAB_dance = 9;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 500000 && dance_Sco_av < 1000000) {
-				dance_Sco_text.text = string.Format ("B");
+				dance_Sco_text.text = "B";
 				NewAB_dance = 10;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 1000000 && dance_Sco_av < 3000000) {
-				dance_Sco_text.text = string.Format ("B+");
+				dance_Sco_text.text = "B+";
 				NewAB_dance = 11;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 3000000 && dance_Sco_av < 5000000) {
-				dance_Sco_text.text = string.Format ("A-");
+				dance_Sco_text.text = "A-";
 				NewAB_dance = 12;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 
 			if (dance_Sco_av >= 5000000 && dance_Sco_av < 10000000) {
-				dance_Sco_text.text = string.Format ("A");
+				dance_Sco_text.text = "A";
 				NewAB_dance = 13;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 10000000 && dance_Sco_av < 20000000) {
-				dance_Sco_text.text = string.Format ("A+");
+				dance_Sco_text.text = "A+";
 				NewAB_dance = 14;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 20000000 && dance_Sco_av < 50000000) {
-				dance_Sco_text.text = string.Format ("S-");
+				dance_Sco_text.text = "S-";
 				NewAB_dance = 15;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 50000000 && dance_Sco_av < 100000000) {
-				dance_Sco_text.text = string.Format ("S");
+				dance_Sco_text.text = "S";
 				NewAB_dance = 16;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 100000000 && dance_Sco_av < 200000000) {
-				dance_Sco_text.text = string.Format ("S+");
+				dance_Sco_text.text = "S+";
 				NewAB_dance = 17;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 200000000 && dance_Sco_av < 500000000) {
-				dance_Sco_text.text = string.Format ("SS-");
+				dance_Sco_text.text = "SS-";
 				NewAB_dance = 18;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 500000000 && dance_Sco_av < 1000000000) {
-				dance_Sco_text.text = string.Format ("SS");
+				dance_Sco_text.text = "SS";
 				NewAB_dance = 19;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 1000000000 && dance_Sco_av < 10000000000) {
-				dance_Sco_text.text = string.Format ("SS+");
+				dance_Sco_text.text = "SS+";
 				NewAB_dance = 20;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 			if (dance_Sco_av >= 10000000000) {
-				dance_Sco_text.text = string.Format ("P");
+				dance_Sco_text.text = "P";
 				NewAB_dance = 21;
 				CheckRank ();
 				NowAB_dance = NewAB_dance;
 			}
 
 			if (lyr_Sco_av >= 0 && lyr_Sco_av < 100) {
-				lyr_Sco_text.text = string.Format ("F-");
+				lyr_Sco_text.text = "F-";
 				NewRank_lyr = 0;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 100 && lyr_Sco_av < 500) {
-				lyr_Sco_text.text = string.Format ("F");
+				lyr_Sco_text.text = "F";
 				NewRank_lyr = 1;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 500 && lyr_Sco_av < 1000) {
-				lyr_Sco_text.text = string.Format ("F+");
+				lyr_Sco_text.text = "F+";
 				NewRank_lyr = 2;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 1000 && lyr_Sco_av < 5000) {
-				lyr_Sco_text.text = string.Format ("D-");
+				lyr_Sco_text.text = "D-";
 				NewRank_lyr = 3;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 5000 && lyr_Sco_av < 10000) {
-				lyr_Sco_text.text = string.Format ("D");
+				lyr_Sco_text.text = "D";
 				NewRank_lyr = 4;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 10000 && lyr_Sco_av < 30000) {
-				lyr_Sco_text.text = string.Format ("D+");
+				lyr_Sco_text.text = "D+";
 				NewRank_lyr = 5;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 30000 && lyr_Sco_av < 50000) {
-				lyr_Sco_text.text = string.Format ("C-");
+				lyr_Sco_text.text = "C-";
 				NewRank_lyr = 6;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 50000 && lyr_Sco_av < 100000) {
-				lyr_Sco_text.text = string.Format ("C");
+				lyr_Sco_text.text = "C";
 				NewRank_lyr = 7;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 100000 && lyr_Sco_av < 200000) {
-				lyr_Sco_text.text = string.Format ("C+");
+				lyr_Sco_text.text = "C+";
 				NewRank_lyr = 8;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 200000 && lyr_Sco_av < 500000) {
-				lyr_Sco_text.text = string.Format ("B-");
+				lyr_Sco_text.text = "B-";
 				NewRank_lyr = 9;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 500000 && lyr_Sco_av < 1000000) {
-				lyr_Sco_text.text = string.Format ("B");
+				lyr_Sco_text.text = "B";
 				NewRank_lyr = 10;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 1000000 && lyr_Sco_av < 3000000) {
-				lyr_Sco_text.text = string.Format ("B+");
+				lyr_Sco_text.text = "B+";
 				NewRank_lyr = 11;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 3000000 && lyr_Sco_av < 5000000) {
-				lyr_Sco_text.text = string.Format ("A-");
+				lyr_Sco_text.text = "A-";
 				NewRank_lyr = 12;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 
 			if (lyr_Sco_av >= 5000000 && lyr_Sco_av < 10000000) {
-				lyr_Sco_text.text = string.Format ("A");
+				lyr_Sco_text.text = "A";
 				NewRank_lyr = 13;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 10000000 && lyr_Sco_av < 20000000) {
-				lyr_Sco_text.text = string.Format ("A+");
+				lyr_Sco_text.text = "A+";
 				NewRank_lyr = 14;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 20000000 && lyr_Sco_av < 50000000) {
-				lyr_Sco_text.text = string.Format ("S-");
+				lyr_Sco_text.text = "S-";
 				NewRank_lyr = 15;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 50000000 && lyr_Sco_av < 100000000) {
-				lyr_Sco_text.text = string.Format ("S");
+				lyr_Sco_text.text = "S";
 				NewRank_lyr = 16;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 100000000 && lyr_Sco_av < 200000000) {
-				lyr_Sco_text.text = string.Format ("S+");
+				lyr_Sco_text.text = "S+";
 				NewRank_lyr = 17;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 200000000 && lyr_Sco_av < 500000000) {
-				lyr_Sco_text.text = string.Format ("SS-");
+				lyr_Sco_text.text = "SS-";
 				NewRank_lyr = 18;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 500000000 && lyr_Sco_av < 1000000000) {
-				lyr_Sco_text.text = string.Format ("SS");
+				lyr_Sco_text.text = "SS";
 				NewRank_lyr = 19;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 1000000000 && lyr_Sco_av < 10000000000) {
-				lyr_Sco_text.text = string.Format ("SS+");
+				lyr_Sco_text.text = "SS+";
 				NewRank_lyr = 20;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
 			}
 			if (lyr_Sco_av >= 10000000000) {
-				lyr_Sco_text.text = string.Format ("P");
+				lyr_Sco_text.text = "P";
 				NewRank_lyr = 21;
 				CheckRank ();
 				NowRank_lyr = NewRank_lyr;
@@ -665,134 +665,134 @@ using UnityEngine.SocialPlatforms;
 
 
 			if (com_Sco_av >= 0 && com_Sco_av < 100) {
-				com_Sco_text.text = string.Format ("F-");
+				com_Sco_text.text = "F-";
 				NewRank_comp = 0;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 100 && com_Sco_av < 500) {
-				com_Sco_text.text = string.Format ("F");
+				com_Sco_text.text = "F";
 				NewRank_comp = 1;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 500 && com_Sco_av < 1000) {
-				com_Sco_text.text = string.Format ("F+");
+				com_Sco_text.text = "F+";
 				NewRank_comp = 2;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 1000 && com_Sco_av < 5000) {
-				com_Sco_text.text = string.Format ("D-");
+				com_Sco_text.text = "D-";
 				NewRank_comp = 3;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 5000 && com_Sco_av < 10000) {
-				com_Sco_text.text = string.Format ("D");
+				com_Sco_text.text = "D";
 				NewRank_comp = 4;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 10000 && com_Sco_av < 30000) {
-				com_Sco_text.text = string.Format ("D+");
+				com_Sco_text.text = "D+";
 				NewRank_comp = 5;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 30000 && com_Sco_av < 50000) {
-				com_Sco_text.text = string.Format ("C-");
+				com_Sco_text.text = "C-";
 				NewRank_comp = 6;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 50000 && com_Sco_av < 100000) {
-				com_Sco_text.text = string.Format ("C");
+				com_Sco_text.text = "C";
 				NewRank_comp = 7;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 100000 && com_Sco_av < 200000) {
-				com_Sco_text.text = string.Format ("C+");
+				com_Sco_text.text = "C+";
 				NewRank_comp = 8;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 200000 && com_Sco_av < 500000) {
-				com_Sco_text.text = string.Format ("B-");
+				com_Sco_text.text = "B-";
 				NewRank_comp = 9;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 500000 && com_Sco_av < 1000000) {
-				com_Sco_text.text = string.Format ("B");
+				com_Sco_text.text = "B";
 				NewRank_comp = 10;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 1000000 && com_Sco_av < 3000000) {
-				com_Sco_text.text = string.Format ("B+");
+				com_Sco_text.text = "B+";
 				NewRank_comp = 11;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 3000000 && com_Sco_av < 5000000) {
-				com_Sco_text.text = string.Format ("A-");
+				com_Sco_text.text = "A-";
 				NewRank_comp = 12;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 
 			if (com_Sco_av >= 5000000 && com_Sco_av < 10000000) {
-				com_Sco_text.text = string.Format ("A");
+				com_Sco_text.text = "A";
 				NewRank_comp = 13;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 10000000 && com_Sco_av < 20000000) {
-				com_Sco_text.text = string.Format ("A+");
+				com_Sco_text.text = "A+";
 				NewRank_comp = 14;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 20000000 && com_Sco_av < 50000000) {
-				com_Sco_text.text = string.Format ("S-");
+				com_Sco_text.text = "S-";
 				NewRank_comp = 15;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 50000000 && com_Sco_av < 100000000) {
-				com_Sco_text.text = string.Format ("S");
+				com_Sco_text.text = "S";
 				NewRank_comp = 16;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 100000000 && com_Sco_av < 200000000) {
-				com_Sco_text.text = string.Format ("S+");
+				com_Sco_text.text = "S+";
 				NewRank_comp = 17;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 200000000 && com_Sco_av < 500000000) {
-				com_Sco_text.text = string.Format ("SS-");
+				com_Sco_text.text = "SS-";
 				NewRank_comp = 18;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 500000000 && com_Sco_av < 1000000000) {
-				com_Sco_text.text = string.Format ("SS");
+				com_Sco_text.text = "SS";
 				NewRank_comp = 19;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 1000000000 && com_Sco_av < 10000000000) {
-				com_Sco_text.text = string.Format ("SS+");
+				com_Sco_text.text = "SS+";
 				NewRank_comp = 20;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
 			}
 			if (com_Sco_av >= 10000000000) {
-				com_Sco_text.text = string.Format ("P");
+				com_Sco_text.text = "P";
 				NewRank_comp = 21;
 				CheckRank ();
 				NowRank_comp = NewRank_comp;
