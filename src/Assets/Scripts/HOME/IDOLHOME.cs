@@ -62,7 +62,7 @@ public class IDOLHOME : MonoBehaviour
     public static int room5_lv; // room 5
     public static int home_lv;
     
-    int a_, b_;
+    int room_N, slot_N;
     int IDOL_N;
 
     public void idol_home_check()
@@ -1069,36 +1069,36 @@ public class IDOLHOME : MonoBehaviour
         Interior.Room3_RM_N.Clear();
         Interior.Room4_RM_N.Clear();
 
-        for (a_ = 2; a_ < 7; a_ ++)
+        for (room_N = 2; room_N < 7; room_N ++)
         {
-            for (b_ = 0; b_ < 2; b_ ++) // 해당방에 들어가는 메득수만큼 반복문
+            for (slot_N = 0; slot_N < 2; slot_N ++) // 해당방에 들어가는 메득수만큼 반복문
             {                
-                int RoomMate_N = PlayerPrefs.GetInt("RoomMate" + IdolGroup.NowGroup_N + a_ + "_" + b_, 1000);
+                int RoomMate_N = PlayerPrefs.GetInt("RoomMate" + IdolGroup.NowGroup_N + room_N + "_" + slot_N, 1000);
 
                 if (RoomMate_N < 1000)
                 {
-                     if (a_ == 2) // 방0의 0,1번지에 들어간사람 리스트에 넣기
+                     if (room_N == 2) // 방0의 0,1번지에 들어간사람 리스트에 넣기
                      {
                         Interior.Room0_RM_N.Add(RoomMate_N);
                         SetRoomMateThumnails_2(); 
                      }
 
-                     if (a_ == 3) // 방1의 0,1번지에 들어간사람 리스트에 넣기
+                     if (room_N == 3) // 방1의 0,1번지에 들어간사람 리스트에 넣기
                      {
                         Interior.Room1_RM_N.Add(RoomMate_N);
                         SetRoomMateThumnails_2();
                      }
-                     if (a_ == 4) // 방2의 0,1번지에 들어간사람 리스트에 넣기
+                     if (room_N == 4) // 방2의 0,1번지에 들어간사람 리스트에 넣기
                      {
                         Interior.Room2_RM_N.Add(RoomMate_N);
                         SetRoomMateThumnails_2(); 
                      }
-                     if (a_ == 5) // 방3의 0,1번지에 들어간사람 리스트에 넣기
+                     if (room_N == 5) // 방3의 0,1번지에 들어간사람 리스트에 넣기
                      {
                         Interior.Room3_RM_N.Add(RoomMate_N);
                         SetRoomMateThumnails_2(); 
                      }
-                     if (a_ == 6) // 방4의 0,1번지에 들어간사람 리스트에 넣기
+                     if (room_N == 6) // 방4의 0,1번지에 들어간사람 리스트에 넣기
                      {
                         Interior.Room4_RM_N.Add(RoomMate_N);
                         SetRoomMateThumnails_2();
@@ -1110,22 +1110,22 @@ public class IDOLHOME : MonoBehaviour
 
     public void SetRoomMateThumnails_2() // 방 미리보기 셋팅 첫 로드할때
     {
-        if (a_ == 2) {
+        if (room_N == 2) {
             IDOL_N = Interior.Room0_RM_N[Interior.Room0_RM_N.Count - 1];
         }
-        if (a_ == 3)
+        if (room_N == 3)
         {
             IDOL_N = Interior.Room1_RM_N[Interior.Room1_RM_N.Count - 1];
         }
-        if (a_ == 4)
+        if (room_N == 4)
         {
             IDOL_N = Interior.Room2_RM_N[Interior.Room2_RM_N.Count - 1];
         }
-        if (a_ == 5)
+        if (room_N == 5)
         {
             IDOL_N = Interior.Room3_RM_N[Interior.Room3_RM_N.Count - 1];
         }
-        if (a_ == 6)
+        if (room_N == 6)
         {
             IDOL_N = Interior.Room4_RM_N[Interior.Room4_RM_N.Count - 1];
         }
@@ -1136,50 +1136,50 @@ public class IDOLHOME : MonoBehaviour
         string SpHair = PlayerPrefs.GetString("IdolSpHair" + IDOL_N, "");
         
         if (Bcd_Basic_Hair == Idol_Hair) {
-            if (a_ == 2) {
-                RM_0[b_].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
+            if (room_N == 2) {
+                RM_0[slot_N].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
             }
-            if (a_ == 3)
+            if (room_N == 3)
             {
-                RM_1[b_].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
+                RM_1[slot_N].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
             }
-            if (a_ == 4)
+            if (room_N == 4)
             {
-                RM_2[b_].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
+                RM_2[slot_N].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
             }
-            if (a_ == 5)
+            if (room_N == 5)
             {
-                RM_3[b_].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
+                RM_3[slot_N].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
             }
 
-            if (a_ == 6)
+            if (room_N == 6)
             {
-                RM_4[b_].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
+                RM_4[slot_N].sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + Bcd_Basic_Hair + "_b");
             }
         }
         else {
-            if (a_ == 2) {
-                RM_0[b_].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
+            if (room_N == 2) {
+                RM_0[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
             }
 
-            if (a_ == 3)
+            if (room_N == 3)
             {
-                RM_1[b_].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
+                RM_1[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
             }
 
-            if (a_ == 4)
+            if (room_N == 4)
             {
-                RM_2[b_].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
+                RM_2[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
             }
 
-            if (a_ == 5)
+            if (room_N == 5)
             {
-                RM_3[b_].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
+                RM_3[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
             }
 
-            if (a_ == 6)
+            if (room_N == 6)
             {
-                RM_4[b_].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
+                RM_4[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + New_Hair + "_b");
             }
         }
 
@@ -1187,86 +1187,86 @@ public class IDOLHOME : MonoBehaviour
         if (SpHair.Length > 0) {
             if (SpHair == "Sh_co_3"){
 
-                if (a_ == 2)
+                if (room_N == 2)
                 {
-                    RM_Sp0[b_].GetComponent<Animator>().enabled = true;
-                    RM_Sp0[b_].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
+                    RM_Sp0[slot_N].GetComponent<Animator>().enabled = true;
+                    RM_Sp0[slot_N].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
                 }
-                if (a_ == 3)
+                if (room_N == 3)
                 {
-                    RM_Sp1[b_].GetComponent<Animator>().enabled = true;
-                    RM_Sp1[b_].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
+                    RM_Sp1[slot_N].GetComponent<Animator>().enabled = true;
+                    RM_Sp1[slot_N].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
                 }
-                if (a_ == 4)
+                if (room_N == 4)
                 {
-                    RM_Sp2[b_].GetComponent<Animator>().enabled = true;
-                    RM_Sp2[b_].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
+                    RM_Sp2[slot_N].GetComponent<Animator>().enabled = true;
+                    RM_Sp2[slot_N].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
                 }
-                if (a_ == 5)
+                if (room_N == 5)
                 {
-                    RM_Sp3[b_].GetComponent<Animator>().enabled = true;
-                    RM_Sp3[b_].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
+                    RM_Sp3[slot_N].GetComponent<Animator>().enabled = true;
+                    RM_Sp3[slot_N].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
                 }
-                if (a_ == 6)
+                if (room_N == 6)
                 {
-                    RM_Sp4[b_].GetComponent<Animator>().enabled = true;
-                    RM_Sp4[b_].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
+                    RM_Sp4[slot_N].GetComponent<Animator>().enabled = true;
+                    RM_Sp4[slot_N].GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + SpHair);
                 }
             }     
             else {
-                if (a_ == 2)
+                if (room_N == 2)
                 {
-                    RM_Sp0[b_].GetComponent<Animator>().enabled = false;
-                    RM_Sp0[b_].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
+                    RM_Sp0[slot_N].GetComponent<Animator>().enabled = false;
+                    RM_Sp0[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
                 }
-                if (a_ == 3)
+                if (room_N == 3)
                 {
-                    RM_Sp1[b_].GetComponent<Animator>().enabled = false;
-                    RM_Sp1[b_].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
+                    RM_Sp1[slot_N].GetComponent<Animator>().enabled = false;
+                    RM_Sp1[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
                 }
-                if (a_ == 4)
+                if (room_N == 4)
                 {
-                    RM_Sp2[b_].GetComponent<Animator>().enabled = false;
-                    RM_Sp2[b_].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
+                    RM_Sp2[slot_N].GetComponent<Animator>().enabled = false;
+                    RM_Sp2[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
                 }
-                if (a_ == 5)
+                if (room_N == 5)
                 {
-                    RM_Sp3[b_].GetComponent<Animator>().enabled = false;
-                    RM_Sp3[b_].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
+                    RM_Sp3[slot_N].GetComponent<Animator>().enabled = false;
+                    RM_Sp3[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
                 }
 
-                if (a_ == 6)
+                if (room_N == 6)
                 {
-                    RM_Sp4[b_].GetComponent<Animator>().enabled = false;
-                    RM_Sp4[b_].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
+                    RM_Sp4[slot_N].GetComponent<Animator>().enabled = false;
+                    RM_Sp4[slot_N].sprite = Resources.Load<Sprite>("Character/Idols/Sp_Hair/" + SpHair + "_b");
                 }
             }
         }
         else {
-            if (a_ == 2)
+            if (room_N == 2)
             {
-                RM_Sp0[b_].GetComponent<Animator>().enabled = false;
-                RM_Sp0[b_].sprite = Resources.Load<Sprite>("Character/Transperant");
+                RM_Sp0[slot_N].GetComponent<Animator>().enabled = false;
+                RM_Sp0[slot_N].sprite = Resources.Load<Sprite>("Character/Transperant");
             }
-            if (a_ == 3)
+            if (room_N == 3)
             {
-                RM_Sp1[b_].GetComponent<Animator>().enabled = false;
-                RM_Sp1[b_].sprite = Resources.Load<Sprite>("Character/Transperant");
+                RM_Sp1[slot_N].GetComponent<Animator>().enabled = false;
+                RM_Sp1[slot_N].sprite = Resources.Load<Sprite>("Character/Transperant");
             }
-            if (a_ == 4)
+            if (room_N == 4)
             {
-                RM_Sp2[b_].GetComponent<Animator>().enabled = false;
-                RM_Sp2[b_].sprite = Resources.Load<Sprite>("Character/Transperant");
+                RM_Sp2[slot_N].GetComponent<Animator>().enabled = false;
+                RM_Sp2[slot_N].sprite = Resources.Load<Sprite>("Character/Transperant");
             }
-            if (a_ == 5)
+            if (room_N == 5)
             {
-                RM_Sp3[b_].GetComponent<Animator>().enabled = false;
-                RM_Sp3[b_].sprite = Resources.Load<Sprite>("Character/Transperant");
+                RM_Sp3[slot_N].GetComponent<Animator>().enabled = false;
+                RM_Sp3[slot_N].sprite = Resources.Load<Sprite>("Character/Transperant");
             }
-            if (a_ == 6)
+            if (room_N == 6)
             {
-                RM_Sp4[b_].GetComponent<Animator>().enabled = false;
-                RM_Sp4[b_].sprite = Resources.Load<Sprite>("Character/Transperant");
+                RM_Sp4[slot_N].GetComponent<Animator>().enabled = false;
+                RM_Sp4[slot_N].sprite = Resources.Load<Sprite>("Character/Transperant");
             }
         }
     }
